@@ -1,0 +1,28 @@
+using UnityEngine;
+
+/// <summary>
+/// Hides the notification while a boost runs and shows it again when the boost ends.
+/// </summary>
+public class AdHighlightButtonView : MonoBehaviour, IAnyAdBoostListener, IAnyAdBoostRemovedListener
+{
+    [SerializeField]
+    private NotificationView _notificationView;
+
+    private void Start()
+    {
+        var contexts = Contexts.sharedInstance;
+        var entity = contexts.game.CreateEntity();
+        entity.AddAnyAdBoostListener(this);
+        entity.AddAnyAdBoostRemovedListener(this);
+    }
+
+    public void OnAnyAdBoost(GameEntity entity)
+    {
+        _notificationView.gameObject.SetActive(false);
+    }
+
+    public void OnAnyAdBoostRemoved(GameEntity entity)
+    {
+        _notificationView.gameObject.SetActive(true);
+    }
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Premium amount to add to the jackpot pool.
+/// </summary>
+public sealed class AddToJackpotComponent : Entitas.IComponent
+{
+    public ClampedDouble Value;
+}

@@ -1,0 +1,14 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+/// <summary>
+/// One milestone reached by every machine: the level to reach and the multiplier it grants; a Self
+/// event refreshes its view.
+/// </summary>
+[Event(EventTarget.Self)]
+public sealed class AllMachineilestoneUnlockComponent : IComponent
+{
+    public int Level;
+    public MachineMultiplierType MultiplierType;
+    public double Value;
+}

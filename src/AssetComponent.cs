@@ -1,0 +1,5 @@
+using Entitas;
+
+public sealed class AssetComponent : IComponent {
+    public string value;
+}

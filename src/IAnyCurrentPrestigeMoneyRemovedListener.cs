@@ -1,0 +1,7 @@
+/// <summary>
+/// GameState context event; register it where GameStateEntity events are dispatched.
+/// </summary>
+public interface IAnyCurrentPrestigeMoneyRemovedListener {
+
+    void OnAnyCurrentPrestigeMoneyRemoved(GameStateEntity entity);
+}

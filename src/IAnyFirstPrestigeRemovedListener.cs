@@ -1,0 +1,7 @@
+/// <summary>
+/// Raised when the first prestige flag is cleared from any entity.
+/// </summary>
+public interface IAnyFirstPrestigeRemovedListener {
+
+    void OnAnyFirstPrestigeRemoved(GameEntity entity);
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// GameStateEntity removal event for money, which carries no value.
+/// </summary>
+public interface IAnyMoneyRemovedListener {
+
+    void OnAnyMoneyRemoved(GameStateEntity entity);
+}

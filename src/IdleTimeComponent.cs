@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Event(EventTarget.Self)]
+public sealed class IdleTimeComponent : IComponent
+{
+    public long Value;
+}

@@ -1,0 +1,6 @@
+using Entitas;
+
+public sealed class PrestigeLevelReductionComponent : IComponent
+{
+    public int Value;
+}

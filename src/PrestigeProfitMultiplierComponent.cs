@@ -1,0 +1,6 @@
+using Entitas;
+
+public sealed class PrestigeProfitMultiplierComponent : IComponent
+{
+    public double Value;
+}

@@ -1,0 +1,6 @@
+using Entitas;
+
+public sealed class PrestigeUpgradeIdComponent : IComponent
+{
+    public int Value;
+}

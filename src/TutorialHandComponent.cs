@@ -1,0 +1,6 @@
+using Entitas;
+
+
+public sealed class TutorialHandComponent : IComponent
+{
+}
