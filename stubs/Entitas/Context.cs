@@ -154,4 +154,10 @@ namespace Entitas {
 
         public override string ToString() { return _contextInfo != null ? _contextInfo.name : GetType().Name; }
     }
+
+    public static class ContextExtension {
+        public static TEntity[] GetEntities<TEntity>(this IContext<TEntity> context, IMatcher<TEntity> matcher) where TEntity : class, IEntity {
+            return context.GetGroup(matcher).GetEntities();
+        }
+    }
 }
