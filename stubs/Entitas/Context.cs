@@ -9,13 +9,10 @@ namespace Entitas {
 
     public interface IContext {
         event ContextEntityChanged OnEntityCreated;
-        event ContextEntityChanged OnEntityDestroyed;
 
-        ContextInfo contextInfo { get; }
         int count { get; }
         void AddEntityIndex(IEntityIndex entityIndex);
         IEntityIndex GetEntityIndex(string name);
-        void DestroyAllEntities();
         void Reset();
     }
 
@@ -31,7 +28,6 @@ namespace Entitas {
 
     public class Context<TEntity> : IContext<TEntity> where TEntity : class, IEntity {
         public event ContextEntityChanged OnEntityCreated;
-        public event ContextEntityChanged OnEntityDestroyed;
 
         readonly int _totalComponents;
         readonly int _startCreationIndex;
@@ -58,7 +54,6 @@ namespace Entitas {
             _groupsForIndex = new List<Group<TEntity>>[totalComponents];
         }
 
-        public ContextInfo contextInfo { get { return _contextInfo; } }
         public int count { get { return _entities.Count; } }
 
         public TEntity CreateEntity() {
@@ -100,7 +95,6 @@ namespace Entitas {
         void OnDestroyEntity(IEntity entity) {
             _entities.Remove((TEntity)entity);
             _entitiesCache = null;
-            if (OnEntityDestroyed != null) OnEntityDestroyed(this, entity);
             entity.Release(this);
         }
 

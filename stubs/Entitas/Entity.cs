@@ -59,22 +59,9 @@ namespace Entitas {
     public delegate void EntityEvent(IEntity entity);
 
     public interface IEntity {
-        event EntityComponentChanged OnComponentAdded;
-        event EntityComponentChanged OnComponentRemoved;
-        event EntityComponentReplaced OnComponentReplaced;
-        event EntityEvent OnDestroyEntity;
-
         int creationIndex { get; }
-        bool isEnabled { get; }
-        int totalComponents { get; }
-
-        void AddComponent(int index, IComponent component);
-        void RemoveComponent(int index);
-        void ReplaceComponent(int index, IComponent component);
         IComponent GetComponent(int index);
         bool HasComponent(int index);
-        IComponent CreateComponent(int index, Type type);
-        Stack<IComponent> GetComponentPool(int index);
         void Retain(object owner);
         void Release(object owner);
         void Destroy();
@@ -95,7 +82,6 @@ namespace Entitas {
 
         public int creationIndex { get { return _creationIndex; } }
         public bool isEnabled { get { return _isEnabled; } }
-        public int totalComponents { get { return _components.Length; } }
 
         internal void Initialize(int creationIndex, int totalComponents, Stack<IComponent>[] componentPools, ContextInfo contextInfo, IAERC aerc) {
             _creationIndex = creationIndex;

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 namespace Entitas {
 
     public delegate void GroupChanged<TEntity>(IGroup<TEntity> group, TEntity entity, int index, IComponent component) where TEntity : class, IEntity;
-    public delegate void GroupUpdated<TEntity>(IGroup<TEntity> group, TEntity entity, int index, IComponent previousComponent, IComponent newComponent) where TEntity : class, IEntity;
 
     public interface IGroup {
         int count { get; }
@@ -15,10 +14,8 @@ namespace Entitas {
     public interface IGroup<TEntity> : IGroup, IEnumerable<TEntity> where TEntity : class, IEntity {
         event GroupChanged<TEntity> OnEntityAdded;
         event GroupChanged<TEntity> OnEntityRemoved;
-        event GroupUpdated<TEntity> OnEntityUpdated;
 
         IMatcher<TEntity> matcher { get; }
-        bool ContainsEntity(TEntity entity);
         TEntity[] GetEntities();
         List<TEntity> GetEntities(List<TEntity> buffer);
         TEntity GetSingleEntity();
@@ -27,7 +24,6 @@ namespace Entitas {
     public class Group<TEntity> : IGroup<TEntity> where TEntity : class, IEntity {
         public event GroupChanged<TEntity> OnEntityAdded;
         public event GroupChanged<TEntity> OnEntityRemoved;
-        public event GroupUpdated<TEntity> OnEntityUpdated;
 
         readonly IMatcher<TEntity> _matcher;
         readonly HashSet<TEntity> _entities = new HashSet<TEntity>(ReferenceEqualityComparer.Instance);
@@ -37,8 +33,6 @@ namespace Entitas {
 
         public IMatcher<TEntity> matcher { get { return _matcher; } }
         public int count { get { return _entities.Count; } }
-
-        public bool ContainsEntity(TEntity entity) { return _entities.Contains(entity); }
 
         // Updates membership without events (used while the group is first filled).
         internal void HandleEntitySilently(TEntity entity) {
@@ -53,12 +47,11 @@ namespace Entitas {
             return Remove(entity) ? OnEntityRemoved : null;
         }
 
-        // A replaced component of a member shows as removed (old value), added (new value), updated.
+        // A replaced component of a member shows as removed (old value), then added (new value).
         internal void UpdateEntity(TEntity entity, int index, IComponent previousComponent, IComponent newComponent) {
             if (!_entities.Contains(entity)) return;
             if (OnEntityRemoved != null) OnEntityRemoved(this, entity, index, previousComponent);
             if (OnEntityAdded != null) OnEntityAdded(this, entity, index, newComponent);
-            if (OnEntityUpdated != null) OnEntityUpdated(this, entity, index, previousComponent, newComponent);
         }
 
         bool Add(TEntity entity) {

@@ -11,13 +11,7 @@ namespace Entitas {
         bool Matches(TEntity entity);
     }
 
-    public interface ICompoundMatcher<TEntity> : IMatcher<TEntity> where TEntity : class, IEntity {
-        int[] allOfIndices { get; }
-        int[] anyOfIndices { get; }
-        int[] noneOfIndices { get; }
-    }
-
-    public interface INoneOfMatcher<TEntity> : ICompoundMatcher<TEntity> where TEntity : class, IEntity { }
+    public interface INoneOfMatcher<TEntity> : IMatcher<TEntity> where TEntity : class, IEntity { }
 
     public interface IAnyOfMatcher<TEntity> : INoneOfMatcher<TEntity> where TEntity : class, IEntity {
         INoneOfMatcher<TEntity> NoneOf(params int[] indices);
@@ -36,10 +30,6 @@ namespace Entitas {
         int[] _indices;
 
         public string[] componentNames { get; set; }
-
-        public int[] allOfIndices { get { return _allOf; } }
-        public int[] anyOfIndices { get { return _anyOf; } }
-        public int[] noneOfIndices { get { return _noneOf; } }
 
         public int[] indices {
             get {
