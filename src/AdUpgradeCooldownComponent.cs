@@ -1,0 +1,5 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Game, Unique]
+public sealed class AdUpgradeCooldownComponent : IComponent { }

@@ -1,0 +1,5 @@
+public sealed class InputAttribute : Entitas.CodeGeneration.Attributes.ContextAttribute {
+
+    public InputAttribute() : base("Input") {
+    }
+}

@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Game]
+public sealed class SoundEffectComponent : IComponent
+{
+    public string value;
+}
