@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+
+public sealed class AnyPrestigePanelOpenRemovedEventSystem : Entitas.ReactiveSystem<GameEntity> {
+
+    readonly Entitas.IGroup<GameEntity> _listeners;
+    readonly List<GameEntity> _entityBuffer;
+    readonly List<IAnyPrestigePanelOpenRemovedListener> _listenerBuffer;
+
+    public AnyPrestigePanelOpenRemovedEventSystem(Contexts contexts) : base(contexts.game) {
+        _listeners = contexts.game.GetGroup(GameMatcher.AnyPrestigePanelOpenRemovedListener);
+        _entityBuffer = new List<GameEntity>();
+        _listenerBuffer = new List<IAnyPrestigePanelOpenRemovedListener>();
+    }
+
+    protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Removed(GameMatcher.PrestigePanelOpen));
+    }
+
+    protected override bool Filter(GameEntity entity) {
+        return !entity.isPrestigePanelOpen;
+    }
+
+    protected override void Execute(List<GameEntity> entities) {
+        foreach (var e in entities) {
+            foreach (var listenerEntity in _listeners.GetEntities(_entityBuffer)) {
+                _listenerBuffer.Clear();
+                _listenerBuffer.AddRange(listenerEntity.anyPrestigePanelOpenRemovedListener.value);
+                foreach (var listener in _listenerBuffer) {
+                    listener.OnAnyPrestigePanelOpenRemoved(e);
+                }
+            }
+        }
+    }
+}
