@@ -28,11 +28,13 @@ public sealed class AppSystems : Feature
         // Events
         Add(new AppEventSystems(contexts));
         Add(new GameStateEventSystems(contexts));
+        Add(new InputEventSystems(contexts));
 
         // Events specific to Game, can be cleaned up after we process them
         Add(new GameEventSystems(contexts));
 
         // Cleanup
         Add(new GameCleanupSystems(contexts));
+        Add(new AppCleanupSystems(contexts));
     }
 }

@@ -17,6 +17,11 @@ public sealed class CreateMachineSystem : ReactiveSystem<InputEntity>, IInitiali
             10, 20, 60, 180, 540, 1320, 3000
         };
 
+    public CreateMachineSystem(Contexts contexts) : base(contexts.input)
+    {
+        _contexts = contexts;
+    }
+
     protected override ICollector<InputEntity> GetTrigger(IContext<InputEntity> context)
     {
         return context.CreateCollector(InputMatcher.BuyUpgradeForMachineWithId);

@@ -1,3 +1,4 @@
+using Game.Features.Common;
 using TMPro;
 using UnityEngine;
 

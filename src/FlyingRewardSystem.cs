@@ -27,6 +27,11 @@ public sealed class FlyingRewardSystem : ReactiveSystem<GameEntity>, IInitialize
         _contexts = contexts;
     }
 
+    protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+    {
+        return context.CreateCollector(GameMatcher.Timer.Removed(), GameMatcher.TutorialStage.Added());
+    }
+
     protected override bool Filter(GameEntity entity)
     {
         // A flyer is reconsidered when the timer entity changes (for example, its timer expires)

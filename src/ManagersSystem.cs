@@ -11,6 +11,16 @@ public sealed class ManagersSystem : ReactiveSystem<GameEntity>, IInitializeSyst
     private readonly Contexts _contexts;
     private readonly List<ItemType> _itemTypes;
 
+    public ManagersSystem(Contexts contexts) : base(contexts.game)
+    {
+        _contexts = contexts;
+        _itemTypes = new List<ItemType>
+        {
+            ItemType.ItemA, ItemType.ItemB, ItemType.ItemC, ItemType.ItemD, ItemType.ItemE,
+            ItemType.ItemF, ItemType.ItemG, ItemType.ItemH, ItemType.ItemI, ItemType.ItemJ
+        };
+    }
+
     /// <summary>
     /// Runs only after a prestige reset, to restore managers that are no longer shown as entities.
     /// </summary>

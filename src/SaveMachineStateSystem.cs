@@ -11,6 +11,11 @@ public sealed class SaveMachineStateSystem : ReactiveSystem<GameEntity>
         _machineGroup = _contexts.game.GetGroup(GameMatcher.Machine);
     }
 
+    protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+    {
+        return context.CreateCollector(GameMatcher.Level);
+    }
+
     protected override bool Filter(GameEntity entity)
     {
         return true;

@@ -8,6 +8,15 @@ public sealed class SetMachineItemTypeSystem : ReactiveSystem<GameEntity>
 {
     readonly List<ItemType> _itemTypes;
 
+    public SetMachineItemTypeSystem(Contexts contexts) : base(contexts.game)
+    {
+        _itemTypes = new List<ItemType>
+        {
+            ItemType.ItemA, ItemType.ItemB, ItemType.ItemC, ItemType.ItemD, ItemType.ItemE,
+            ItemType.ItemF, ItemType.ItemG, ItemType.ItemH, ItemType.ItemI, ItemType.ItemJ
+        };
+    }
+
     protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) 
     {
         return context.CreateCollector(GameMatcher.Machine);

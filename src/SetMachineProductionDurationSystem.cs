@@ -11,6 +11,17 @@ public sealed class SetMachineProductionDurationSystem : ReactiveSystem<GameEnti
     readonly Contexts _contexts;
     readonly List<double> _baseDurations;
 
+    public SetMachineProductionDurationSystem(Contexts contexts) : base(contexts.game)
+    {
+        _contexts = contexts;
+        // Seconds per item, indexed by machine id minus one; the first seven match the table in
+        // CreateMachineSystem, the last three go on at 2, 4 and 8 hours.
+        _baseDurations = new List<double>
+        {
+            10, 20, 60, 180, 540, 1320, 3000, 7200, 14400, 28800
+        };
+    }
+
     protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
     {
         return context.CreateCollector(GameMatcher.Level);

@@ -13,6 +13,11 @@ public sealed class SetMachineProductionTimerSystem : ReactiveSystem<GameEntity>
         _contexts = contexts;
     }
 
+    protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+    {
+        return context.CreateCollector(GameMatcher.Timer.Removed(), GameMatcher.Automated.Added());
+    }
+
     protected override bool Filter(GameEntity entity)
     {
         return entity.hasDuration && entity.isMachine && !entity.hasTimer;

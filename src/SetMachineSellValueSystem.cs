@@ -10,6 +10,18 @@ public sealed class SetMachineSellValueSystem : ReactiveSystem<GameEntity>
     readonly IGroup<GameEntity> _machineGroup;
     readonly List<double> _baseSellValues;
 
+    public SetMachineSellValueSystem(Contexts contexts) : base(contexts.game)
+    {
+        _contexts = contexts;
+        _machineGroup = contexts.game.GetGroup(GameMatcher.Machine);
+        // Sell value per level, indexed by machine id minus one: half of the machine's base cost
+        // in MachineService (machine 1 rounded up to 2).
+        _baseSellValues = new List<double>
+        {
+            2, 30, 360, 4320, 51840, 622080, 7464960, 89579520, 1074954240, 11609505792
+        };
+    }
+
     protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
     {
         return context.CreateCollector(GameMatcher.AnyOf(

@@ -13,6 +13,11 @@ public sealed class StarterPackDeactivationSystem : ReactiveSystem<GameEntity>
         _contexts = contexts;
     }
 
+    protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+    {
+        return context.CreateCollector(GameMatcher.Timer.Removed(), GameMatcher.BoughtProduct.Added());
+    }
+
     protected override bool Filter(GameEntity entity)
     {
         // && binds tighter than ||; the two cases are separate.

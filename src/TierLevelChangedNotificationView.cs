@@ -54,7 +54,7 @@ public class TierLevelChangedNotificationView : UnityView
         // Machine id 10 shows its name instead of a machine image, and all lower ids show the
         // image.
         _machineImage.enabled = machineMultiplier.MachineId < 10;
-        _factorText.text = string.Format(_factorFormat, machineMultiplier.Multiplier, machineMultiplier.MultiplierType == MultiplierType.Profit ? " Profit" : " Speed");
+        _factorText.text = string.Format(_factorFormat, machineMultiplier.Multiplier, machineMultiplier.MultiplierType == MachineMultiplierType.Profit ? " Profit" : " Speed");
         _nameText.enabled = machineMultiplier.MachineId == 10;
     }
 

@@ -1,3 +1,4 @@
+using Game.Features.Common;
 using System;
 using UnityEngine;
 using TMPro;

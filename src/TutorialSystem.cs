@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Entitas;
 
 /// <summary>
 /// Drives the tutorial as a small state machine: stage 0 is a pause that waits on the highest stage

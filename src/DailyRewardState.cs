@@ -1,0 +1,6 @@
+public enum DailyRewardState
+{
+    Completed,
+    Highlighted,
+    Unlockable
+}
