@@ -2,7 +2,6 @@
 // those using directives resolve.
 namespace DalteVio.Blocks.SpecialOffers.Core { }
 namespace DalteVio.UserSettings.Cloud.Data.Enums { }
-namespace FortuneWheel.Scripts { }
 namespace Game.BalancingData { }
 namespace Game.Code.Services { }
 namespace Game.Features.Ads { }
