@@ -13,7 +13,7 @@ public sealed class SaveMachineStateSystem : ReactiveSystem<GameEntity>
 
     protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
     {
-        return context.CreateCollector(GameMatcher.Level);
+        return context.CreateCollector(GameMatcher.Level.AddedOrRemoved());
     }
 
     protected override bool Filter(GameEntity entity)
