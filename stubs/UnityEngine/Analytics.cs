@@ -1,0 +1,12 @@
+// Stand-in for UnityEngine.Analytics: the consent switches only hold their values.
+namespace UnityEngine.Analytics {
+    public static class Analytics {
+        public static bool enabled { get; set; } = true;
+        public static bool deviceStatsEnabled { get; set; } = true;
+        public static bool limitUserTracking { get; set; }
+    }
+
+    public static class PerformanceReporting {
+        public static bool enabled { get; set; } = true;
+    }
+}

@@ -1,0 +1,89 @@
+// Stand-in for UnityEngine.SceneManagement: the scenes the host registers (EngineHost.RegisterScene) are built by
+// their build action, asynchronously over a few frames with AsyncOperation progress.
+using System;
+using System.Collections.Generic;
+using UnityEngine.SceneManagement;
+
+namespace UnityEngine {
+    public class AsyncOperation : YieldInstruction {
+        internal int frames;
+        internal Action run;
+        public bool isDone { get; internal set; }
+        public float progress { get; internal set; }
+        public bool allowSceneActivation { get; set; } = true;
+        public event Action<AsyncOperation> completed;
+        internal void Complete() { isDone = true; progress = 1f; completed?.Invoke(this); }
+    }
+}
+
+namespace UnityEngine.SceneManagement {
+    public enum LoadSceneMode { Single, Additive }
+
+    public struct Scene {
+        internal int index;
+        public int buildIndex { get { return index; } }
+        public string name { get { return SceneManager.registered.TryGetValue(index, out var s) ? s.Key : null; } }
+        public bool isLoaded { get { return SceneManager.loaded.Contains(index); } }
+        public bool IsValid() { return SceneManager.registered.ContainsKey(index); }
+
+        public GameObject[] GetRootGameObjects() {
+            int i = index;
+            return Engine.roots.FindAll(g => g.scene == i && !g.destroyed).ToArray();
+        }
+    }
+
+    public static class SceneManager {
+        internal static readonly SortedDictionary<int, KeyValuePair<string, Action>> registered = new SortedDictionary<int, KeyValuePair<string, Action>>();
+        internal static readonly HashSet<int> loaded = new HashSet<int>();
+        static readonly List<AsyncOperation> operations = new List<AsyncOperation>();
+        internal static int activeSceneIndex;
+
+        internal static void Reset() { registered.Clear(); loaded.Clear(); operations.Clear(); activeSceneIndex = 0; }
+
+        public static int sceneCountInBuildSettings { get { return registered.Count; } }
+        public static Scene GetActiveScene() { return new Scene { index = activeSceneIndex }; }
+        public static Scene GetSceneByBuildIndex(int buildIndex) { return new Scene { index = buildIndex }; }
+
+        public static void LoadScene(int sceneBuildIndex, LoadSceneMode mode = LoadSceneMode.Single) { Build(sceneBuildIndex, mode); }
+
+        public static AsyncOperation LoadSceneAsync(int sceneBuildIndex, LoadSceneMode mode = LoadSceneMode.Single) {
+            var op = new AsyncOperation { frames = 3 };
+            op.run = () => Build(sceneBuildIndex, mode);
+            operations.Add(op);
+            return op;
+        }
+
+        // Progress 0.3, 0.6, 0.9 over frames; then the scene is built once activation is allowed.
+        internal static void Step() {
+            foreach (var op in operations.ToArray()) {
+                if (op.frames > 0) { op.frames--; op.progress = 0.9f - 0.3f * op.frames; continue; }
+                if (!op.allowSceneActivation) continue;
+                operations.Remove(op);
+                op.run();
+                op.Complete();
+            }
+        }
+
+        static void Build(int index, LoadSceneMode mode) {
+            if (!registered.TryGetValue(index, out var scene)) throw new ArgumentException("Scene " + index + " is not registered");
+            if (mode == LoadSceneMode.Single) {
+                foreach (var go in Engine.roots.ToArray())
+                    if (go.scene != Engine.DontDestroyScene) Engine.DestroyNow(go);
+                loaded.Clear();
+                activeSceneIndex = index;
+            }
+            int previous = Engine.buildingScene;
+            Engine.buildingScene = index;
+            Engine.suspended++;
+            try {
+                scene.Value();
+            } finally {
+                Engine.suspended--;
+                Engine.buildingScene = previous;
+            }
+            loaded.Add(index);
+            foreach (var go in Engine.roots.ToArray())
+                if (go.scene == index) Engine.Wake(go);
+        }
+    }
+}
