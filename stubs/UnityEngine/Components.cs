@@ -62,6 +62,6 @@ namespace UnityEngine {
         public float volume = 1f;
         public bool mute;
         public void Play() { }
-        public void PlayOneShot(AudioClip clip) { }
+        public void PlayOneShot(AudioClip clip, float volumeScale) { }
     }
 }

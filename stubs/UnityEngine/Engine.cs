@@ -12,6 +12,7 @@ namespace UnityEngine {
         internal static readonly List<GameObject> roots = new List<GameObject>();
         internal static readonly List<MonoBehaviour> live = new List<MonoBehaviour>();
         internal static int assetMode, suspended, buildingScene = int.MinValue;
+        static readonly List<GameObject> pendingWake = new List<GameObject>();
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static readonly List<KeyValuePair<float, Object>> pendingDestroy = new List<KeyValuePair<float, Object>>();
         static readonly List<Invocation> invocations = new List<Invocation>();
@@ -22,7 +23,7 @@ namespace UnityEngine {
 
         internal static void Reset() {
             foreach (var r in roots.ToArray()) MarkDestroyed(r);
-            roots.Clear(); live.Clear(); coroutines.Clear(); pendingDestroy.Clear(); invocations.Clear();
+            roots.Clear(); live.Clear(); pendingWake.Clear(); coroutines.Clear(); pendingDestroy.Clear(); invocations.Clear();
             assetMode = suspended = 0;
             buildingScene = int.MinValue;
         }
@@ -30,6 +31,15 @@ namespace UnityEngine {
         internal static void Created(GameObject go) {
             if (assetMode > 0) go.asset = true;
             else AddRoot(go);
+            if (suspended > 0) pendingWake.Add(go);
+        }
+
+        // Messages wait while a scene is built or a tree copied, then go to what was made or activated meanwhile.
+        internal static void Resume() {
+            if (--suspended > 0) return;
+            var list = pendingWake.ToArray();
+            pendingWake.Clear();
+            foreach (var go in list) if (go) Wake(go);
         }
 
         internal static void AddRoot(GameObject go) {
@@ -66,8 +76,8 @@ namespace UnityEngine {
 
         // Awake (once) and OnEnable for a behaviour on an active object.
         internal static void Enable(Behaviour b) {
-            if (suspended > 0) return;
             var go = b.gameObject;
+            if (suspended > 0) { pendingWake.Add(go); return; }
             if (b is MonoBehaviour m && !m.awoken) {
                 m.awoken = true;
                 live.Add(m);
@@ -87,7 +97,7 @@ namespace UnityEngine {
         }
 
         internal static void Wake(GameObject go) {
-            if (suspended > 0) return;
+            if (suspended > 0) { pendingWake.Add(go); return; }
             foreach (var c in go.components.ToArray()) {
                 if (!go.activeInHierarchy) return;
                 if (c is Behaviour b && b) Enable(b);
@@ -250,7 +260,7 @@ namespace UnityEngine {
             list = new List<FieldInfo>();
             for (var t = type; t != null && t != typeof(object); t = t.BaseType)
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (!f.IsInitOnly && !f.IsNotSerialized && (f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && Serializable(f.FieldType, true))
+                    if (!f.IsInitOnly && !f.IsDefined(typeof(NonSerializedAttribute), false) && (f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && Serializable(f.FieldType, true))
                         list.Add(f);
             return serialized[type] = list;
         }
@@ -286,9 +296,8 @@ namespace UnityEngine {
                 if (parent != null) dst.SetParent(parent, false);
                 if (worldPositionStays) { dst.position = src.position; dst.rotation = src.rotation; }
             } finally {
-                suspended--;
+                Resume();
             }
-            Wake(root);
             return (Object)map[original];
         }
 

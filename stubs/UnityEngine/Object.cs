@@ -164,6 +164,7 @@ namespace UnityEngine {
         public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
         public void StopCoroutine(Coroutine routine) { Engine.StopCoroutine(routine); }
         public void StopAllCoroutines() { Engine.StopCoroutines(this); }
+        public void Invoke(string methodName, float time) { Engine.Invoke(this, methodName, time); }
     }
 
     public class ScriptableObject : Object {
@@ -216,7 +217,7 @@ namespace UnityEngine {
             return Divide(Quaternion.Inverse(_localRotation) * local, _localScale);
         }
 
-        public void Rotate(Vector3 eulers) { _localRotation = _localRotation * Quaternion.Euler(eulers); }
+        public void Rotate(Vector3 axis, float angle) { _localRotation = _localRotation * Quaternion.AngleAxis(angle, axis.normalized); }
 
         public void SetParent(Transform p) { SetParent(p, true); }
 

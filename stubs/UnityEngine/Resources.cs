@@ -38,7 +38,7 @@ namespace UnityEngine {
         static readonly Dictionary<string, Object> cache = new Dictionary<string, Object>();
         static readonly Dictionary<string, Type> types = new Dictionary<string, Type>();
 
-        internal static string Root { get { return Path.Combine(AppContext.BaseDirectory, "Resources"); } }
+        internal static string Root { get { return Path.Combine(System.AppContext.BaseDirectory, "Resources"); } }
 
         internal static void Reset() { cache.Clear(); }
 

@@ -77,13 +77,11 @@ namespace UnityEngine.SceneManagement {
             Engine.suspended++;
             try {
                 scene.Value();
+                loaded.Add(index);
             } finally {
-                Engine.suspended--;
                 Engine.buildingScene = previous;
+                Engine.Resume();
             }
-            loaded.Add(index);
-            foreach (var go in Engine.roots.ToArray())
-                if (go.scene == index) Engine.Wake(go);
         }
     }
 }
