@@ -58,10 +58,6 @@ namespace UnityEngine {
     }
 
     public sealed class AudioSource : Behaviour {
-        public AudioClip clip;
-        public float volume = 1f;
-        public bool mute;
-        public void Play() { }
         public void PlayOneShot(AudioClip clip, float volumeScale) { }
     }
 }

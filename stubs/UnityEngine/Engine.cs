@@ -14,9 +14,9 @@ namespace UnityEngine {
         internal static int assetMode, suspended, buildingScene = int.MinValue;
         static readonly List<GameObject> pendingWake = new List<GameObject>();
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
-        static readonly List<KeyValuePair<float, Object>> pendingDestroy = new List<KeyValuePair<float, Object>>();
+        static readonly List<Object> pendingDestroy = new List<Object>();
         static readonly List<Invocation> invocations = new List<Invocation>();
-        static readonly Dictionary<string, MethodInfo> messages = new Dictionary<string, MethodInfo>();
+        static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
         static readonly Dictionary<Type, List<FieldInfo>> serialized = new Dictionary<Type, List<FieldInfo>>();
 
         sealed class Invocation { public MonoBehaviour owner; public string method; public float time; }
@@ -56,7 +56,7 @@ namespace UnityEngine {
         // ---- messages and activation
 
         internal static MethodInfo Message(Type type, string name) {
-            string key = type.FullName + "/" + name;
+            var key = (type, name);
             if (messages.TryGetValue(key, out var m)) return m;
             var args = name == "OnApplicationPause" ? new[] { typeof(bool) } : Type.EmptyTypes;
             for (var t = type; m == null && t != null && t != typeof(MonoBehaviour); t = t.BaseType)
@@ -116,8 +116,8 @@ namespace UnityEngine {
 
         // ---- destroy
 
-        internal static void Destroy(Object obj, float delay) {
-            if (obj) pendingDestroy.Add(new KeyValuePair<float, Object>(Time.time + delay, obj));
+        internal static void Destroy(Object obj) {
+            if (obj) pendingDestroy.Add(obj);
         }
 
         internal static void DestroyNow(Object obj) {
@@ -173,17 +173,15 @@ namespace UnityEngine {
                 if (!i.owner) { invocations.Remove(i); continue; }
                 if (Time.time < i.time) continue;
                 invocations.Remove(i);
-                var m = Message(i.owner.GetType(), i.method);
-                if (m != null) Send(i.owner, i.method);
+                Send(i.owner, i.method);
             }
             ResumeCoroutines(false);
             ForEachStarted("LateUpdate");
             ResumeCoroutines(true);
             for (int pass = 0; pass < 10 && pendingDestroy.Count > 0; pass++) {
-                var due = pendingDestroy.FindAll(p => p.Key <= Time.time);
-                pendingDestroy.RemoveAll(p => p.Key <= Time.time);
-                foreach (var p in due) DestroyNow(p.Value);
-                if (due.Count == 0) break;
+                var due = pendingDestroy.ToArray();
+                pendingDestroy.Clear();
+                foreach (var o in due) DestroyNow(o);
             }
             live.RemoveAll(m => m.destroyed);
             coroutines.RemoveAll(c => c.done);

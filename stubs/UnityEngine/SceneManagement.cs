@@ -11,8 +11,7 @@ namespace UnityEngine {
         public bool isDone { get; internal set; }
         public float progress { get; internal set; }
         public bool allowSceneActivation { get; set; } = true;
-        public event Action<AsyncOperation> completed;
-        internal void Complete() { isDone = true; progress = 1f; completed?.Invoke(this); }
+        internal void Complete() { isDone = true; progress = 1f; }
     }
 }
 
@@ -24,7 +23,6 @@ namespace UnityEngine.SceneManagement {
         public int buildIndex { get { return index; } }
         public string name { get { return SceneManager.registered.TryGetValue(index, out var s) ? s.Key : null; } }
         public bool isLoaded { get { return SceneManager.loaded.Contains(index); } }
-        public bool IsValid() { return SceneManager.registered.ContainsKey(index); }
 
         public GameObject[] GetRootGameObjects() {
             int i = index;
