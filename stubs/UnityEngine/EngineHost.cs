@@ -10,7 +10,8 @@
 //   Find(path)                      first active object whose name path ends with path ("Canvas/Panel/Button");
 //                                   a leading '/' anchors it at a root
 //   Tap(go)                         pointer down, up and click, each to the nearest handler from go upwards (as
-//                                   Unity's event system bubbles); false if go is inactive or a CanvasGroup blocks it
+//                                   Unity's event system bubbles); false if go is inactive, a CanvasGroup above it
+//                                   blocks raycasts, or it has graphics and none is an enabled raycast target
 //   Describe(root)                  lines of the active objects under root (all roots if null) with texts, images
 //                                   and button states: the screen
 //   FillPlaceholders(component)     the blank placeholders that loaded prefabs get, for scene building
@@ -90,6 +91,8 @@ namespace UnityEngine {
                 var group = t.GetComponent<CanvasGroup>();
                 if (group != null && !group.blocksRaycasts) return false;
             }
+            var graphics = go.GetComponents<UI.Graphic>();
+            if (graphics.Length > 0 && !graphics.Any(g => g.raycastTarget && g.enabled)) return false;
             var data = new PointerEventData(EventSystem.current) { pointerEnter = go, position = go.transform.position };
             Send<IPointerDownHandler>(go, h => h.OnPointerDown(data));
             Send<IPointerUpHandler>(go, h => h.OnPointerUp(data));

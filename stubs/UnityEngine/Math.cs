@@ -169,8 +169,7 @@ namespace UnityEngine {
     }
 
     public static class Random {
-        static System.Random _random = new System.Random();
-        internal static void Reset() { _random = new System.Random(); }
+        static readonly System.Random _random = new System.Random();
         public static float value { get { return (float)_random.NextDouble(); } }
         public static int Range(int minInclusive, int maxExclusive) { return maxExclusive <= minInclusive ? minInclusive : _random.Next(minInclusive, maxExclusive); }
         public static float Range(float min, float max) { return min + (float)_random.NextDouble() * (max - min); }

@@ -60,8 +60,9 @@ namespace UnityEngine {
             string asset = files.FirstOrDefault(f => f.EndsWith(".asset"));
             string text = files.FirstOrDefault(f => !f.EndsWith(".prefab") && !f.EndsWith(".asset"));
             if (prefab != null && (wantsGameObject || type == typeof(Object))) {
-                if (type == typeof(GameObject) || type == typeof(Object)) return LoadPrefab(prefab, stem);
-                return ((GameObject)Load(path, typeof(GameObject))).GetComponent(type);
+                if (type == typeof(GameObject)) return LoadPrefab(prefab, stem);
+                var go = (GameObject)Load(path, typeof(GameObject));
+                return type == typeof(Object) ? go : go.GetComponent(type);
             }
             if (asset != null && typeof(ScriptableObject).IsAssignableFrom(type) && !type.IsAbstract) {
                 var so = ScriptableObject.CreateInstance(type);
@@ -136,21 +137,25 @@ namespace UnityEngine {
 
         static string FieldName(FieldInfo f) { return f.Name.TrimStart('_'); }
 
-        // Every serialized Unity-object field (or array/List of them) that holds nothing gets a blank placeholder.
-        internal static void FillPlaceholders(Object target, int depth = 0) {
+        // Every serialized Unity-object field (or array/List of them) that holds nothing gets a blank placeholder;
+        // a component type already on the chain of placeholders above is left empty (no endless nesting).
+        internal static void FillPlaceholders(Object target, HashSet<Type> chain = null) {
+            chain = chain ?? new HashSet<Type> { target.GetType() };
             var parent = (target as Component)?.transform;
             foreach (var f in Engine.SerializedFields(target.GetType())) {
                 var element = ElementType(f.FieldType);
                 if (element != null && typeof(Object).IsAssignableFrom(element)) {
                     if (f.GetValue(target) == null) f.SetValue(target, ToCollection(f.FieldType, element, new List<Object>()));
-                } else if (typeof(Object).IsAssignableFrom(f.FieldType) && !(f.GetValue(target) is Object o && o) && depth < 6) {
-                    f.SetValue(target, Placeholder(f.FieldType, FieldName(f), f.Name.EndsWith("Prefab") ? null : parent, depth + 1));
+                } else if (typeof(Object).IsAssignableFrom(f.FieldType) && !(f.GetValue(target) is Object o && o) && !chain.Contains(f.FieldType)) {
+                    chain.Add(f.FieldType);
+                    f.SetValue(target, Placeholder(f.FieldType, FieldName(f), f.Name.EndsWith("Prefab") ? null : parent, chain));
+                    chain.Remove(f.FieldType);
                 }
             }
         }
 
         // A blank object of the type: a child object carrying the component (a template if no parent), an empty asset.
-        internal static Object Placeholder(Type type, string name, Transform parent, int depth = 0) {
+        internal static Object Placeholder(Type type, string name, Transform parent, HashSet<Type> chain = null) {
             if (type.IsAbstract || type == typeof(Object)) return null;
             if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type)) {
                 if (parent == null) Engine.assetMode++;
@@ -160,7 +165,7 @@ namespace UnityEngine {
                     if (type == typeof(GameObject)) return go;
                     if (type.IsAssignableFrom(typeof(RectTransform))) return go.transform;
                     var c = go.AddComponent(type);
-                    if (depth < 6) FillPlaceholders(c, depth);
+                    FillPlaceholders(c, chain ?? new HashSet<Type> { type });
                     return c;
                 } finally {
                     if (parent == null) Engine.assetMode--;
@@ -168,7 +173,7 @@ namespace UnityEngine {
             }
             var o = typeof(ScriptableObject).IsAssignableFrom(type) ? ScriptableObject.CreateInstance(type) : (Object)Activator.CreateInstance(type, true);
             o.name = name;
-            if (o is ScriptableObject && depth < 6) FillPlaceholders(o, depth + 1);
+            if (o is ScriptableObject) FillPlaceholders(o, chain ?? new HashSet<Type> { type });
             return o;
         }
 
