@@ -125,6 +125,7 @@ namespace UnityEngine {
         public override string name { get { return go.name; } set { go.name = value; } }
         public bool CompareTag(string t) { return go.tag == t; }
         public T GetComponent<T>() { return go.GetComponent<T>(); }
+        public T[] GetComponents<T>() { return go.GetComponents<T>(); }
     }
 
     public class Behaviour : Component {
