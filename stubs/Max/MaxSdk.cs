@@ -25,6 +25,12 @@ public class MaxSdkAndroid : MaxSdkBase
 
     public static void SetSdkKey(string sdkKey) { }
 
+    internal static void ForgetLoadedAds()
+    {
+        LoadedInterstitials.Clear();
+        LoadedRewardedAds.Clear();
+    }
+
     public static void InitializeSdk() => MaxSdkCallbacks.RaiseSdkInitializedNextFrame();
 
     public static void SetHasUserConsent(bool hasUserConsent) => _hasUserConsent = hasUserConsent;
@@ -55,7 +61,8 @@ public class MaxSdkAndroid : MaxSdkBase
 }
 
 // As in the SDK, the callbacks live on a GameObject that survives scene loads; its Update delivers
-// the SDK-initialized event one frame after InitializeSdk, when the caller has subscribed.
+// the SDK-initialized event one frame after InitializeSdk, when the caller has subscribed. When the engine
+// has been reset (the object is gone), InitializeSdk starts a fresh SDK: no listeners, no loaded ads.
 public class MaxSdkCallbacks : MonoBehaviour
 {
     private static MaxSdkCallbacks _instance;
@@ -78,9 +85,16 @@ public class MaxSdkCallbacks : MonoBehaviour
     {
         if (_instance == null)
         {
-            var gameObject = new GameObject("MaxSdkCallbacks");
-            DontDestroyOnLoad(gameObject);
-            _instance = gameObject.AddComponent<MaxSdkCallbacks>();
+            OnSdkInitializedEvent = null;
+            OnInterstitialDisplayedEvent = OnInterstitialHiddenEvent = OnInterstitialClickedEvent = null;
+            OnInterstitialLoadFailedEvent = OnInterstitialAdFailedToDisplayEvent = null;
+            OnRewardedAdLoadedEvent = OnRewardedAdDisplayedEvent = OnRewardedAdHiddenEvent = null;
+            OnRewardedAdReceivedRewardEvent = null;
+            OnRewardedAdLoadFailedEvent = OnRewardedAdFailedToDisplayEvent = null;
+            MaxSdkAndroid.ForgetLoadedAds();
+            var host = new GameObject("MaxSdkCallbacks");
+            DontDestroyOnLoad(host);
+            _instance = host.AddComponent<MaxSdkCallbacks>();
         }
 
         _sdkInitializedPending = true;
