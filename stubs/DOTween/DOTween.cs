@@ -1,0 +1,49 @@
+// Stand-in for DOTween's entry points: DOTween.To/Sequence, DOVirtual, the callback and getter/setter
+// delegates and the enums the game names (Ease, RotateMode, PathType).
+using DG.Tweening.Core;
+
+namespace DG.Tweening.Core {
+    public delegate T DOGetter<out T>();
+    public delegate void DOSetter<in T>(T value);
+}
+
+namespace DG.Tweening {
+    public delegate void TweenCallback();
+    public delegate void TweenCallback<in T>(T value);
+
+    public enum Ease {
+        Linear = 1, InSine, OutSine, InOutSine, InQuad, OutQuad, InOutQuad, InCubic, OutCubic, InOutCubic,
+        InQuart, OutQuart, InOutQuart, InQuint, OutQuint, InOutQuint, InExpo, OutExpo, InOutExpo,
+        InCirc, OutCirc, InOutCirc, InElastic, OutElastic, InOutElastic, InBack, OutBack, InOutBack,
+        InBounce, OutBounce, InOutBounce
+    }
+
+    // Fast turns each axis the short way to the end angles; FastBeyond360 tweens the angles as given.
+    public enum RotateMode { Fast, FastBeyond360 }
+
+    public enum PathType { CatmullRom }
+
+    public static class DOTween {
+        public static Tweener To(DOGetter<float> getter, DOSetter<float> setter, float endValue, float duration) {
+            return TweenManager.Add(new TweenerCore<float>(null, () => getter(), x => setter(x),
+                (s, k) => s + (endValue - s) * k, duration));
+        }
+
+        public static Sequence Sequence() { return TweenManager.Add(new Sequence()); }
+    }
+
+    public static class DOVirtual {
+        // A delayed call is an interval sequence that calls back when it ends; it runs on unscaled time
+        // unless told otherwise.
+        public static Tween DelayedCall(float delay, TweenCallback callback, bool ignoreTimeScale = true) {
+            var s = DOTween.Sequence();
+            s.independentUpdate = ignoreTimeScale;
+            return s.AppendInterval(delay).OnStepComplete(callback);
+        }
+
+        public static Tweener Float(float from, float to, float duration, TweenCallback<float> onVirtualUpdate) {
+            var value = from;
+            return DOTween.To(() => value, x => onVirtualUpdate(value = x), to, duration);
+        }
+    }
+}
