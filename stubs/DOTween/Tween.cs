@@ -1,5 +1,8 @@
 // Stand-in for DOTween's tweens: Tween (its state and playback), Tweener (one value through a getter and
-// setter) and Sequence (tweens, intervals and callbacks placed on a timeline).
+// setter), Sequence (tweens, intervals and callbacks placed on a timeline), and the engine hook: a
+// "[DOTween]" object whose DOTweenComponent steps every running tween each frame by Time.deltaTime
+// (unscaled for delayed calls). Like DOTween's safe mode, a tween whose target object was destroyed is
+// dropped, and an error in a callback or setter is logged as a warning.
 using System;
 using System.Collections.Generic;
 using System.Linq;
