@@ -9,7 +9,9 @@ public static class AppScene
 {
     public static void Build()
     {
-        var app = Obj("App", null, false);
+        // Messages wait until the build returns, then go out in creation order: the controller wakes first, so
+        // the configs and the app canvas entity exist when the loading screen wakes.
+        var app = Obj("App", null);
         var controller = app.AddComponent<AppControllerBehaviour>();
         controller.appConfig = Config<ScriptableAppConfig>("AppConfig");
         controller.gameConfig = Config<ScriptableGameConfig>("GameConfig");
@@ -18,7 +20,7 @@ public static class AppScene
         Set(controller, "_audioConfig", Config<ScriptableAudioConfig>("AudioConfig"));
 
         // The main canvas: popups of the app (GDPR) are parented to its view.
-        var canvas = Obj("AppCanvas", null, false);
+        var canvas = Obj("AppCanvas", null);
         controller.mainCanvas = canvas.AddComponent<Canvas>();
         canvas.AddComponent<UnityView>();
 
@@ -26,10 +28,6 @@ public static class AppScene
         loading.AddComponent<AppSceneRoot>();
         loading.AddComponent<ScenePreloadingProgressController>();
         Fill(loading.transform);
-
-        // Awake runs as each root wakes: the controller first, so the configs and the app canvas entity exist.
-        app.SetActive(true);
-        canvas.SetActive(true);
     }
 
     static T Config<T>(string name) where T : ScriptableObject

@@ -9,6 +9,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 
 public static class GameHost
 {
@@ -34,7 +35,7 @@ public static class GameHost
         EngineHost.RegisterScene(0, "App", AppScene.Build);
         EngineHost.RegisterScene(1, "Game", GameScene.Build);
         Paused = HasQuit = false;
-        EngineHost.LoadFirstScene();
+        SceneManager.LoadScene(0);
         Clock.Restart();
         _lastFrame = 0;
         Frame();
@@ -75,7 +76,9 @@ public static class GameHost
     /// <summary>The screen: the active objects under the path (all if empty), with their texts and button states.</summary>
     public static string Show(string path)
     {
-        return EngineHost.Describe(string.IsNullOrEmpty(path) ? null : path);
+        GameObject root = null;
+        if (!string.IsNullOrEmpty(path) && (root = EngineHost.Find(path)) == null) return "no active object at " + path;
+        return string.Join(Environment.NewLine, EngineHost.Describe(root));
     }
 
     public static void Pause(bool pause)
@@ -187,14 +190,5 @@ public static class GameHost
         IAPService.Instance = null;
         AdService.Instance = null;
         TrackingService.Instance = null;
-        // SDK events the game's services subscribe to: the old services must not hear the new game's ads.
-        ClearStaticEvents(typeof(MaxSdkCallbacks));
-        ClearStaticEvents(typeof(Firebase.Messaging.FirebaseMessaging));
-    }
-
-    static void ClearStaticEvents(Type type)
-    {
-        foreach (var e in type.GetEvents(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-            type.GetField(e.Name, BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, null);
     }
 }

@@ -13,16 +13,16 @@ public static class GameScene
 {
     public static void Build()
     {
-        var camera = Obj("Main Camera", null, false);
+        var camera = Obj("Main Camera", null);
         camera.tag = "MainCamera";
         camera.AddComponent<SafeAreaCamera>();
 
-        var game = Obj("Game", null, false);
+        var game = Obj("Game", null);
         var controller = game.AddComponent<GameControllerBehaviour>();
         Set(controller, "_audioSource", Add<UnityAudioSource>("AudioSource", game.transform));
 
         var templates = Obj("Templates", null, false).transform;
-        var canvasObject = Obj("Canvas", null, false);
+        var canvasObject = Obj("Canvas", null);
         canvasObject.AddComponent<SafeAreaCanvas>();
         var canvas = canvasObject.transform;
 
@@ -71,13 +71,13 @@ public static class GameScene
         Set(upgradePanel, "_unlocksTransform", unlocks.transform);
         Set(controller, "_milestoneUnlocksParent", Add<UnityView>("Content", unlocks.transform));
 
-        var claim = Add<Button>("_prestigeButton", prestigePanel.transform);
+        var claim = Add<Button>("prestigeButton", prestigePanel.transform);
         Set(prestigePanel, "_prestigeButton", claim);
         Hint("PrestigeClaimHint", claim.transform, FeatureButton.PrestigeClaim);
 
         Add<PermanentBoostView>("PermanentBoost", boostPanel.transform);
 
-        var wheel = Obj("_wheelTransform", wheelPanel.transform).transform;
+        var wheel = Obj("wheelTransform", wheelPanel.transform).transform;
         Set(wheelPanel, "_wheelTransform", (RectTransform)wheel);
         var slots = new RectTransform[8];
         for (var i = 0; i < slots.Length; i++) slots[i] = (RectTransform)Obj("Slot" + i, wheel).transform;
@@ -95,8 +95,6 @@ public static class GameScene
         Hint("UpgradesHint", upgradeButton.transform, FeatureButton.Upgrades);
         var prestigeButton = Add<PrestigePanelButton>("PrestigePanelButton", bottom.transform);
         Set(prestigeButton, "_panelTransform", prestigePanel.transform);
-        Set(prestigeButton, "_texts", new TextMeshProUGUI[0]);
-        Set(prestigeButton, "_images", new Image[0]);
         Hint("PrestigeHint", prestigeButton.transform, FeatureButton.Prestige);
         var shopButton = Add<ShopPanelButton>("ShopPanelButton", bottom.transform);
         Set(shopButton, "_shopPanel", shopPanel);
@@ -120,6 +118,7 @@ public static class GameScene
         Set(ribbons, "_maxSizeDelta", 420f);
         Set(ribbons, "_height", 120f);
         Set(ribbons, "_targetScrollRect", scroll);
+        Set(ribbons, "_rectTransform", ribbons.transform);
         T Ribbon<T>(string name, string field) where T : RibbonView
         {
             var ribbon = Add<T>(name, ribbons.transform);
@@ -155,20 +154,11 @@ public static class GameScene
             Get<TextMeshProUGUI>(item, "_timeRemainingText").text = "{0} left";
         }
 
-        // What the views copy: daily reward tiles, wheel rewards, reward coins.
+        // The daily reward tiles that the panel copies (fields named *Prefab get templates by themselves).
         Template(dailyPanel, "_diamondDailyRewardView", templates, "DiamondDailyReward");
         Template(dailyPanel, "_investorDailyRewardView", templates, "InvestorDailyReward");
         Template(dailyPanel, "_timeWarpDailyRewardView", templates, "TimeWarpDailyReward");
         Template(dailyPanel, "_permaMultiDailyRewardView", templates, "PermaMultiDailyReward");
-        Template(wheelPanel, "_adBoostRewardPrefab", templates, "AdBoostReward");
-        Template(wheelPanel, "_premiumCurrencyRewardPrefab", templates, "PremiumCurrencyReward");
-        Template(wheelPanel, "_jackpotRewardPrefab", templates, "JackpotReward");
-        Template(wheelPanel, "_timeWarpRewardPrefab", templates, "TimeWarpReward");
-        Template(rewards, "_particlePrefab", templates, "RewardParticle");
-
-        camera.SetActive(true);
-        game.SetActive(true);
-        canvasObject.SetActive(true);
     }
 
     /// <summary>A button view whose button is on its own object, so the path taps it.</summary>
