@@ -61,6 +61,7 @@ public static class GameHost
         _lastFrame = now;
         if (Paused || HasQuit) return;
         EngineHost.RunFrame(deltaTime);
+        // Application.Quit (SROptions.ResetSavegame calls it) ends the app after this frame.
         if (EngineHost.QuitRequested) Quit();
     }
 
@@ -131,7 +132,9 @@ public static class GameHost
                     Pause(false);
                     return "";
                 case "debug":
-                    return RunOption(arg);
+                    var output = RunOption(arg);
+                    if (EngineHost.QuitRequested) Quit();
+                    return output;
                 case "quit":
                     Quit();
                     return "";
