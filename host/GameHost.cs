@@ -16,6 +16,7 @@ public static class GameHost
     const double FrameSeconds = 1.0 / 60;
     // Unity's default Time.maximumDeltaTime: a long stall (or a pause) does not become one huge frame.
     const float MaxDeltaTime = 1f / 3;
+    const float TapSeconds = 0.1f;
 
     static readonly Stopwatch Clock = new Stopwatch();
     static double _lastFrame;
@@ -65,12 +66,16 @@ public static class GameHost
         if (EngineHost.QuitRequested) Quit();
     }
 
-    /// <summary>Pointer down, up and click on the first active object at the name path; false if there is none.</summary>
+    /// <summary>
+    /// Pointer down, up and click on the first active object at the name path, then a tenth of a second of
+    /// frames (a finger's tap takes about that long; what it opens wakes and starts); false if there is none.
+    /// </summary>
     public static bool Tap(string path)
     {
         var target = EngineHost.Find(path);
-        if (target == null) return false;
+        if (target == null || HasQuit) return false;
         EngineHost.Tap(target);
+        Run(TapSeconds);
         return true;
     }
 
