@@ -42,7 +42,7 @@ namespace DG.Tweening {
 
         // A tween inside a sequence is only killed with its sequence.
         public static void Kill(this Tween t, bool complete = false) {
-            if (!t.active || t.isSequenced) return;
+            if (t == null || !t.active || t.isSequenced) return;
             if (complete) t.Complete();
             t.Kill();
         }
