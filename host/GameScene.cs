@@ -23,7 +23,7 @@ public static class GameScene
 
         var templates = Obj("Templates", null, false).transform;
         var canvasObject = Obj("Canvas", null);
-        canvasObject.AddComponent<SafeAreaCanvas>();
+        Set(canvasObject.AddComponent<SafeAreaCanvas>(), "_referenceResolution", new Vector2(1080, 1920));
         var canvas = canvasObject.transform;
 
         // The factory: machines, belt and seller in a scroll view that the ribbons follow.
