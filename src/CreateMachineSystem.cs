@@ -10,11 +10,12 @@ public sealed class CreateMachineSystem : ReactiveSystem<InputEntity>, IInitiali
 {
     readonly Contexts _contexts;
     /// <summary>
-    /// Base production time in seconds per machine, indexed by machine id minus one; seven entries.
+    /// Base production time in seconds per machine, indexed by machine id minus one; one per machine, as in
+    /// SetMachineProductionDurationSystem.
     /// </summary>
     readonly List<double> _baseDurations = new List<double>
         {
-            10, 20, 60, 180, 540, 1320, 3000
+            10, 20, 60, 180, 540, 1320, 3000, 7200, 14400, 28800
         };
 
     public CreateMachineSystem(Contexts contexts) : base(contexts.input)

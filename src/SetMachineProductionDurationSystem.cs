@@ -14,8 +14,8 @@ public sealed class SetMachineProductionDurationSystem : ReactiveSystem<GameEnti
     public SetMachineProductionDurationSystem(Contexts contexts) : base(contexts.game)
     {
         _contexts = contexts;
-        // Seconds per item, indexed by machine id minus one; the first seven match the table in
-        // CreateMachineSystem, the last three go on at 2, 4 and 8 hours.
+        // Seconds per item, indexed by machine id minus one; the same table as in
+        // CreateMachineSystem.
         _baseDurations = new List<double>
         {
             10, 20, 60, 180, 540, 1320, 3000, 7200, 14400, 28800

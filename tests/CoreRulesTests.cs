@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 /// <summary>The rules the core loop rests on: buy amounts and their cost, the level cap, sell values, not enough money.</summary>
@@ -55,5 +56,18 @@ public class CoreRulesTests : CoreTest
         Assert.Null(Machine(3));
         Assert.False(Machine(1).isAutomated);
         Assert.Equal(50, Money);
+    }
+
+    [Fact]
+    public void AGameLeftWhileTheEighthMachineProducedStartsWithItsTimer()
+    {
+        var savegame = new Savegame(1);
+        savegame.Migrate(9);
+        savegame.machines = Enumerable.Range(1, 8).Select(id => new MachineStatsDto(id, 1, false, false, 0)).ToList();
+        savegame.machines[7].SecondsLeftOnTimer = 100;
+        WriteSavegame(savegame);
+        StartGame();
+
+        Assert.True(Machine(8).hasTimer);
     }
 }
