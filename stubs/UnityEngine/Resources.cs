@@ -1,7 +1,7 @@
 // Stand-in for UnityEngine.Resources and the asset types: data is read from Resources/ beside the running
-// assembly. `path.prefab` = lines naming the root's component classes or `Class.field = json`; `path.asset` = JSON
-// of a ScriptableObject's serialized fields; any other `path.*` = TextAsset. Unnamed Unity-object fields of
-// loaded prefabs get blank placeholders (see FillPlaceholders).
+// assembly. `path.prefab` = lines naming the root's component classes or `Class.field = json` (or
+// `Class.field.member = json`); `path.asset` = JSON of a ScriptableObject's serialized fields; any other
+// `path.*` = TextAsset. Unnamed Unity-object fields of loaded prefabs get blank placeholders (see FillPlaceholders).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -99,11 +99,22 @@ namespace UnityEngine {
                         go.AddComponent(type);
                         continue;
                     }
-                    int dot = left.LastIndexOf('.');
-                    var owner = dot < 0 ? null : go.components.FirstOrDefault(c => c.GetType().FullName == left.Substring(0, dot) || c.GetType().Name == left.Substring(0, dot));
-                    var field = owner == null ? null : Engine.SerializedFields(owner.GetType()).FirstOrDefault(f => f.Name == left.Substring(dot + 1));
-                    if (field == null) throw new FormatException(file + ":" + n + ": no serialized field " + left);
-                    field.SetValue(owner, ParseValue(line.Substring(eq + 1).Trim(), field, go.transform));
+                    // `Class.field = json`, or `Class.field.member = json` for a member of the field's placeholder
+                    // (e.g. the format text a view reads from its child's text).
+                    var owner = go.components.FirstOrDefault(c => left.StartsWith(c.GetType().FullName + ".") || left.StartsWith(c.GetType().Name + "."));
+                    var path = owner == null ? new string[0] : left.Substring(left.StartsWith(owner.GetType().FullName + ".") ? owner.GetType().FullName.Length + 1 : owner.GetType().Name.Length + 1).Split('.');
+                    var field = owner == null ? null : Engine.SerializedFields(owner.GetType()).FirstOrDefault(f => f.Name == path[0]);
+                    if (field == null || path.Length > 2) throw new FormatException(file + ":" + n + ": no serialized field " + left);
+                    string value = line.Substring(eq + 1).Trim();
+                    if (path.Length == 1) {
+                        field.SetValue(owner, ParseValue(value, field, go.transform));
+                        continue;
+                    }
+                    FillPlaceholders(owner);
+                    object target = field.GetValue(owner);
+                    var property = target?.GetType().GetProperty(path[1]);
+                    if (property == null) throw new FormatException(file + ":" + n + ": no member " + left);
+                    property.SetValue(target, JToken.Parse(value).ToObject(property.PropertyType, JsonSerializer.Create(Settings)));
                 }
                 foreach (var c in go.components.ToArray()) FillPlaceholders(c);
                 return go;
