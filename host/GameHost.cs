@@ -36,6 +36,9 @@ public static class GameHost
         EngineHost.PersistentDataPath = Path.GetFullPath(dataDir);
         EngineHost.RegisterScene(0, "App", AppScene.Build);
         EngineHost.RegisterScene(1, "Game", GameScene.Build);
+        // The project's script execution order: each frame the game's systems run before the app's event and
+        // cleanup systems, so what lasts one frame (a purchase's BoughtProduct) reaches the game's systems.
+        EngineHost.ExecutionOrder[typeof(GameControllerBehaviour)] = -1;
         Paused = HasQuit = false;
         SceneManager.LoadScene(0);
         Clock.Restart();

@@ -150,9 +150,12 @@ public class ShopTests : GameTest, IDisposable
         StartWith(s => s.machines[0].IsAutomated = true);
         var timeWarpMoney = TimeWarpSystem.CalculateMoneyProductionIn(7 * 24 * 3600);
         Assert.True(timeWarpMoney > 0);
+        Assert.Equal(SpecialOffer.StarterPack, Contexts.game.limitedOffer.value);
 
         new SpecialOffer1IAPProduct().Activate();
         Run(0.3f);
+
+        Assert.False(Contexts.game.hasLimitedOffer);
 
         Assert.Equal(825, PremiumMoney);
         Assert.Equal(3, (int)Contexts.game.GetEntityWithMultiplier(MultiplierType.PermanentFromShop).multiplier.value);

@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using UnityEngine.SceneManagement;
 
@@ -161,7 +162,7 @@ namespace UnityEngine {
             SceneManager.Step();
             for (int pass = 0; pass < 10; pass++) {
                 bool any = false;
-                foreach (var m in live.ToArray()) {
+                foreach (var m in Ordered()) {
                     if (m.started || !m || !m.isActiveAndEnabled) continue;
                     m.started = any = true;
                     Send(m, "Start");
@@ -187,8 +188,12 @@ namespace UnityEngine {
             coroutines.RemoveAll(c => c.done);
         }
 
+        static MonoBehaviour[] Ordered() {
+            return live.OrderBy(m => EngineHost.ExecutionOrder.TryGetValue(m.GetType(), out int order) ? order : 0).ToArray();
+        }
+
         static void ForEachStarted(string message) {
-            foreach (var m in live.ToArray())
+            foreach (var m in Ordered())
                 if (m.started && m && m.isActiveAndEnabled) Send(m, message);
         }
 

@@ -16,6 +16,8 @@
 //                                   and button states: the screen
 //   FillPlaceholders(component)     the blank placeholders that loaded prefabs get, for scene building
 //   Log, QuitRequested              every Debug line; set by Application.Quit
+//   ExecutionOrder                  the project's Script Execution Order: a behaviour class's Start/Update/
+//                                   LateUpdate run before those of classes with a higher number (default 0)
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -26,6 +28,7 @@ namespace UnityEngine {
     public static class EngineHost {
         public static event Action<LogType, string> Log;
         public static bool QuitRequested { get; internal set; }
+        public static readonly Dictionary<Type, int> ExecutionOrder = new Dictionary<Type, int>();
         public static string PersistentDataPath { get { return Application.persistentDataPath; } set { Application.dataPath = value; PlayerPrefs.Reset(); } }
         public static string Identifier { get { return Application.identifier; } set { Application.identifier = value; } }
 
