@@ -35,13 +35,14 @@ public sealed class PrestigeProfitMultiplierInitializationSystem : ReactiveSyste
             return;
         }
 
-        // Product of every saved upgrade, e.g. ids with multipliers 2 and 3 give 6.
+        // Product of the saved all-profit upgrades (machine id 11, as PrestigeProfitMultiplierSystem
+        // does), e.g. ids with multipliers 2 and 3 give 6; a machine's own upgrades go to that machine.
         double multiplierValue = 1;
         foreach (var upgradeId in SavegameService.Instance.savegame.PrestigeProfitMultiplierUpgradeIds)
         {
             // Throws if a saved id is missing from the balancing data.
-            multiplierValue *= _contexts.config.balancingDataForMachines.PrestigeMultiplierUpgrades[upgradeId]
-                .Multiplier;
+            var upgrade = _contexts.config.balancingDataForMachines.PrestigeMultiplierUpgrades[upgradeId];
+            if (upgrade.MachineId == 11) multiplierValue *= upgrade.Multiplier;
         }
 
         _contexts.game.CreateEntity().AddMultiplier(MultiplierType.AllProfitUpgradePrestige, multiplierValue);

@@ -36,6 +36,10 @@ public sealed class ResetPrestigeUpgradesSystem : ReactiveSystem<GameEntity>
         _contexts.game.ReplaceOwnedPrestigeMultiplierUpgrades(new HashSet<int>());
         _contexts.game.ReplaceOwnedPrestigeEffectUpgrades(new HashSet<int>());
         _contexts.game.ReplaceOwnedPrestigeAddedLevelsUpgrades(new HashSet<int>());
+        // The bought profit multipliers go with them: each machine's and the all-profit one back to 1.
+        foreach (var machine in _contexts.game.GetGroup(GameMatcher.PrestigeProfitMultiplier).GetEntities())
+            machine.ReplacePrestigeProfitMultiplier(1);
+        _contexts.game.GetEntityWithMultiplier(MultiplierType.AllProfitUpgradePrestige)?.ReplaceMultiplier(MultiplierType.AllProfitUpgradePrestige, 1);
 
         // Runs after the owned sets are emptied so every upgrade counts as available again.
         ResetInvestorEffectUpgrades();
