@@ -243,8 +243,8 @@ public class SavegameService
 
     private static bool IsDiskFull(Exception ex)
     {
-        // HResult values checked for a full disk.
-        return ex.HResult == -2147024857 || ex.HResult == -2147024784;
+        // HResult values checked for a full disk; .NET on Linux and macOS gives the errno ENOSPC (28).
+        return ex.HResult == -2147024857 || ex.HResult == -2147024784 || ex.HResult == 28;
     }
  
     /// <summary>

@@ -58,6 +58,6 @@ namespace UnityEngine {
     }
 
     public sealed class AudioSource : Behaviour {
-        public void PlayOneShot(AudioClip clip, float volumeScale) { }
+        public void PlayOneShot(AudioClip clip, float volumeScale) { Debug.Log("AudioSource.PlayOneShot " + (clip ? clip.name : "null") + " " + volumeScale); }
     }
 }
