@@ -1,0 +1,200 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// Jobs 28-33: tutorial, rate us, settings, savegame, disc full, sound effects.
+public class AppJobsTests : GameTest
+{
+    /// <summary>A fresh savegame, made the way the game makes one, with money to spend.</summary>
+    static Savegame NewSavegame(string money = "0")
+    {
+        var savegame = new Savegame(1);
+        savegame.Migrate(9);
+        savegame.Money = savegame.LifetimeEarnings = money;
+        return savegame;
+    }
+
+    /// <summary>The Debug lines logged while act runs.</summary>
+    static List<string> Logged(Action act)
+    {
+        var lines = new List<string>();
+        Action<LogType, string> add = (type, line) => lines.Add(line);
+        EngineHost.Log += add;
+        try { act(); } finally { EngineHost.Log -= add; }
+        return lines;
+    }
+
+    [Fact]
+    public void ANewGamePointsAtTheFirstMachineWithTheMenuHidden()
+    {
+        StartGame();
+
+        Assert.NotNull(GameHost.Find("SpawnMachine[1]/TutorialFinger"));
+        Assert.Null(GameHost.Find("SpawnMachine[2]/TutorialFinger"));
+        Assert.Null(GameHost.Find("UpgradePanelButton"));
+        Assert.Null(GameHost.Find("MultipleUpgradeButton"));
+        Assert.Equal(1, SavedGame.TutorialStage);
+    }
+
+    [Fact]
+    public void TheTutorialLeadsThroughManagerUpgradeAndPrestigeRevealingTheMenuAndIsSaved()
+    {
+        WriteSavegame(NewSavegame("100000000"));
+        StartGame();
+        Assert.NotNull(GameHost.Find("UpgradePanelButton/ManagerHint/TutorialFinger"));
+        Assert.Null(GameHost.Find("PrestigePanelButton"));
+
+        Tap("UpgradePanelButton");
+        Assert.Contains("Circle Manager", Show("UpgradeItem"));
+        Assert.NotNull(GameHost.Find("UpgradeItem/TutorialFinger"));
+        Tap("UpgradeItem/buyButton");
+        Assert.NotNull(GameHost.Find("UpgradePanelButton/UpgradesHint/TutorialFinger"));
+        Assert.Null(GameHost.Find("ShopPanelButton"));
+
+        Tap("UpgradeItem/buyButton");
+        Tap("UpgradePanel/closeButton");
+        Assert.NotNull(GameHost.Find("PrestigePanelButton/PrestigeHint/TutorialFinger"));
+        Assert.NotNull(GameHost.Find("ShopPanelButton"));
+        Assert.NotNull(GameHost.Find("SettingsRibbon"));
+
+        Tap("PrestigePanelButton");
+        Assert.NotNull(GameHost.Find("PrestigePanel/prestigeButton/PrestigeClaimHint/TutorialFinger"));
+        Tap("PrestigePanel/closeButton");
+        Assert.Null(GameHost.Find("PrestigeHint/TutorialFinger"));
+
+        GameHost.Quit();
+        Assert.Equal(6, SavedGame.TutorialStage);
+        Assert.True(SavedGame.TutorialComplete);
+    }
+
+    [Theory]
+    [InlineData("laterButton", false, false)]
+    [InlineData("rateUsButton", true, true)]
+    [InlineData("noButton", true, false)]
+    public void TheRateUsPopupComesAfterItsDelayAndSavesTheAnswer(string button, bool answered, bool opensStore)
+    {
+        var savegame = NewSavegame();
+        savegame.TutorialStage = 6;
+        WriteSavegame(savegame);
+        Environment.SetEnvironmentVariable("COUNTRY", "US");
+        GameHost.Start(DataDir);
+        // The game's delay is five minutes of real time; this test's config waits one second.
+        SceneKit.Set(Contexts.config.game, "_rateUsDelayAfterStartInSeconds", 1);
+        Run(1f);
+        Assert.Null(GameHost.Find("RateUsPanel"));
+        Run(1.5f);
+
+        var log = Logged(() => Tap("RateUsPanel/" + button));
+        Run(0.2f);
+
+        Assert.Null(GameHost.Find("RateUsPanel"));
+        Assert.Equal(opensStore, log.Contains("Application.OpenURL: market://details?id=com.example.idle"));
+        GameHost.Quit();
+        Assert.Equal(answered, SavedGame.RateUs);
+    }
+
+    [Fact]
+    public void TheSettingsPanelRatesRestoresAndItsResetOnlyLogs()
+    {
+        var savegame = NewSavegame("500");
+        savegame.TutorialStage = 6;
+        WriteSavegame(savegame);
+        StartGame();
+
+        Tap("SettingsRibbon/sliderButton");
+        Tap("SettingsRibbon/openPanelButton");
+        var log = Logged(() =>
+        {
+            Tap("SettingsPanel/RateUsButton");
+            Tap("SettingsPanel/RestorePurchaseButton");
+            Tap("SettingsPanel/ResetProgressButton");
+        });
+        Tap("SettingsPanel/closeButton");
+
+        Assert.Contains("Application.OpenURL: market://details?id=com.example.idle", log);
+        Assert.Contains(log, l => l.StartsWith("Restore purchases failed. Not supported on this platform"));
+        Assert.Contains("Are you sure popup...", log);
+        Assert.Null(GameHost.Find("SettingsPanel"));
+        Assert.True(SavedGame.RateUs);
+        Assert.Equal("500", SavedGame.Money);
+    }
+
+    [Fact]
+    public void TheGameIsSavedEveryTenSecondsOnPauseAndOnQuitAndLoadedAgain()
+    {
+        WriteSavegame(NewSavegame("100"));
+        StartGame();
+
+        Tap("SpawnMachine[1]/upgradeButton");
+        Assert.Equal(1, SavedGame.machines[0].Level);
+        Run(10f);
+        Assert.Equal(2, SavedGame.machines[0].Level);
+
+        Tap("SpawnMachine[1]/upgradeButton");
+        GameHost.Pause(true);
+        Assert.Equal(3, SavedGame.machines[0].Level);
+        GameHost.Pause(false);
+        Tap("SpawnMachine[1]/upgradeButton");
+        GameHost.Quit();
+        Assert.Equal(4, SavedGame.machines[0].Level);
+
+        StartGame();
+        Assert.Contains("Level 4", Show("SpawnMachine[1]/levelText"));
+    }
+
+    [Fact]
+    public void ABrokenSavegameIsReplacedByANewGame()
+    {
+        Directory.CreateDirectory(DataDir);
+        File.WriteAllText(Path.Combine(DataDir, "Savegame.json"), "{\"Version\": 9, \"Money\": \"5");
+
+        StartGame();
+
+        Assert.Equal(9, SavedGame.Version);
+        Assert.Equal("0", SavedGame.Money);
+        Assert.Equal(1, SavedGame.TutorialStage);
+        Assert.Contains("Level 1", Show("SpawnMachine[1]/levelText"));
+    }
+
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public void ASaveThatFailsForAFullDiskShowsTheDiscFullPanelOtherErrorsDoNot(bool diskFull)
+    {
+        StartGame();
+        var path = Path.Combine(DataDir, "Savegame.json");
+        File.Delete(path);
+        // A full disk: writes to /dev/full fail with ENOSPC. Any other error: a folder where the file goes.
+        if (diskFull) File.CreateSymbolicLink(path, "/dev/full");
+        else Directory.CreateDirectory(path);
+
+        GameHost.Pause(true);
+        GameHost.Pause(false);
+        Run(0.3f);
+
+        Assert.Equal(diskFull, Contexts.app.isDiscFull);
+        Assert.Equal(diskFull, GameHost.Find("Popups/DiscFullPanel") != null);
+        if (!diskFull) return;
+        Tap("DiscFullPanel/okButton");
+        Run(0.3f);
+        Assert.Null(GameHost.Find("DiscFullPanel"));
+        File.Delete(path);
+    }
+
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void ButtonClicksPlayTheirSoundUnlessTheSavegameSaysMuted(bool muted)
+    {
+        var savegame = NewSavegame();
+        savegame.AudioMuted = muted;
+        WriteSavegame(savegame);
+        StartGame();
+
+        var log = Logged(() => Tap("SettingsButton"));
+
+        Assert.Equal(!muted, log.Contains("AudioSource.PlayOneShot ButtonClick 0.8"));
+    }
+}
