@@ -186,6 +186,8 @@ namespace DG.Tweening {
                 if (item.callback != null) {
                     if (item.at > last && item.at <= pos && callbacks) Fire(item.callback);
                 } else if (pos >= item.at) {
+                    // As in safe mode, a nested tween whose target was destroyed kills its sequence.
+                    if (item.tween.target is UnityEngine.Object o && o == null) { Kill(); return; }
                     item.tween.Goto(Math.Min(pos - item.at, item.tween.FullDuration), callbacks);
                 }
             }
