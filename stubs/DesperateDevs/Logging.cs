@@ -1,23 +1,18 @@
-// Stand-in for DesperateDevs' logging: fabl hands out one named Logger per name; each log call
+// Stand-in for DesperateDevs' logging: fabl hands out one Logger per name; each log call
 // raises the logger's OnLog event.
 using System.Collections.Generic;
 
 namespace DesperateDevs.Logging {
 
-    public enum LogLevel { Debug, Info, Warn, Error }
+    public enum LogLevel { Debug, Warn }
 
     public delegate void LogDelegate(Logger logger, LogLevel logLevel, string message);
 
     public class Logger {
         public event LogDelegate OnLog;
-        public readonly string name;
-
-        public Logger(string name) { this.name = name; }
 
         public void Debug(string message) { Log(LogLevel.Debug, message); }
-        public void Info(string message) { Log(LogLevel.Info, message); }
         public void Warn(string message) { Log(LogLevel.Warn, message); }
-        public void Error(string message) { Log(LogLevel.Error, message); }
 
         void Log(LogLevel logLevel, string message) {
             var onLog = OnLog;
@@ -33,7 +28,7 @@ namespace DesperateDevs.Logging {
             lock (_loggers) {
                 Logger logger;
                 if (!_loggers.TryGetValue(name, out logger)) {
-                    logger = new Logger(name);
+                    logger = new Logger();
                     _loggers.Add(name, logger);
                 }
                 return logger;

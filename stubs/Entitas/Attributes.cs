@@ -9,8 +9,7 @@ namespace Entitas.CodeGeneration.Attributes {
     public enum CleanupMode { RemoveComponent, DestroyEntity }
 
     public class ContextAttribute : Attribute {
-        public readonly string contextName;
-        public ContextAttribute(string contextName) { this.contextName = contextName; }
+        public ContextAttribute(string contextName) { }
     }
 
     public class UniqueAttribute : Attribute { }
@@ -19,34 +18,22 @@ namespace Entitas.CodeGeneration.Attributes {
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
     public class EventAttribute : Attribute {
-        public readonly EventTarget eventTarget;
-        public readonly EventType eventType;
-        public readonly int priority;
-
-        public EventAttribute(EventTarget eventTarget, EventType eventType = EventType.Added, int priority = 0) {
-            this.eventTarget = eventTarget;
-            this.eventType = eventType;
-            this.priority = priority;
-        }
+        public EventAttribute(EventTarget eventTarget, EventType eventType = EventType.Added, int priority = 0) { }
     }
 
     public class CleanupAttribute : Attribute {
-        public readonly CleanupMode cleanupMode;
-        public CleanupAttribute(CleanupMode cleanupMode) { this.cleanupMode = cleanupMode; }
+        public CleanupAttribute(CleanupMode cleanupMode) { }
     }
 
     public class DontGenerateAttribute : Attribute {
-        public readonly bool generateIndex;
-        public DontGenerateAttribute(bool generateIndex = true) { this.generateIndex = generateIndex; }
+        public DontGenerateAttribute(bool generateIndex = true) { }
     }
 
     public class FlagPrefixAttribute : Attribute {
-        public readonly string prefix;
-        public FlagPrefixAttribute(string prefix) { this.prefix = prefix; }
+        public FlagPrefixAttribute(string prefix) { }
     }
 
     public class ComponentNameAttribute : Attribute {
-        public readonly string[] componentNames;
-        public ComponentNameAttribute(params string[] componentNames) { this.componentNames = componentNames; }
+        public ComponentNameAttribute(params string[] componentNames) { }
     }
 }

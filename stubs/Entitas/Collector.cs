@@ -53,10 +53,6 @@ namespace Entitas {
         void AddEntity(IGroup<TEntity> group, TEntity entity, int index, IComponent component) {
             _collectedEntities.Add(entity);
         }
-
-        public override string ToString() {
-            return "Collector(" + string.Join(", ", _groups.Select(g => g.ToString())) + ")";
-        }
     }
 
     public class TriggerOnEvent<TEntity> where TEntity : class, IEntity {

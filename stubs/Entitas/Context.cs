@@ -8,17 +8,10 @@ namespace Entitas {
     public delegate void ContextEntityChanged(IContext context, IEntity entity);
 
     public interface IContext {
-        event ContextEntityChanged OnEntityCreated;
-
-        int count { get; }
-        void AddEntityIndex(IEntityIndex entityIndex);
-        IEntityIndex GetEntityIndex(string name);
         void Reset();
     }
 
     public interface IContext<TEntity> : IContext where TEntity : class, IEntity {
-        TEntity CreateEntity();
-        TEntity[] GetEntities();
         IGroup<TEntity> GetGroup(IMatcher<TEntity> matcher);
     }
 
@@ -53,8 +46,6 @@ namespace Entitas {
             _componentPools = new Stack<IComponent>[totalComponents];
             _groupsForIndex = new List<Group<TEntity>>[totalComponents];
         }
-
-        public int count { get { return _entities.Count; } }
 
         public TEntity CreateEntity() {
             var entity = _entityFactory();

@@ -16,18 +16,15 @@ namespace Entitas {
     public class ContextInfo {
         public readonly string name;
         public readonly string[] componentNames;
-        public readonly Type[] componentTypes;
 
         public ContextInfo(string name, string[] componentNames, Type[] componentTypes) {
             this.name = name;
             this.componentNames = componentNames;
-            this.componentTypes = componentTypes;
         }
     }
 
     // Automatic entity reference counting: who holds on to an entity.
     public interface IAERC {
-        int retainCount { get; }
         void Retain(object owner);
         void Release(object owner);
     }
@@ -38,8 +35,6 @@ namespace Entitas {
         readonly HashSet<object> _owners = new HashSet<object>();
 
         public SafeAERC(IEntity entity) { _entity = entity; }
-
-        public int retainCount { get { return _owners.Count; } }
 
         public void Retain(object owner) {
             if (!_owners.Add(owner)) {
@@ -61,7 +56,6 @@ namespace Entitas {
     public interface IEntity {
         int creationIndex { get; }
         IComponent GetComponent(int index);
-        bool HasComponent(int index);
         void Retain(object owner);
         void Release(object owner);
         void Destroy();
@@ -81,7 +75,6 @@ namespace Entitas {
         IAERC _aerc;
 
         public int creationIndex { get { return _creationIndex; } }
-        public bool isEnabled { get { return _isEnabled; } }
 
         internal void Initialize(int creationIndex, int totalComponents, Stack<IComponent>[] componentPools, ContextInfo contextInfo, IAERC aerc) {
             _creationIndex = creationIndex;
@@ -171,7 +164,6 @@ namespace Entitas {
             return pool.Count > 0 ? pool.Pop() : (IComponent)Activator.CreateInstance(type);
         }
 
-        public int retainCount { get { return _aerc.retainCount; } }
         public void Retain(object owner) { _aerc.Retain(owner); }
         public void Release(object owner) { _aerc.Release(owner); }
 

@@ -48,7 +48,5 @@ namespace Entitas {
             TEntity current;
             if (_index.TryGetValue(key, out current) && current == entity) _index.Remove(key);
         }
-
-        public override string ToString() { return "PrimaryEntityIndex(" + _name + ")"; }
     }
 }

@@ -48,10 +48,6 @@ namespace Entitas {
             _collector = GetTrigger(context);
         }
 
-        protected ReactiveSystem(ICollector<TEntity> collector) {
-            _collector = collector;
-        }
-
         protected abstract ICollector<TEntity> GetTrigger(IContext<TEntity> context);
         protected abstract bool Filter(TEntity entity);
         protected abstract void Execute(List<TEntity> entities);
@@ -69,8 +65,6 @@ namespace Entitas {
                 _buffer.Clear();
             }
         }
-
-        public override string ToString() { return "ReactiveSystem(" + GetType().Name + ")"; }
     }
 
     // Like ReactiveSystem, over collectors of several contexts; an entity seen by more than one
@@ -106,7 +100,5 @@ namespace Entitas {
                 _buffer.Clear();
             }
         }
-
-        public override string ToString() { return "MultiReactiveSystem(" + GetType().Name + ")"; }
     }
 }
