@@ -220,8 +220,6 @@ namespace UnityEngine {
             return c;
         }
 
-        internal static void StopCoroutine(Coroutine c) { if (c != null) c.done = true; }
-
         internal static void StopCoroutines(MonoBehaviour owner) {
             foreach (var c in coroutines) if (c.owner == (object)owner) c.done = true;
         }

@@ -1,7 +1,7 @@
 // Not a Unity API: the stand-in engine's controls for the host program and the tests.
 //   Reset()                         destroy every object (no messages) and clear time, scenes, PlayerPrefs and
 //                                   Resources caches, pending coroutines/invokes/destroys, QuitRequested
-//   PersistentDataPath, Identifier  what Application.persistentDataPath / Application.identifier return
+//   PersistentDataPath              what Application.persistentDataPath returns
 //   RegisterScene(index, name, build)  build creates the scene's objects (messages wait until it returns)
 //   RunFrame(deltaTime)             one frame: time, scene loading, Start, Update, Invoke, coroutines, LateUpdate,
 //                                   end-of-frame coroutines, deferred Destroy
@@ -30,7 +30,6 @@ namespace UnityEngine {
         public static bool QuitRequested { get; internal set; }
         public static readonly Dictionary<Type, int> ExecutionOrder = new Dictionary<Type, int>();
         public static string PersistentDataPath { get { return Application.persistentDataPath; } set { Application.dataPath = value; PlayerPrefs.Reset(); } }
-        public static string Identifier { get { return Application.identifier; } set { Application.identifier = value; } }
 
         internal static void RaiseLog(LogType type, string message) { Log?.Invoke(type, message); }
 
@@ -96,7 +95,7 @@ namespace UnityEngine {
             }
             var graphics = go.GetComponents<UI.Graphic>();
             if (graphics.Length > 0 && !graphics.Any(g => g.raycastTarget && g.enabled)) return false;
-            var data = new PointerEventData(EventSystem.current) { pointerEnter = go, position = go.transform.position };
+            var data = new PointerEventData(EventSystem.current);
             Send<IPointerDownHandler>(go, h => h.OnPointerDown(data));
             Send<IPointerUpHandler>(go, h => h.OnPointerUp(data));
             Send<IPointerClickHandler>(go, h => h.OnPointerClick(data));

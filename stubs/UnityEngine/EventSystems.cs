@@ -18,8 +18,6 @@ namespace UnityEngine.EventSystems {
 
     public class PointerEventData : BaseEventData {
         public PointerEventData(EventSystem eventSystem) : base(eventSystem) { }
-        public GameObject pointerEnter { get; set; }
-        public Vector2 position { get; set; }
     }
 
     public class EventSystem : UIBehaviour {

@@ -80,7 +80,6 @@ namespace UnityEngine {
             return AngleAxis(y, Vector3.up) * AngleAxis(x, Vector3.right) * AngleAxis(z, Vector3.forward);
         }
 
-        public static Quaternion Euler(Vector3 euler) { return Euler(euler.x, euler.y, euler.z); }
         public static Quaternion Inverse(Quaternion q) { return new Quaternion(-q.x, -q.y, -q.z, q.w); }
 
         public Vector3 eulerAngles {
@@ -146,7 +145,6 @@ namespace UnityEngine {
         public static float Abs(float f) { return Math.Abs(f); }
         public static float Cos(float f) { return (float)Math.Cos(f); }
         public static float Round(float f) { return (float)Math.Round(f); }
-        public static float Min(float a, float b) { return a < b ? a : b; }
         public static int Min(int a, int b) { return a < b ? a : b; }
         public static float Clamp(float v, float min, float max) { return v < min ? min : v > max ? max : v; }
         public static int Clamp(int v, int min, int max) { return v < min ? min : v > max ? max : v; }
@@ -170,7 +168,6 @@ namespace UnityEngine {
 
     public static class Random {
         static readonly System.Random _random = new System.Random();
-        public static float value { get { return (float)_random.NextDouble(); } }
         public static int Range(int minInclusive, int maxExclusive) { return maxExclusive <= minInclusive ? minInclusive : _random.Next(minInclusive, maxExclusive); }
         public static float Range(float min, float max) { return min + (float)_random.NextDouble() * (max - min); }
     }

@@ -24,15 +24,9 @@ namespace UnityEngine {
         public override string ToString() { return name + " (" + GetType().FullName + ")"; }
 
         public static void Destroy(Object obj) { Engine.Destroy(obj); }
-        public static void DestroyImmediate(Object obj) { Engine.DestroyNow(obj); }
         public static void DontDestroyOnLoad(Object target) { Engine.DontDestroyOnLoad(target); }
 
-        public static T Instantiate<T>(T original) where T : Object { return (T)Engine.Clone(original, null, true); }
         public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Engine.Clone(original, parent, false); }
-
-        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object {
-            return (T)Engine.Clone(original, parent, worldPositionStays);
-        }
     }
 
     public sealed class GameObject : Object {
@@ -53,7 +47,6 @@ namespace UnityEngine {
 
         public Transform transform { get { return _transform; } }
         public string tag { get; set; } = "Untagged";
-        public bool activeSelf { get { return activeSelfValue; } }
 
         public bool activeInHierarchy {
             get { return !asset && !destroyed && activeSelfValue && (_transform.parentValue == null || _transform.parentValue.gameObject.activeInHierarchy); }
@@ -90,23 +83,9 @@ namespace UnityEngine {
 
         public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
         public T[] GetComponents<T>() { return Collect<T>(false, true).ToArray(); }
-        public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
-
-        public T GetComponentInChildren<T>(bool includeInactive) {
-            var all = Collect<T>(true, includeInactive);
-            return all.Count > 0 ? all[0] : default(T);
-        }
 
         public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
         public T[] GetComponentsInChildren<T>(bool includeInactive) { return Collect<T>(true, includeInactive).ToArray(); }
-
-        public T GetComponentInParent<T>() {
-            for (var t = _transform; t != null; t = t.parentValue) {
-                var c = t.gameObject.GetComponent(typeof(T));
-                if (c != null) return (T)(object)c;
-            }
-            return default(T);
-        }
 
         List<T> Collect<T>(bool children, bool includeInactive, List<T> list = null) {
             list = list ?? new List<T>();
@@ -150,14 +129,11 @@ namespace UnityEngine {
         internal bool awoken, started;
 
         public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
-        public void StopCoroutine(Coroutine routine) { Engine.StopCoroutine(routine); }
         public void StopAllCoroutines() { Engine.StopCoroutines(this); }
         public void Invoke(string methodName, float time) { Engine.Invoke(this, methodName, time); }
     }
 
     public class ScriptableObject : Object {
-        public static T CreateInstance<T>() where T : ScriptableObject { return (T)CreateInstance(typeof(T)); }
-
         public static ScriptableObject CreateInstance(Type type) {
             var so = (ScriptableObject)Activator.CreateInstance(type, true);
             so.name = "";
@@ -226,10 +202,6 @@ namespace UnityEngine {
         }
 
         List<Transform> Siblings { get { return parentValue != null ? parentValue.children : null; } }
-
-        public int GetSiblingIndex() {
-            return Siblings != null ? Siblings.IndexOf(this) : Engine.roots.IndexOf(gameObject);
-        }
 
         public void SetSiblingIndex(int index) {
             if (Siblings == null) return;

@@ -16,12 +16,11 @@ namespace UnityEngine {
     public class TextAsset : Object {
         internal byte[] data;
         public string text { get { return System.Text.Encoding.UTF8.GetString(data); } }
-        public byte[] bytes { get { return data; } }
     }
 
     public class Texture : Object { }
 
-    public enum TextureFormat { RGB24 = 3, RGBA32 = 4 }
+    public enum TextureFormat { RGB24 = 3 }
 
     public class Texture2D : Texture {
         public Texture2D(int width, int height, TextureFormat format, bool mipChain) { }
@@ -43,7 +42,6 @@ namespace UnityEngine {
         internal static void Reset() { cache.Clear(); }
 
         public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
-        public static Object Load(string path) { return Load(path, typeof(Object)); }
 
         public static Object Load(string path, Type type) {
             string key = type.FullName + ":" + path;

@@ -39,14 +39,14 @@ namespace UnityEngine {
         public static Rect safeArea { get { return new Rect(0, 0, width, height); } }
     }
 
-    public enum RuntimePlatform { OSXPlayer = 1, WindowsPlayer = 2, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13 }
+    public enum RuntimePlatform { OSXPlayer = 1, IPhonePlayer = 8, Android = 11 }
 
     public static class Application {
         internal static string dataPath;
         public static string persistentDataPath {
             get { return dataPath ?? Path.Combine(Directory.GetCurrentDirectory(), "save"); }
         }
-        public static string identifier { get; internal set; } = "com.example.idle";
+        public static string identifier { get; } = "com.example.idle";
         public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
         public static int targetFrameRate { get; set; } = -1;
         public static void OpenURL(string url) { Debug.Log("Application.OpenURL: " + url); }
@@ -57,7 +57,7 @@ namespace UnityEngine {
         }
     }
 
-    public enum LogType { Error, Assert, Warning, Log, Exception }
+    public enum LogType { Error, Warning, Log, Exception }
 
     public static class Debug {
         internal static void Write(LogType type, object message) {
@@ -94,22 +94,8 @@ namespace UnityEngine {
             return Values.TryGetValue(key, out var v) && v is long l ? (int)l : defaultValue;
         }
 
-        public static float GetFloat(string key, float defaultValue = 0f) {
-            return Values.TryGetValue(key, out var v) && (v is double || v is long) ? Convert.ToSingle(v) : defaultValue;
-        }
-
-        public static string GetString(string key, string defaultValue = "") {
-            return Values.TryGetValue(key, out var v) && v is string s ? s : defaultValue;
-        }
-
-        public static void SetInt(string key, int value) { Set(key, (long)value); }
-        public static void SetFloat(string key, float value) { Set(key, (double)value); }
-        public static void SetString(string key, string value) { Set(key, value); }
-        public static bool HasKey(string key) { return Values.ContainsKey(key); }
-        public static void DeleteKey(string key) { if (Values.Remove(key)) Save(); }
-
-        static void Set(string key, object value) {
-            Values[key] = value;
+        public static void SetInt(string key, int value) {
+            Values[key] = (long)value;
             Save();
         }
 

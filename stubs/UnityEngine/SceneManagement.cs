@@ -20,26 +20,16 @@ namespace UnityEngine.SceneManagement {
 
     public struct Scene {
         internal int index;
-        public int buildIndex { get { return index; } }
-        public string name { get { return SceneManager.registered.TryGetValue(index, out var s) ? s.Key : null; } }
-        public bool isLoaded { get { return SceneManager.loaded.Contains(index); } }
-
-        public GameObject[] GetRootGameObjects() {
-            int i = index;
-            return Engine.roots.FindAll(g => g.scene == i && !g.destroyed).ToArray();
-        }
     }
 
     public static class SceneManager {
         internal static readonly SortedDictionary<int, KeyValuePair<string, Action>> registered = new SortedDictionary<int, KeyValuePair<string, Action>>();
-        internal static readonly HashSet<int> loaded = new HashSet<int>();
         static readonly List<AsyncOperation> operations = new List<AsyncOperation>();
         internal static int activeSceneIndex;
 
-        internal static void Reset() { registered.Clear(); loaded.Clear(); operations.Clear(); activeSceneIndex = 0; }
+        internal static void Reset() { registered.Clear(); operations.Clear(); activeSceneIndex = 0; }
 
         public static int sceneCountInBuildSettings { get { return registered.Count; } }
-        public static Scene GetActiveScene() { return new Scene { index = activeSceneIndex }; }
         public static Scene GetSceneByBuildIndex(int buildIndex) { return new Scene { index = buildIndex }; }
 
         public static void LoadScene(int sceneBuildIndex, LoadSceneMode mode = LoadSceneMode.Single) { Build(sceneBuildIndex, mode); }
@@ -67,7 +57,6 @@ namespace UnityEngine.SceneManagement {
             if (mode == LoadSceneMode.Single) {
                 foreach (var go in Engine.roots.ToArray())
                     if (go.scene != Engine.DontDestroyScene) Engine.DestroyNow(go);
-                loaded.Clear();
                 activeSceneIndex = index;
             }
             int previous = Engine.buildingScene;
@@ -75,7 +64,6 @@ namespace UnityEngine.SceneManagement {
             Engine.suspended++;
             try {
                 scene.Value();
-                loaded.Add(index);
             } finally {
                 Engine.buildingScene = previous;
                 Engine.Resume();

@@ -16,7 +16,7 @@ namespace UnityEngine.UI {
     public abstract class MaskableGraphic : Graphic { }
 
     public class Image : MaskableGraphic {
-        public enum Type { Simple, Sliced, Tiled, Filled }
+        public enum Type { Simple, Filled }
 
         [SerializeField] Sprite _sprite;
         [SerializeField] Type _type;
@@ -85,7 +85,7 @@ namespace UnityEngine.UI {
     }
 
     public class CanvasScaler : UIBehaviour {
-        public enum ScaleMode { ConstantPixelSize, ScaleWithScreenSize, ConstantPhysicalSize }
+        public enum ScaleMode { ConstantPixelSize }
 
         public ScaleMode uiScaleMode;
         public float scaleFactor = 1f;
