@@ -1,6 +1,6 @@
 // Stand-in for the AppLovin MAX SDK (MaxSdkBase, MaxSdkAndroid, MaxSdkCallbacks): the SDK reports itself
 // initialized on the next frame, ads load at once, and showing an ad plays it to its end (displayed,
-// reward for rewarded ads, hidden). Banners do nothing. Consent settings are held.
+// reward for rewarded ads, hidden). The user-consent setting is held.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -9,11 +9,7 @@ public class MaxSdkBase
 {
     public class SdkConfiguration { }
 
-    public struct Reward
-    {
-        public string Label;
-        public int Amount;
-    }
+    public struct Reward { }
 }
 
 public class MaxSdkAndroid : MaxSdkBase
@@ -21,7 +17,6 @@ public class MaxSdkAndroid : MaxSdkBase
     private static readonly HashSet<string> LoadedInterstitials = new HashSet<string>();
     private static readonly HashSet<string> LoadedRewardedAds = new HashSet<string>();
     private static bool _hasUserConsent;
-    private static bool _isAgeRestrictedUser;
 
     public static void SetSdkKey(string sdkKey) { }
 
@@ -37,9 +32,7 @@ public class MaxSdkAndroid : MaxSdkBase
 
     public static bool HasUserConsent() => _hasUserConsent;
 
-    public static void SetIsAgeRestrictedUser(bool isAgeRestrictedUser) => _isAgeRestrictedUser = isAgeRestrictedUser;
-
-    public static bool IsAgeRestrictedUser() => _isAgeRestrictedUser;
+    public static void SetIsAgeRestrictedUser(bool isAgeRestrictedUser) { }
 
     public static void LoadInterstitial(string adUnitId) => LoadedInterstitials.Add(adUnitId);
 

@@ -1,17 +1,9 @@
-// Stand-in for the Tenjin SDK (Tenjin, BaseTenjin): one instance per API key; its calls are written to the log.
-using System.Collections.Generic;
+// Stand-in for the Tenjin SDK (Tenjin, BaseTenjin): its calls are written to the log.
 using UnityEngine;
 
 public static class Tenjin
 {
-    private static readonly Dictionary<string, BaseTenjin> Instances = new Dictionary<string, BaseTenjin>();
-
-    public static BaseTenjin getInstance(string apiKey)
-    {
-        if (!Instances.TryGetValue(apiKey ?? "", out var instance))
-            Instances[apiKey ?? ""] = instance = new BaseTenjin();
-        return instance;
-    }
+    public static BaseTenjin getInstance(string apiKey) => new BaseTenjin();
 }
 
 public class BaseTenjin
