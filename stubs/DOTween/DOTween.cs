@@ -25,8 +25,7 @@ namespace DG.Tweening {
 
     public static class DOTween {
         public static Tweener To(DOGetter<float> getter, DOSetter<float> setter, float endValue, float duration) {
-            return TweenManager.Add(new TweenerCore<float>(null, () => getter(), x => setter(x),
-                (s, k) => s + (endValue - s) * k, duration));
+            return ShortcutExtensions.To(null, () => getter(), x => setter(x), endValue, duration);
         }
 
         public static Sequence Sequence() { return TweenManager.Add(new Sequence()); }

@@ -17,10 +17,10 @@ namespace DG.Tweening {
         }
 
         static Tweener To(Component target, Func<Vector2> getter, Action<Vector2> setter, Vector2 end, float duration) {
-            return Make(target, getter, setter, (s, k) => new Vector2(s.x + (end.x - s.x) * k, s.y + (end.y - s.y) * k), duration);
+            return Make(target, getter, setter, (s, k) => s + (end - s) * k, duration);
         }
 
-        static Tweener To(Component target, Func<float> getter, Action<float> setter, float end, float duration) {
+        internal static Tweener To(Component target, Func<float> getter, Action<float> setter, float end, float duration) {
             return Make(target, getter, setter, (s, k) => s + (end - s) * k, duration);
         }
 
@@ -77,7 +77,7 @@ namespace DG.Tweening {
         static Vector3 Punch(Vector3 start, Vector3 punch, float k, int vibrato, float elasticity) {
             var wave = MathF.Sin(MathF.PI * Math.Max(1, vibrato) * k) * (1 - k);
             if (wave < 0) wave *= elasticity;
-            return Lerp(start, new Vector3(start.x + punch.x, start.y + punch.y, start.z + punch.z), wave);
+            return Lerp(start, start + punch, wave);
         }
 
         // Shakes the local position through random points in the XY plane, each turned about
@@ -95,8 +95,7 @@ namespace DG.Tweening {
             var t = Make(target, () => target.localPosition, v => target.localPosition = v, (s, k) => {
                 var at = Math.Clamp(k, 0, 1) * count;
                 var i = Math.Min((int)at, count - 1);
-                var o = Lerp(points[i], points[i + 1], at - i);
-                var v = new Vector3(s.x + o.x, s.y + o.y, s.z + o.z);
+                var v = s + Lerp(points[i], points[i + 1], at - i);
                 return snapping ? new Vector3(MathF.Round(v.x), MathF.Round(v.y), MathF.Round(v.z)) : v;
             }, duration);
             return t.SetEase(Ease.Linear);
@@ -111,7 +110,7 @@ namespace DG.Tweening {
                 Array.Copy(path, 0, p, 1, path.Length);
                 var lengths = new float[p.Length - 1];
                 var total = 0f;
-                for (var i = 0; i < lengths.Length; i++) total += lengths[i] = Distance(p[i], p[i + 1]);
+                for (var i = 0; i < lengths.Length; i++) total += lengths[i] = (p[i + 1] - p[i]).magnitude;
                 if (total <= 0) return p[p.Length - 1];
                 var left = Math.Clamp(k, 0, 1) * total;
                 var n = 0;
@@ -164,13 +163,7 @@ namespace DG.Tweening {
             return TweenManager.Kill(target, complete);
         }
 
-        static Vector3 Lerp(Vector3 a, Vector3 b, float k) {
-            return new Vector3(a.x + (b.x - a.x) * k, a.y + (b.y - a.y) * k, a.z + (b.z - a.z) * k);
-        }
-
-        static float Distance(Vector3 a, Vector3 b) {
-            float x = b.x - a.x, y = b.y - a.y, z = b.z - a.z;
-            return MathF.Sqrt(x * x + y * y + z * z);
-        }
+        // Unclamped, unlike Vector3.Lerp: eases and paths reach past the ends.
+        static Vector3 Lerp(Vector3 a, Vector3 b, float k) { return a + (b - a) * k; }
     }
 }

@@ -20,7 +20,7 @@ namespace DG.Tweening {
 
         internal float duration, delay, elapsedDelay, elapsed;
         internal int loops = 1, completedLoops;
-        internal bool isPlaying = true, autoKill = true, isComplete, isSequenced, independentUpdate;
+        internal bool autoKill = true, isComplete, isSequenced, independentUpdate;
         internal Ease ease = Ease.OutQuad;
         internal object target;
         internal TweenCallback onStart, onStepComplete, onComplete;
@@ -234,7 +234,7 @@ namespace DG.Tweening {
 
         internal static void Update(float deltaTime, float unscaledDeltaTime) {
             foreach (var t in tweens.ToArray()) {
-                if (!t.active || !t.isPlaying) continue;
+                if (!t.active) continue;
                 if (t.target is UnityEngine.Object o && o == null) t.Kill();
                 else t.Step(t.independentUpdate ? unscaledDeltaTime : deltaTime);
             }

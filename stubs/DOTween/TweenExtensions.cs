@@ -35,10 +35,8 @@ namespace DG.Tweening {
     }
 
     public static class TweenExtensions {
-        public static T Play<T>(this T t) where T : Tween {
-            if (t.active) t.isPlaying = true;
-            return t;
-        }
+        // Nothing pauses a tween here: it plays from its creation, so Play has nothing to do.
+        public static T Play<T>(this T t) where T : Tween { return t; }
 
         // A tween inside a sequence is only killed with its sequence.
         public static void Kill(this Tween t, bool complete = false) {
@@ -47,7 +45,7 @@ namespace DG.Tweening {
             t.Kill();
         }
 
-        public static bool IsPlaying(this Tween t) { return t.active && t.isPlaying && !t.isComplete; }
+        public static bool IsPlaying(this Tween t) { return t.active && !t.isComplete; }
         public static bool IsComplete(this Tween t) { return t.isComplete; }
         public static int CompletedLoops(this Tween t) { return t.completedLoops; }
     }
