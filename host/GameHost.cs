@@ -34,8 +34,8 @@ public static class GameHost
         ResetSingletons();
         Directory.CreateDirectory(dataDir);
         EngineHost.PersistentDataPath = Path.GetFullPath(dataDir);
-        EngineHost.RegisterScene(0, "App", AppScene.Build);
-        EngineHost.RegisterScene(1, "Game", GameScene.Build);
+        EngineHost.RegisterScene(0, AppScene.Build);
+        EngineHost.RegisterScene(1, GameScene.Build);
         // The project's script execution order: each frame the game's systems run before the app's event and
         // cleanup systems, so what lasts one frame (a purchase's BoughtProduct) reaches the game's systems.
         EngineHost.ExecutionOrder[typeof(GameControllerBehaviour)] = -1;

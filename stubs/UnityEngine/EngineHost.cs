@@ -2,7 +2,7 @@
 //   Reset()                         destroy every object (no messages) and clear time, scenes, PlayerPrefs and
 //                                   Resources caches, pending coroutines/invokes/destroys, QuitRequested
 //   PersistentDataPath              what Application.persistentDataPath returns
-//   RegisterScene(index, name, build)  build creates the scene's objects (messages wait until it returns)
+//   RegisterScene(index, build)     build creates the scene's objects (messages wait until it returns)
 //   RunFrame(deltaTime)             one frame: time, scene loading, Start, Update, Invoke, coroutines, LateUpdate,
 //                                   end-of-frame coroutines, deferred Destroy
 //   SendApplicationPause(bool), SendApplicationQuit()   the messages to every live behaviour
@@ -29,7 +29,7 @@ namespace UnityEngine {
         public static event Action<LogType, string> Log;
         public static bool QuitRequested { get; internal set; }
         public static readonly Dictionary<Type, int> ExecutionOrder = new Dictionary<Type, int>();
-        public static string PersistentDataPath { get { return Application.persistentDataPath; } set { Application.dataPath = value; PlayerPrefs.Reset(); } }
+        public static string PersistentDataPath { get { return Application.persistentDataPath; } set { Application.persistentPath = value; PlayerPrefs.Reset(); } }
 
         internal static void RaiseLog(LogType type, string message) { Log?.Invoke(type, message); }
 
@@ -45,9 +45,7 @@ namespace UnityEngine {
             QuitRequested = false;
         }
 
-        public static void RegisterScene(int buildIndex, string name, Action build) {
-            SceneManager.registered[buildIndex] = new KeyValuePair<string, Action>(name, build);
-        }
+        public static void RegisterScene(int buildIndex, Action build) { SceneManager.registered[buildIndex] = build; }
 
         public static void RunFrame(float deltaTime) {
             Time.Advance(deltaTime);

@@ -42,9 +42,9 @@ namespace UnityEngine {
     public enum RuntimePlatform { OSXPlayer = 1, IPhonePlayer = 8, Android = 11 }
 
     public static class Application {
-        internal static string dataPath;
+        internal static string persistentPath;
         public static string persistentDataPath {
-            get { return dataPath ?? Path.Combine(Directory.GetCurrentDirectory(), "save"); }
+            get { return persistentPath ?? Path.Combine(Directory.GetCurrentDirectory(), "save"); }
         }
         public static string identifier { get; } = "com.example.idle";
         public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }

@@ -23,7 +23,7 @@ namespace UnityEngine.SceneManagement {
     }
 
     public static class SceneManager {
-        internal static readonly SortedDictionary<int, KeyValuePair<string, Action>> registered = new SortedDictionary<int, KeyValuePair<string, Action>>();
+        internal static readonly Dictionary<int, Action> registered = new Dictionary<int, Action>();
         static readonly List<AsyncOperation> operations = new List<AsyncOperation>();
         internal static int activeSceneIndex;
 
@@ -53,7 +53,7 @@ namespace UnityEngine.SceneManagement {
         }
 
         static void Build(int index, LoadSceneMode mode) {
-            if (!registered.TryGetValue(index, out var scene)) throw new ArgumentException("Scene " + index + " is not registered");
+            if (!registered.TryGetValue(index, out var build)) throw new ArgumentException("Scene " + index + " is not registered");
             if (mode == LoadSceneMode.Single) {
                 foreach (var go in Engine.roots.ToArray())
                     if (go.scene != Engine.DontDestroyScene) Engine.DestroyNow(go);
@@ -63,7 +63,7 @@ namespace UnityEngine.SceneManagement {
             Engine.buildingScene = index;
             Engine.suspended++;
             try {
-                scene.Value();
+                build();
             } finally {
                 Engine.buildingScene = previous;
                 Engine.Resume();
