@@ -19,14 +19,14 @@ namespace DesperateDevs.Serialization {
                     continue;
                 }
                 pending = null;
-                var separator = line.IndexOf('=');
-                if (separator <= 0) continue;
-                _dict[line.Substring(0, separator).Trim()] = line.Substring(separator + 1).Trim();
+                Add(line);
             }
-            if (pending != null) {
-                var separator = pending.IndexOf('=');
-                if (separator > 0) _dict[pending.Substring(0, separator).Trim()] = pending.Substring(separator + 1).Trim();
-            }
+            if (pending != null) Add(pending);
+        }
+
+        void Add(string line) {
+            var separator = line.IndexOf('=');
+            if (separator > 0) _dict[line.Substring(0, separator).Trim()] = line.Substring(separator + 1).Trim();
         }
 
         public bool HasKey(string key) { return _dict.ContainsKey(key); }
