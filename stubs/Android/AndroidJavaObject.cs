@@ -8,9 +8,9 @@ namespace UnityEngine
 {
     public class AndroidJavaObject
     {
-        public AndroidJavaObject(string className, params object[] args) { }
+        public AndroidJavaObject(string className) { }
 
-        public ReturnType CallStatic<ReturnType>(string methodName, params object[] args)
+        public ReturnType CallStatic<ReturnType>(string methodName)
         {
             if (methodName == "GetCountry" && typeof(ReturnType) == typeof(string))
                 return (ReturnType)(object)Country();

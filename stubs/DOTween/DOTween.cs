@@ -32,11 +32,10 @@ namespace DG.Tweening {
     }
 
     public static class DOVirtual {
-        // A delayed call is an interval sequence that calls back when it ends; it runs on unscaled time
-        // unless told otherwise.
-        public static Tween DelayedCall(float delay, TweenCallback callback, bool ignoreTimeScale = true) {
+        // A delayed call is an interval sequence that calls back when it ends; it runs on unscaled time.
+        public static Tween DelayedCall(float delay, TweenCallback callback) {
             var s = DOTween.Sequence();
-            s.independentUpdate = ignoreTimeScale;
+            s.independentUpdate = true;
             return s.AppendInterval(delay).OnStepComplete(callback);
         }
 

@@ -35,14 +35,12 @@ namespace UnityEngine {
         internal int scene;
         readonly Transform _transform;
 
-
-        public GameObject(string name, params Type[] components) {
+        public GameObject(string name) {
             this.name = name;
             _transform = new RectTransform();
             _transform.gameObject = this;
             this.components.Add(_transform);
             Engine.Created(this);
-            foreach (var t in components) AddComponent(t);
         }
 
         public Transform transform { get { return _transform; } }
@@ -61,7 +59,6 @@ namespace UnityEngine {
                 else Engine.Wake(this);
             }
         }
-
 
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 

@@ -32,7 +32,7 @@ namespace UnityEngine.SceneManagement {
         public static int sceneCountInBuildSettings { get { return registered.Count; } }
         public static Scene GetSceneByBuildIndex(int buildIndex) { return new Scene { index = buildIndex }; }
 
-        public static void LoadScene(int sceneBuildIndex, LoadSceneMode mode = LoadSceneMode.Single) { Build(sceneBuildIndex, mode); }
+        public static void LoadScene(int sceneBuildIndex) { Build(sceneBuildIndex, LoadSceneMode.Single); }
 
         public static AsyncOperation LoadSceneAsync(int sceneBuildIndex, LoadSceneMode mode = LoadSceneMode.Single) {
             var op = new AsyncOperation { frames = 3 };
