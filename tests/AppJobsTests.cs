@@ -1,31 +1,10 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
-using UnityEngine;
 using Xunit;
 
 // Jobs 28-33: tutorial, rate us, settings, savegame, disc full, sound effects.
 public class AppJobsTests : GameTest
 {
-    /// <summary>A fresh savegame, made the way the game makes one, with money to spend.</summary>
-    static Savegame NewSavegame(string money = "0")
-    {
-        var savegame = new Savegame(1);
-        savegame.Migrate(9);
-        savegame.Money = savegame.LifetimeEarnings = money;
-        return savegame;
-    }
-
-    /// <summary>The Debug lines logged while act runs.</summary>
-    static List<string> Logged(Action act)
-    {
-        var lines = new List<string>();
-        Action<LogType, string> add = (type, line) => lines.Add(line);
-        EngineHost.Log += add;
-        try { act(); } finally { EngineHost.Log -= add; }
-        return lines;
-    }
-
     [Fact]
     public void ANewGamePointsAtTheFirstMachineWithTheMenuHidden()
     {
@@ -41,7 +20,9 @@ public class AppJobsTests : GameTest
     [Fact]
     public void TheTutorialLeadsThroughManagerUpgradeAndPrestigeRevealingTheMenuAndIsSaved()
     {
-        WriteSavegame(NewSavegame("100000000"));
+        var savegame = NewSavegame();
+        savegame.Money = savegame.LifetimeEarnings = "100000000";
+        WriteSavegame(savegame);
         StartGame();
         Assert.NotNull(GameHost.Find("UpgradePanelButton/ManagerHint/TutorialFinger"));
         Assert.Null(GameHost.Find("PrestigePanelButton"));
@@ -86,7 +67,7 @@ public class AppJobsTests : GameTest
         Assert.Null(GameHost.Find("RateUsPanel"));
         Run(1.5f);
 
-        var log = Logged(() => Tap("RateUsPanel/" + button));
+        var log = LoggedBy(() => Tap("RateUsPanel/" + button));
         Run(0.2f);
 
         Assert.Null(GameHost.Find("RateUsPanel"));
@@ -98,14 +79,11 @@ public class AppJobsTests : GameTest
     [Fact]
     public void TheSettingsPanelRatesRestoresAndItsResetOnlyLogs()
     {
-        var savegame = NewSavegame("500");
-        savegame.TutorialStage = 6;
-        WriteSavegame(savegame);
-        StartGame();
+        StartPastTutorial(s => s.Money = s.LifetimeEarnings = "500");
 
         Tap("SettingsRibbon/sliderButton");
         Tap("SettingsRibbon/openPanelButton");
-        var log = Logged(() =>
+        var log = LoggedBy(() =>
         {
             Tap("SettingsPanel/RateUsButton");
             Tap("SettingsPanel/RestorePurchaseButton");
@@ -124,8 +102,7 @@ public class AppJobsTests : GameTest
     [Fact]
     public void TheGameIsSavedEveryTenSecondsOnPauseAndOnQuitAndLoadedAgain()
     {
-        WriteSavegame(NewSavegame("100"));
-        StartGame();
+        StartPastTutorial(s => s.Money = s.LifetimeEarnings = "100");
 
         Tap("SpawnMachine[1]/upgradeButton");
         Assert.Equal(1, SavedGame.machines[0].Level);
@@ -188,12 +165,9 @@ public class AppJobsTests : GameTest
     [InlineData(true)]
     public void ButtonClicksPlayTheirSoundUnlessTheSavegameSaysMuted(bool muted)
     {
-        var savegame = NewSavegame();
-        savegame.AudioMuted = muted;
-        WriteSavegame(savegame);
-        StartGame();
+        StartPastTutorial(s => s.AudioMuted = muted);
 
-        var log = Logged(() => Tap("SettingsButton"));
+        var log = LoggedBy(() => Tap("SettingsButton"));
 
         Assert.Equal(!muted, log.Contains("AudioSource.PlayOneShot ButtonClick 0.8"));
     }

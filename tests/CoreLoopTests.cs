@@ -1,4 +1,3 @@
-using System;
 using System.Globalization;
 using System.Linq;
 using Xunit;
@@ -9,43 +8,13 @@ public abstract class CoreTest : GameTest
     /// <summary>Starts from a savegame past the tutorial with this money and these machine levels (id 1, 2, ...).</summary>
     protected void StartWith(double money, params int[] levels) => StartWith(money, 0, MultipleUpgradeType.Simple, levels);
 
-    protected void StartWith(double money, double stars, MultipleUpgradeType buyAmount, params int[] levels)
+    protected void StartWith(double money, double stars, MultipleUpgradeType buyAmount, params int[] levels) => StartPastTutorial(s =>
     {
-        var savegame = new Savegame(1);
-        savegame.Migrate(9);
-        savegame.Money = money.ToString(CultureInfo.InvariantCulture);
-        savegame.PrestigeMoney = stars.ToString(CultureInfo.InvariantCulture);
-        savegame.TutorialStage = 6;
-        savegame.TutorialComplete = true;
-        savegame.MultipleUpgradeType = buyAmount;
-        savegame.machines = levels.Select((level, i) => new MachineStatsDto(i + 1, level, false, false, 0)).ToList();
-        WriteSavegame(savegame);
-        StartGame();
-    }
-
-    protected static double Value(ClampedDouble value) => double.Parse(value.ToString("R", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
-
-    protected static double Money => Value(Contexts.gameState.money.value);
-
-    protected static GameEntity Machine(int id) => Contexts.game.GetEntityWithMachineId(id);
-
-    protected static void RunUntil(Func<bool> done, float seconds)
-    {
-        for (var t = 0f; t < seconds && !done(); t += 0.25f) Run(0.25f);
-        Assert.True(done(), "not done within " + seconds + " s");
-    }
-
-    /// <summary>Taps the buy button of the first (cheapest) card with this title in the open upgrades panel.</summary>
-    protected static void TapCard(string title)
-    {
-        for (var n = 1; GameHost.Find("CashUpgrades/Content/UpgradeItem[" + n + "]") != null; n++)
-            if (Show("CashUpgrades/Content/UpgradeItem[" + n + "]/title").Contains("\"" + title + "\""))
-            {
-                Tap("CashUpgrades/Content/UpgradeItem[" + n + "]/buyButton");
-                return;
-            }
-        Assert.Fail("no card " + title);
-    }
+        s.Money = money.ToString(CultureInfo.InvariantCulture);
+        s.PrestigeMoney = stars.ToString(CultureInfo.InvariantCulture);
+        s.MultipleUpgradeType = buyAmount;
+        s.machines = levels.Select((level, i) => new MachineStatsDto(i + 1, level, false, false, 0)).ToList();
+    });
 }
 
 /// <summary>Jobs 2-10: spawn and sell, upgrade, unlock, managers, cost reduction, multipliers, buy all, tiers, upgrades panel.</summary>

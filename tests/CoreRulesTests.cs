@@ -61,12 +61,11 @@ public class CoreRulesTests : CoreTest
     [Fact]
     public void AGameLeftWhileTheEighthMachineProducedStartsWithItsTimer()
     {
-        var savegame = new Savegame(1);
-        savegame.Migrate(9);
-        savegame.machines = Enumerable.Range(1, 8).Select(id => new MachineStatsDto(id, 1, false, false, 0)).ToList();
-        savegame.machines[7].SecondsLeftOnTimer = 100;
-        WriteSavegame(savegame);
-        StartGame();
+        StartPastTutorial(s =>
+        {
+            s.machines = Enumerable.Range(1, 8).Select(id => new MachineStatsDto(id, 1, false, false, 0)).ToList();
+            s.machines[7].SecondsLeftOnTimer = 100;
+        });
 
         Assert.True(Machine(8).hasTimer);
     }

@@ -1,35 +1,26 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using Xunit;
 
 /// <summary>Jobs 11-13: prestige with reset, prestige without reset, prestige upgrades.</summary>
 public class PrestigeTests : GameTest
 {
+    const string PrestigeCards = "PrestigeUpgrades/Content/PrestigeUpgradeItem";
+
     /// <summary>
     /// Starts from a savegame past the tutorial, before the first prestige: 1e16 lifetime earnings (314 stars:
     /// 150 + 3 * 10^(4/3) + 100 for the first), machines 1-4 at levels 20, 10, 5, 0.
     /// </summary>
-    void StartWith(string stars = "0", string premium = "0", string lifetime = "1E+16", Action<Savegame> change = null)
+    void StartWith(string stars = "0", string premium = "0", string lifetime = "1E+16", Action<Savegame> change = null) => StartPastTutorial(s =>
     {
-        var savegame = new Savegame(1);
-        savegame.Migrate(9);
-        savegame.TutorialStage = 6;
-        savegame.TutorialComplete = true;
-        savegame.Money = "1E+15";
-        savegame.LifetimeEarnings = lifetime;
-        savegame.PrestigeMoney = stars;
-        savegame.PremiumMoney = premium;
-        savegame.machines = new[] { 20, 10, 5, 0 }.Select((level, i) => new MachineStatsDto(i + 1, level, false, false, 0)).ToList();
-        change?.Invoke(savegame);
-        WriteSavegame(savegame);
-        StartGame();
-    }
-
-    static GameEntity Machine(int id) => Contexts.game.GetEntityWithMachineId(id);
-
-    static double Value(ClampedDouble value) => double.Parse(value.ToString("R", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
+        s.Money = "1E+15";
+        s.LifetimeEarnings = lifetime;
+        s.PrestigeMoney = stars;
+        s.PremiumMoney = premium;
+        s.machines = new[] { 20, 10, 5, 0 }.Select((level, i) => new MachineStatsDto(i + 1, level, false, false, 0)).ToList();
+        change?.Invoke(s);
+    });
 
     static double AllProfitMultiplier => Value(Contexts.game.GetEntityWithMultiplier(MultiplierType.AllProfitUpgradePrestige).multiplier.value);
 
@@ -39,22 +30,12 @@ public class PrestigeTests : GameTest
         Tap("UpgradePanel/prestigeUpgradesButton");
     }
 
-    /// <summary>Taps the buy button of the first card with this title in the prestige upgrades tab.</summary>
-    static void BuyCard(string title)
-    {
-        for (var n = 1; GameHost.Find("PrestigeUpgrades/Content/PrestigeUpgradeItem[" + n + "]") != null; n++)
-            if (Show("PrestigeUpgrades/Content/PrestigeUpgradeItem[" + n + "]/title").Contains("\"" + title + "\""))
-            {
-                Tap("PrestigeUpgrades/Content/PrestigeUpgradeItem[" + n + "]/buyButton");
-                return;
-            }
-        Assert.Fail("no card " + title);
-    }
-
+    /// <summary>Prestige with a reset from the start's 314 stars, through the warning and the rewarded panel.</summary>
     static void PrestigeWithReset(string choice = "skipButton")
     {
         Tap("PrestigePanelButton");
         Tap("PrestigePanel/prestigeButton");
+        Assert.Contains("314", Show("PrestigeWarning/prestigeMoneyText"));
         Tap("PrestigeWarning/acceptButton");
         Tap("PrestigeRewardedPanel/" + choice);
         Assert.NotNull(GameHost.Find("Popups/PrestigeAnimation"));
@@ -70,14 +51,8 @@ public class PrestigeTests : GameTest
         GameHost.Execute("debug SpawnFlyingReward");
         Run(0.5f);
         Assert.NotNull(GameHost.Find("FlyingRewards/FlyingRewardChicken"));
-        Tap("PrestigePanelButton");
-        Tap("PrestigePanel/prestigeButton");
-        Assert.Contains("314", Show("PrestigeWarning/prestigeMoneyText"));
 
-        Tap("PrestigeWarning/acceptButton");
-        Tap("PrestigeRewardedPanel/" + choice);
-        Assert.NotNull(GameHost.Find("Popups/PrestigeAnimation"));
-        Run(1f);
+        PrestigeWithReset(choice);
         GameHost.Pause(true);
 
         var saved = SavedGame;
@@ -117,10 +92,10 @@ public class PrestigeTests : GameTest
         StartWith("1000", change: s => s.PrestigeProfitMultiplierUpgradeIds = Enumerable.Range(2, 7).ToList());
         OpenPrestigeUpgrades();
 
-        BuyCard("Circle Profit");
-        BuyCard("Circle Levels");
-        BuyCard("Star Effect");
-        BuyCard("All Shapes Profits");
+        TapCard("Circle Profit", PrestigeCards);
+        TapCard("Circle Levels", PrestigeCards);
+        TapCard("Star Effect", PrestigeCards);
+        TapCard("All Shapes Profits", PrestigeCards);
         Assert.Contains("2% of your investors", Show("PrestigeUpgradeWarning/warningText"));
         Tap("PrestigeUpgradeWarning/buyButton");
         Run(0.2f);
@@ -158,7 +133,7 @@ public class PrestigeTests : GameTest
         StartWith(stars);
         OpenPrestigeUpgrades();
 
-        BuyCard("Circle Profit");
+        TapCard("Circle Profit", PrestigeCards);
 
         Assert.Equal(asks, GameHost.Find("Popups/PrestigeUpgradeWarning") != null);
         Assert.Equal(bought, SavegameService.Instance.savegame.PrestigeProfitMultiplierUpgradeIds.Contains(1));
@@ -192,7 +167,7 @@ public class PrestigeTests : GameTest
         Assert.Empty(saved.PrestigeInvestorEffectUpgradeIds);
         Assert.Empty(saved.PrestigeAdditionalLevelsUpgradeIds);
         OpenPrestigeUpgrades();
-        BuyCard("Circle Profit");
+        TapCard("Circle Profit", PrestigeCards);
         Assert.Contains(1, Contexts.game.ownedPrestigeMultiplierUpgrades.Value);
     }
 }

@@ -9,9 +9,7 @@ public class RewardRulesTests : RewardsTest
     [Fact]
     public void ASavedBoostIsRestoredAndItsExtensionCappedAtMaxAdBoostHours()
     {
-        var savegame = Save();
-        savegame.AdBoostEndDate = DateTime.UtcNow.AddHours(7);
-        StartWith(savegame);
+        StartWith(change: s => s.AdBoostEndDate = DateTime.UtcNow.AddHours(7));
         Assert.True(Contexts.game.isAdBoost);
         Assert.InRange(HoursLeft(Contexts.game.adBoostEntity.timer.value), 6.99, 7);
 
@@ -28,10 +26,11 @@ public class RewardRulesTests : RewardsTest
     [InlineData(3600, false, 0)]         // only automated machines earn
     public void IdleCashNeedsMoreThanTenSecondsCountsTwelveHoursAtMostAndOnlyAutomatedMachines(int secondsAway, bool automated, long idleSeconds)
     {
-        var savegame = Save(automated: automated);
-        savegame.IdleCashWasCollected = false;
-        savegame.StartedToIdleDate = DateTime.UtcNow.AddSeconds(-secondsAway);
-        StartWith(savegame);
+        StartWith(automated: automated, change: s =>
+        {
+            s.IdleCashWasCollected = false;
+            s.StartedToIdleDate = DateTime.UtcNow.AddSeconds(-secondsAway);
+        });
 
         Assert.Equal(idleSeconds > 0, Contexts.game.hasIdleCash);
         if (idleSeconds > 0)
@@ -48,10 +47,11 @@ public class RewardRulesTests : RewardsTest
     [InlineData(5, 3, 6, false)]  // days missed still advance one step
     public void TheDailyRewardDayAdvancesModThirtyOnANewDate(int savedDay, int daysAgo, int day, bool collected)
     {
-        var savegame = Save();
-        savegame.DailyRewardDay = savedDay;
-        savegame.DailyRewardCollected = DateTime.UtcNow.AddDays(-daysAgo);
-        StartWith(savegame);
+        StartWith(change: s =>
+        {
+            s.DailyRewardDay = savedDay;
+            s.DailyRewardCollected = DateTime.UtcNow.AddDays(-daysAgo);
+        });
 
         Assert.Equal(day, Contexts.game.dailyRewardDay.Day);
         Assert.Equal(collected, Contexts.game.dailyRewardDay.Collected);
@@ -60,9 +60,7 @@ public class RewardRulesTests : RewardsTest
     [Fact]
     public void ATimeWarpPaysTheAutomatedMachinesIncomeForTheSkippedSeconds()
     {
-        var savegame = Save();
-        savegame.machines[1] = new MachineStatsDto(2, 5, false, false, 0);
-        StartWith(savegame);
+        StartWith(change: s => s.machines[1] = new MachineStatsDto(2, 5, false, false, 0));
         var money = Money;
 
         GameHost.Execute("debug TimeWarp"); // 600 s for nothing
@@ -83,15 +81,13 @@ public class RewardRulesTests : RewardsTest
     [Fact]
     public void NoFlyerComesWithoutAnAutomatedMachineAndNeverTheSameKindTwiceInARow()
     {
-        StartWith(Save(automated: false));
+        StartWith(automated: false);
         GameHost.Execute("debug SpawnFlyingReward");
         Run(0.3f);
         Assert.False(Contexts.game.isFlyingReward);
 
         GameHost.Quit();
-        var savegame = Save();
-        savegame.FlyingRewardIndex = 2; // past the scripted first two
-        StartWith(savegame);
+        StartWith(change: s => s.FlyingRewardIndex = 2); // past the scripted first two
         var kinds = new List<string>();
         for (var i = 0; i < 6; i++)
         {
@@ -106,7 +102,7 @@ public class RewardRulesTests : RewardsTest
     [Fact]
     public void TheWheelPlaysItsScriptedSpinsThenRandomOnesWithoutAnEarlyJackpot()
     {
-        StartWith(Save());
+        StartWith();
         var rewards = Contexts.config.game.FortuneWheelRewards;
         int Spin()
         {
@@ -130,10 +126,8 @@ public class RewardRulesTests : RewardsTest
     [Fact]
     public void AnAdUpgradeOfferExpiresAndTheNextWaitsForItsCooldown()
     {
-        var savegame = Save(money: 2, automated: false);
-        savegame.machines[0].Level = 1;
-        StartWith(savegame);
-        Assert.True(Contexts.game.GetEntityWithMachineId(1).isAdUpgrade);
+        StartWith(money: 2, automated: false, level: 1);
+        Assert.True(Machine(1).isAdUpgrade);
 
         Contexts.game.adUpgradeExpirationEntity.ReplaceTimer(DateTime.UtcNow); // its 30 s are over
         Run(0.3f);
@@ -147,9 +141,7 @@ public class RewardRulesTests : RewardsTest
     public void AMultiplierCardIsOfferedWhenNoMachineUpgradeIsNearlyAffordable()
     {
         // 600 of the 1K that "x3 Circle Profit" costs, while machine 1's next level is affordable.
-        var savegame = Save(money: 600, automated: false);
-        savegame.machines[0].Level = 1;
-        StartWith(savegame);
+        StartWith(money: 600, automated: false, level: 1);
 
         var offered = Contexts.game.GetGroup(GameMatcher.AdUpgrade).GetSingleEntity();
         Assert.True(offered.hasMultiplierUpgradeId);
@@ -157,7 +149,7 @@ public class RewardRulesTests : RewardsTest
         Tap("UpgradeItem[2]/buyButton/adUpgradeButtonPrefab(Clone)/button");
         Run(0.2f);
 
-        Assert.Equal(1, Contexts.game.GetEntityWithMachineId(1).multiplierLevel.value);
+        Assert.Equal(1, Machine(1).multiplierLevel.value);
         Assert.Equal(600, Money);
     }
 }

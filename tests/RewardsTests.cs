@@ -5,43 +5,21 @@ using Xunit;
 /// <summary>The rewards' tests start from a savegame past the tutorial, with machine 1 at level 5.</summary>
 public abstract class RewardsTest : GameTest
 {
-    /// <summary>A savegame past the tutorial, idle cash already collected, machine 1 at level 5 (automated or not).</summary>
-    protected static Savegame Save(double money = 0, double premium = 0, bool automated = true)
+    /// <summary>Starts past the tutorial, idle cash already collected, machine 1 at level 5 (automated or not), changed as the test needs.</summary>
+    protected void StartWith(double money = 0, double premium = 0, bool automated = true, int level = 5, Action<Savegame> change = null) => StartPastTutorial(s =>
     {
-        var savegame = new Savegame(1);
-        savegame.Migrate(9);
-        savegame.TutorialStage = 6;
-        savegame.TutorialComplete = true;
-        savegame.IdleCashWasCollected = true;
-        savegame.Money = money.ToString(CultureInfo.InvariantCulture);
-        savegame.PremiumMoney = premium.ToString(CultureInfo.InvariantCulture);
-        savegame.machines[0] = new MachineStatsDto(1, 5, automated, false, 0);
-        return savegame;
-    }
-
-    protected void StartWith(Savegame savegame)
-    {
-        WriteSavegame(savegame);
-        StartGame();
-    }
-
-    protected static double Value(ClampedDouble value) => double.Parse(value.ToString("R", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
-    protected static double Money => Value(Contexts.gameState.money.value);
-    protected static double Premium => Value(Contexts.gameState.premiumMoney.value);
+        s.IdleCashWasCollected = true;
+        s.Money = money.ToString(CultureInfo.InvariantCulture);
+        s.PremiumMoney = premium.ToString(CultureInfo.InvariantCulture);
+        s.machines[0] = new MachineStatsDto(1, level, automated, false, 0);
+        change?.Invoke(s);
+    });
 
     /// <summary>What the automated machines make in this many seconds (sell value per cycle).</summary>
     protected static double Income(double seconds)
     {
-        var machine = Contexts.game.GetEntityWithMachineId(1);
+        var machine = Machine(1);
         return Value(machine.sellValue.value) / Value(machine.duration.value) * 1000 * seconds;
-    }
-
-    /// <summary>A collapsed ribbon opens by its slider first; its open button takes taps once it is out.</summary>
-    protected static void OpenRibbon(string ribbon)
-    {
-        Tap(ribbon + "/sliderButton");
-        Run(0.6f);
-        Tap(ribbon + "/openPanelButton");
     }
 
     protected static double HoursLeft(DateTime end) => (end - DateTime.UtcNow).TotalHours;
@@ -49,7 +27,7 @@ public abstract class RewardsTest : GameTest
     /// <summary>The money went up by this much, give or take one item that the machine sold meanwhile.</summary>
     protected static void AssertGained(double before, double expected)
     {
-        var sellValue = Value(Contexts.game.GetEntityWithMachineId(1).sellValue.value);
+        var sellValue = Value(Machine(1).sellValue.value);
         Assert.InRange(Money - before, expected - 0.001, expected + sellValue + 0.001);
     }
 }
@@ -60,7 +38,7 @@ public class RewardsTests : RewardsTest
     [Fact]
     public void TheAdBoostIsGrantedByAdAndByPremiumMoneyAndSaved()
     {
-        StartWith(Save(premium: 30));
+        StartWith(premium: 30);
         OpenRibbon("AdBoostRibbon");
 
         Tap("AdPanel/adButton");
@@ -87,9 +65,7 @@ public class RewardsTests : RewardsTest
     public void TheAdUpgradeButtonGivesFreeLevels()
     {
         // 2 money of the 3 that level 1 -> 2 costs: nearly affordable, so the ad offers it.
-        var savegame = Save(money: 2, automated: false);
-        savegame.machines[0].Level = 1;
-        StartWith(savegame);
+        StartWith(money: 2, automated: false, level: 1);
         const string button = "SpawnMachine/upgradeButton/adUpgradeButtonPrefab(Clone)/button";
         Assert.NotNull(GameHost.Find(button));
         Assert.Contains("\"x10\"", Show("SpawnMachine/upgradeLevels"));
@@ -97,7 +73,7 @@ public class RewardsTests : RewardsTest
         Tap(button);
         Run(0.2f);
 
-        Assert.Equal(11, Contexts.game.GetEntityWithMachineId(1).level.value);
+        Assert.Equal(11, Machine(1).level.value);
         Assert.Equal(2, Money);
         Assert.Null(GameHost.Find(button));
         GameHost.Quit();
@@ -107,7 +83,7 @@ public class RewardsTests : RewardsTest
     [Fact]
     public void FlyingRewardsPayFreeMoneyThenMoneyByAdWithAJackpotBonus()
     {
-        StartWith(Save());
+        StartWith();
         GameHost.Execute("debug SpawnFlyingReward");
         Run(0.3f);
         var free = Income(Contexts.config.game.FlyingRewardInterstitialTimeInSeconds);
@@ -135,10 +111,11 @@ public class RewardsTests : RewardsTest
     [Fact]
     public void TheFourthScriptedWheelSpinWinsTheJackpot()
     {
-        var savegame = Save(premium: 1);
-        savegame.FortuneWheelSpin = 3;
-        savegame.Jackpot = 30;
-        StartWith(savegame);
+        StartWith(premium: 1, change: s =>
+        {
+            s.FortuneWheelSpin = 3;
+            s.Jackpot = 30;
+        });
         OpenRibbon("FortuneWheelRibbon");
         Assert.Contains("30", Show("FortuneWheelPanel/jackpotText"));
 
@@ -158,10 +135,11 @@ public class RewardsTests : RewardsTest
     [InlineData("premiumButton", 5, 80)]
     public void IdleCashAfterAnHourAwayIsCollectedByCloseAdOrPremium(string button, int times, double premiumLeft)
     {
-        var savegame = Save(premium: 100);
-        savegame.IdleCashWasCollected = false;
-        savegame.StartedToIdleDate = DateTime.UtcNow.AddHours(-1);
-        StartWith(savegame);
+        StartWith(premium: 100, change: s =>
+        {
+            s.IdleCashWasCollected = false;
+            s.StartedToIdleDate = DateTime.UtcNow.AddHours(-1);
+        });
         var idleCash = Value(Contexts.game.idleCash.value);
         Assert.InRange(idleCash, Math.Floor(Contexts.config.game.IdleCashReduction * Income(3600)), Contexts.config.game.IdleCashReduction * Income(3610));
         Assert.NotNull(GameHost.Find("Popups/IdleCashPanel"));
@@ -179,10 +157,11 @@ public class RewardsTests : RewardsTest
     [Fact]
     public void TheDailyRewardIsClaimedOnceADay()
     {
-        var savegame = Save();
-        savegame.DailyRewardDay = 0;
-        savegame.DailyRewardCollected = DateTime.UtcNow.AddDays(-1);
-        StartWith(savegame);
+        StartWith(change: s =>
+        {
+            s.DailyRewardDay = 0;
+            s.DailyRewardCollected = DateTime.UtcNow.AddDays(-1);
+        });
 
         Tap("DailyRewardRibbon/openPanelButton");
         Tap("DailyRewardsPanel/claimButton");
@@ -198,9 +177,9 @@ public class RewardsTests : RewardsTest
     [Fact]
     public void TheBoostShopSellsTimeWarpsAndPermanentMultipliersForPremiumMoney()
     {
-        StartWith(Save(premium: 700));
+        StartWith(premium: 700);
         Tap("BoostPanelButton");
-        var sellValue = Value(Contexts.game.GetEntityWithMachineId(1).sellValue.value);
+        var sellValue = Value(Machine(1).sellValue.value);
         var money = Money;
 
         Tap("BoostPanel/timeWarpShopItem1/buyWithPremiumMoneyButton");
@@ -212,7 +191,7 @@ public class RewardsTests : RewardsTest
         Tap("BoostPanel/permanentMultiShopItem2/buyWithPremiumMoneyButton");
         Run(0.2f);
         Assert.Equal(50, Premium);
-        Assert.Equal(12 * sellValue, Value(Contexts.game.GetEntityWithMachineId(1).sellValue.value));
+        Assert.Equal(12 * sellValue, Value(Machine(1).sellValue.value));
         Assert.Contains("x12", Show("BoostPanel/PermanentBoost"));
 
         // 50 left: neither the next time warp (500) nor the multiplier again (500) is sold.

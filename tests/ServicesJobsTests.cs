@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -8,43 +7,25 @@ using Xunit;
 /// <summary>
 /// Jobs 35-41: tracking, debug options, safe area, session count, currency fly-to, localization, pause and resume.
 /// </summary>
-public class ServicesJobsTests : GameTest, IDisposable
+public class ServicesJobsTests : GameTest
 {
-    readonly List<string> _log = new List<string>();
-
-    public ServicesJobsTests() => EngineHost.Log += OnLog;
-
-    void OnLog(LogType type, string line) => _log.Add(line);
-
-    public new void Dispose()
+    /// <summary>A game past the tutorial with 1000 money, its first machine at level 20 and automated, the idle cash collected.</summary>
+    void StartPlaying(Action<Savegame> change = null) => StartPastTutorial(s =>
     {
-        EngineHost.Log -= OnLog;
-        base.Dispose();
-    }
-
-    /// <summary>A game past the tutorial, its first machine automated, the idle cash collected.</summary>
-    void StartPastTutorial(Action<Savegame> change = null)
-    {
-        var savegame = new Savegame(1);
-        savegame.Migrate(9);
-        savegame.TutorialComplete = true;
-        savegame.TutorialStage = 7;
-        savegame.Money = "1000";
-        savegame.machines[0].Level = 20;
-        savegame.machines[0].IsAutomated = true;
-        change?.Invoke(savegame);
-        WriteSavegame(savegame);
-        StartGame();
-    }
+        s.Money = "1000";
+        s.machines[0].Level = 20;
+        s.machines[0].IsAutomated = true;
+        change?.Invoke(s);
+    });
 
     static string Debug(string option) => GameHost.Execute("debug " + option);
 
-    bool Logged(string text) => _log.Any(line => line.Contains(text));
+    bool Logged(string text) => Log.Any(line => line.Contains(text));
 
     [Fact]
     public void SessionsAdsAndPurchasesAreTrackedOnceConsentIsGiven()
     {
-        StartPastTutorial();
+        StartPlaying();
         Assert.True(Logged("Tenjin.OptIn") && Logged("Unity Analytics: opt in"));
         Assert.True(Logged("FB.LogAppEvent session_start"));
 
@@ -68,11 +49,11 @@ public class ServicesJobsTests : GameTest, IDisposable
     [Fact]
     public void EveryDebugOptionRunsFromTheHost()
     {
-        StartPastTutorial();
+        StartPlaying();
 
         Assert.Equal("", Debug("TimeWarp"));
         Run(0.3f);
-        Assert.True(Contexts.gameState.money.value > 1000);
+        Assert.True(Money > 1000);
         Debug("AddMoney");
         Debug("AddDiamonds");
         Run(0.3f);
@@ -131,7 +112,7 @@ public class ServicesJobsTests : GameTest, IDisposable
     [InlineData(1, true)]
     public void EachStartCountsASessionAndTheSecondOneArmsTheSpecialOffer(int savedCount, bool offerArmed)
     {
-        StartPastTutorial(s => s.SessionCount = savedCount);
+        StartPlaying(s => s.SessionCount = savedCount);
 
         Assert.Equal(savedCount + 1, SavedGame.SessionCount);
         Assert.Equal(offerArmed, Contexts.game.isSpecialOfferPanel && Contexts.game.specialOfferPanelEntity.hasTimer);
@@ -146,17 +127,14 @@ public class ServicesJobsTests : GameTest, IDisposable
     [Fact]
     public void CoinsFlyToTheTargetOfTheirCurrency()
     {
-        StartPastTutorial();
+        StartPlaying();
         GameHost.Find("RewardTargets/Money").transform.position = new Vector3(300, 900, 0);
         GameHost.Find("RewardTargets/PremiumMoney").transform.position = new Vector3(-300, 900, 0);
 
         // The time warp's clock ends with a money reward.
         Debug("TimeWarp");
         var coins = GameHost.Find("CurrencyRewards").transform;
-        bool Landed() => coins.childCount == 20 && coins.Cast<Transform>().All(c => (c.position - new Vector3(300, 900, 0)).magnitude < 0.01f);
-        for (var i = 0; i < 60 && !Landed(); i++) Run(0.1f);
-
-        Assert.True(Landed());
+        RunUntil(() => coins.childCount == 20 && coins.Cast<Transform>().All(c => (c.position - new Vector3(300, 900, 0)).magnitude < 0.01f), 6);
     }
 
     [Fact]
@@ -173,7 +151,7 @@ public class ServicesJobsTests : GameTest, IDisposable
     [Fact]
     public void PauseRecordsTheIdleStartAndResumeShowsTheIdleCash()
     {
-        StartPastTutorial();
+        StartPlaying();
 
         GameHost.Pause(true);
         Assert.True(Logged("FB.LogAppEvent session_end"));
@@ -186,6 +164,6 @@ public class ServicesJobsTests : GameTest, IDisposable
         Run(0.5f);
 
         Assert.NotNull(GameHost.Find("IdleCashPanel"));
-        Assert.Equal(2, _log.Count(line => line.Contains("FB.LogAppEvent session_start")));
+        Assert.Equal(2, Log.Count(line => line.Contains("FB.LogAppEvent session_start")));
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using UnityEngine;
 using UnityEngine.Purchasing;
 using Xunit;
 
@@ -8,53 +7,19 @@ using Xunit;
 /// Jobs 22-27: the shop and its purchases (the store answers unpaid, the receipt check refuses; what a product
 /// grants is tested at its own Activate), the discount, no ads, the special offers, the time-warp offer, restore.
 /// </summary>
-public class ShopTests : GameTest, IDisposable
+public class ShopTests : GameTest
 {
-    readonly List<string> _log = new List<string>();
-
-    public ShopTests() { EngineHost.Log += OnLog; }
-
-    void OnLog(LogType type, string message) { _log.Add(message); }
-
-    public new void Dispose()
-    {
-        EngineHost.Log -= OnLog;
-        base.Dispose();
-    }
-
-    /// <summary>Starts from a savegame past the tutorial (shop and ribbons shown), changed as the test needs.</summary>
-    void StartWith(Action<Savegame> change = null)
-    {
-        var savegame = new Savegame(1);
-        savegame.Migrate(9);
-        savegame.TutorialStage = 6;
-        savegame.TutorialComplete = true;
-        change?.Invoke(savegame);
-        WriteSavegame(savegame);
-        StartGame();
-    }
-
-    static double PremiumMoney => (int)Contexts.gameState.premiumMoney.value;
-
-    static void OpenRibbon(string ribbon)
-    {
-        Tap(ribbon + "/sliderButton");
-        Run(0.6f);
-        Tap(ribbon + "/openPanelButton");
-        Run(0.3f);
-    }
-
     [Fact]
     public void UnpaidPurchasesGrantNothingAndLeaveTheShopUsable()
     {
-        StartWith();
+        StartPastTutorial();
         Tap("ShopPanelButton");
         foreach (var item in new[] { "smallShopItem1", "smallShopItem6", "specialOfferShopItem1", "noAdsShopItemView" })
             Tap("ShopPanel/" + item + "/buyButton");
 
         foreach (var product in new[] { "premiummoney1", "premiummoney6", "specialoffer1", "noads2" })
-            Assert.Contains($"OnPurchaseFailed: Product: 'com.example.idle.{product}', Reason: PaymentDeclined", _log);
-        Assert.Equal(0, PremiumMoney);
+            Assert.Contains($"OnPurchaseFailed: Product: 'com.example.idle.{product}', Reason: PaymentDeclined", Log);
+        Assert.Equal(0, Premium);
         Assert.False(Contexts.app.isAsyncLoading);
         Assert.False(Contexts.game.isNoAds);
         Assert.True(Contexts.game.hasLimitedOffer);
@@ -64,14 +29,14 @@ public class ShopTests : GameTest, IDisposable
         Assert.Null(GameHost.Find("ShopPanel"));
         Tap("diamondShopLinkDisplay/shopLinkButton");
         Tap("ShopPanel/smallShopItem2/buyButton");
-        Assert.Contains("BuyProduct: com.example.idle.premiummoney2", _log);
-        Assert.Equal(0, PremiumMoney);
+        Assert.Contains("BuyProduct: com.example.idle.premiummoney2", Log);
+        Assert.Equal(0, Premium);
     }
 
     [Fact]
     public void APaidPurchaseReachesTheReceiptCheckWhichRefusesIt()
     {
-        StartWith();
+        StartPastTutorial();
         Tap("ShopPanelButton");
         try
         {
@@ -83,9 +48,9 @@ public class ShopTests : GameTest, IDisposable
             StandInStore.Pays = false;
         }
 
-        Assert.Contains("Invalid receipt, not unlocking content", _log);
-        Assert.Contains(_log, l => l.StartsWith("ProcessPurchase: FAIL. IAP Validation failed"));
-        Assert.Equal(0, PremiumMoney);
+        Assert.Contains("Invalid receipt, not unlocking content", Log);
+        Assert.Contains(Log, l => l.StartsWith("ProcessPurchase: FAIL. IAP Validation failed"));
+        Assert.Equal(0, Premium);
         Assert.False(Contexts.app.isAsyncLoading);
         Assert.False(SavegameService.Instance.savegame.HasBoughtAnything);
     }
@@ -93,13 +58,13 @@ public class ShopTests : GameTest, IDisposable
     [Fact]
     public void PremiumMoneyProductsGrantTheirAmount()
     {
-        StartWith();
+        StartPastTutorial();
 
         new PremiumMoney1IAPProduct().Activate();
         new PremiumMoney650IAPProduct().Activate();
         Run(0.2f);
 
-        Assert.Equal(825 + 300, PremiumMoney);
+        Assert.Equal(825 + 300, Premium);
         Assert.Contains("1.12K", Show("MoneyView/premiumMoneyText"));
         Assert.Equal("1125", SavedGame.PremiumMoney);
         Assert.True(SavegameService.Instance.savegame.HasBoughtAnything);
@@ -108,7 +73,7 @@ public class ShopTests : GameTest, IDisposable
     [Fact]
     public void NoAdsHidesItsShopRowAndGrantsAdRewardsWithoutAnAd()
     {
-        StartWith();
+        StartPastTutorial();
 
         new NoAdsIAPProduct().Activate();
         Run(0.2f);
@@ -121,13 +86,13 @@ public class ShopTests : GameTest, IDisposable
         Tap("AdPanel/adButton");
         Run(0.2f);
         Assert.True(Contexts.game.isAdBoost);
-        Assert.DoesNotContain(_log, l => l.Contains("AdImpression"));
+        Assert.DoesNotContain(Log, l => l.Contains("AdImpression"));
     }
 
     [Fact]
     public void AStarterPackOpensByRibbonFailsUnpaidAndExpires()
     {
-        StartWith(s => s.LimitedOfferExpiration = new LimitedOfferExpirationInfo(SpecialOffer.StarterPack, DateTime.UtcNow.AddSeconds(3)));
+        StartPastTutorial(s => s.LimitedOfferExpiration = new LimitedOfferExpirationInfo(SpecialOffer.StarterPack, DateTime.UtcNow.AddSeconds(3)));
 
         OpenRibbon("StarterPackRibbon");
         Assert.Contains("825", Show("Popups/StarterPackOffer/diamondText"));
@@ -147,7 +112,7 @@ public class ShopTests : GameTest, IDisposable
     [Fact]
     public void ASpecialOfferGrantsPremiumMultiplierAndTimeWarp()
     {
-        StartWith(s => s.machines[0].IsAutomated = true);
+        StartPastTutorial(s => s.machines[0].IsAutomated = true);
         var timeWarpMoney = TimeWarpSystem.CalculateMoneyProductionIn(7 * 24 * 3600);
         Assert.True(timeWarpMoney > 0);
         Assert.Equal(SpecialOffer.StarterPack, Contexts.game.limitedOffer.value);
@@ -157,10 +122,10 @@ public class ShopTests : GameTest, IDisposable
 
         Assert.False(Contexts.game.hasLimitedOffer);
 
-        Assert.Equal(825, PremiumMoney);
-        Assert.Equal(3, (int)Contexts.game.GetEntityWithMultiplier(MultiplierType.PermanentFromShop).multiplier.value);
+        Assert.Equal(825, Premium);
+        Assert.Equal(3, Value(Contexts.game.GetEntityWithMultiplier(MultiplierType.PermanentFromShop).multiplier.value));
         Assert.Equal(1, SavedGame.PermanentMultipliers[0]);
-        Assert.True(Contexts.gameState.money.value >= timeWarpMoney);
+        Assert.True(Money >= timeWarpMoney);
         Assert.NotNull(GameHost.Find("Popups/TimeWarpEffect"));
         Assert.Contains(new SpecialOffer1IAPProduct().id, SavedGame.BoughtSpecialOffers);
     }
@@ -168,7 +133,7 @@ public class ShopTests : GameTest, IDisposable
     [Fact]
     public void TheOfferPopupComesAMinuteAfterTheStartOnceADayInOfferOrder()
     {
-        StartWith(s =>
+        StartPastTutorial(s =>
         {
             s.SessionCount = 2;
             s.LimitedOfferExpiration = new LimitedOfferExpirationInfo(SpecialOffer.ExpertPack, DateTime.UtcNow.AddHours(1));
@@ -192,7 +157,7 @@ public class ShopTests : GameTest, IDisposable
     [InlineData(0, false)]
     public void TheOfferPopupWaitsForASecondSessionAndADayWithoutOne(int sessions, bool shownToday)
     {
-        StartWith(s =>
+        StartPastTutorial(s =>
         {
             s.SessionCount = sessions;
             if (shownToday) s.SpecialOfferLastShown = DateTime.UtcNow;
@@ -210,7 +175,7 @@ public class ShopTests : GameTest, IDisposable
     [InlineData(SpecialOffer.StarterPack, 0, null, 0)] // expired earlier today: the next offer waits a day
     public void LimitedOffersFollowEachOtherByTheirExpiry(SpecialOffer? saved, int expiresInHours, SpecialOffer? offered, int hours)
     {
-        StartWith(s =>
+        StartPastTutorial(s =>
         {
             if (saved != null)
                 s.LimitedOfferExpiration = new LimitedOfferExpirationInfo(saved.Value, expiresInHours == 0 ? DateTime.UtcNow.Date : DateTime.UtcNow.AddHours(expiresInHours));
@@ -225,15 +190,15 @@ public class ShopTests : GameTest, IDisposable
     [Fact]
     public void TheDiscountShowsHalfPricePacksWithTheOldPrice()
     {
-        StartWith(s => s.ShopDiscount = new ShopDiscountInfo(ShopDiscount.FiftyPercent, DateTime.UtcNow.AddHours(-1)));
+        StartPastTutorial(s => s.ShopDiscount = new ShopDiscountInfo(ShopDiscount.FiftyPercent, DateTime.UtcNow.AddHours(-1)));
 
         Tap("ShopPanelButton");
         Assert.NotNull(GameHost.Find("ShopPanel/smallShopItem1/discountParent"));
         Assert.NotNull(GameHost.Find("ShopPanel/smallShopItem1/oldPriceText"));
         Assert.Null(GameHost.Find("ShopPanel/smallShopItem6"));
         Tap("ShopPanel/smallShopItem3/buyButton");
-        Assert.Contains("BuyProduct: com.example.idle.premiummoney350", _log);
-        Assert.Equal(0, PremiumMoney);
+        Assert.Contains("BuyProduct: com.example.idle.premiummoney350", Log);
+        Assert.Equal(0, Premium);
     }
 
     [Theory]
@@ -243,7 +208,7 @@ public class ShopTests : GameTest, IDisposable
     [InlineData(-1, true, false)]
     public void TheDiscountStartsDaysAfterTheFirstRunForPlayersWhoBoughtNothing(int? startsInHours, bool boughtAnything, bool discount)
     {
-        StartWith(s =>
+        StartPastTutorial(s =>
         {
             if (startsInHours != null) s.ShopDiscount = new ShopDiscountInfo(ShopDiscount.FiftyPercent, DateTime.UtcNow.AddHours(startsInHours.Value));
             s.HasBoughtAnything = boughtAnything;
@@ -257,7 +222,7 @@ public class ShopTests : GameTest, IDisposable
     [Fact]
     public void TheTimeWarpOfferSellsATimeWarpForPremiumMoney()
     {
-        StartWith(s =>
+        StartPastTutorial(s =>
         {
             s.PremiumMoney = "500";
             s.machines[0].IsAutomated = true;
@@ -268,8 +233,8 @@ public class ShopTests : GameTest, IDisposable
         Tap("TimeWarpOffer/premiumBuyButton");
         Run(0.3f);
 
-        Assert.Contains(PremiumMoney, new double[] { 450, 375, 300 });
-        Assert.True(Contexts.gameState.money.value > 0);
+        Assert.Contains(Premium, new double[] { 450, 375, 300 });
+        Assert.True(Money > 0);
         Assert.NotNull(GameHost.Find("Popups/TimeWarpEffect"));
         Assert.Null(GameHost.Find("Popups/TimeWarpOffer"));
         Assert.Null(GameHost.Find("TimeWarpOfferRibbon"));
@@ -283,7 +248,7 @@ public class ShopTests : GameTest, IDisposable
     [InlineData(-120, -60, false, 60, 120)]
     public void TheTimeWarpOfferStartsAnHourOrTwoAheadAndRunsAnHour(int? startMinutes, int idleMinutes, bool active, int fromMinutes, int toMinutes)
     {
-        StartWith(s =>
+        StartPastTutorial(s =>
         {
             if (startMinutes != null) s.TimeWarpOfferStart = DateTime.UtcNow.AddMinutes(startMinutes.Value);
             s.StartedToIdleDate = DateTime.UtcNow.AddMinutes(idleMinutes);
@@ -298,12 +263,12 @@ public class ShopTests : GameTest, IDisposable
     [Fact]
     public void RestorePurchasesAsksTheStoreOnAppleOnlyAndEndsLoading()
     {
-        StartWith();
+        StartPastTutorial();
 
         Tap("SettingsButton");
         Tap("SettingsPanel/RestorePurchaseButton");
 
-        Assert.Contains("Restore purchases failed. Not supported on this platform. Current = Android", _log);
+        Assert.Contains("Restore purchases failed. Not supported on this platform. Current = Android", Log);
         Assert.False(Contexts.app.isAsyncLoading);
     }
 }
