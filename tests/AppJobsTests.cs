@@ -2,21 +2,9 @@ using System;
 using System.IO;
 using Xunit;
 
-// Jobs 28-33: tutorial, rate us, settings, savegame, disc full, sound effects.
+// Jobs 28-33: tutorial, rate us, settings (with job 27, restore purchases), savegame, disc full, sound effects.
 public class AppJobsTests : GameTest
 {
-    [Fact]
-    public void ANewGamePointsAtTheFirstMachineWithTheMenuHidden()
-    {
-        StartGame();
-
-        Assert.NotNull(GameHost.Find("SpawnMachine[1]/TutorialFinger"));
-        Assert.Null(GameHost.Find("SpawnMachine[2]/TutorialFinger"));
-        Assert.Null(GameHost.Find("UpgradePanelButton"));
-        Assert.Null(GameHost.Find("MultipleUpgradeButton"));
-        Assert.Equal(1, SavedGame.TutorialStage);
-    }
-
     [Fact]
     public void TheTutorialLeadsThroughManagerUpgradeAndPrestigeRevealingTheMenuAndIsSaved()
     {
@@ -92,7 +80,9 @@ public class AppJobsTests : GameTest
         Tap("SettingsPanel/closeButton");
 
         Assert.Contains("Application.OpenURL: market://details?id=com.example.idle", log);
-        Assert.Contains(log, l => l.StartsWith("Restore purchases failed. Not supported on this platform"));
+        // Restoring asks the store on Apple only, and ends the loading it began.
+        Assert.Contains("Restore purchases failed. Not supported on this platform. Current = Android", log);
+        Assert.False(Contexts.app.isAsyncLoading);
         Assert.Contains("Are you sure popup...", log);
         Assert.Null(GameHost.Find("SettingsPanel"));
         Assert.True(SavedGame.RateUs);

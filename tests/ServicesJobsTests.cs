@@ -108,14 +108,20 @@ public class ServicesJobsTests : GameTest
     }
 
     [Theory]
-    [InlineData(0, false)]
-    [InlineData(1, true)]
-    public void EachStartCountsASessionAndTheSecondOneArmsTheSpecialOffer(int savedCount, bool offerArmed)
+    [InlineData(0, false, false)]
+    [InlineData(1, false, true)]
+    [InlineData(2, true, false)] // the offer popup was shown today already
+    public void EachStartCountsASessionAndFromTheSecondOnTheSpecialOfferIsArmedOnceADay(int savedCount, bool shownToday, bool offerArmed)
     {
-        StartPlaying(s => s.SessionCount = savedCount);
+        StartPlaying(s =>
+        {
+            s.SessionCount = savedCount;
+            if (shownToday) s.SpecialOfferLastShown = DateTime.UtcNow;
+        });
 
         Assert.Equal(savedCount + 1, SavedGame.SessionCount);
-        Assert.Equal(offerArmed, Contexts.game.isSpecialOfferPanel && Contexts.game.specialOfferPanelEntity.hasTimer);
+        Assert.Equal(offerArmed, Contexts.game.isSpecialOfferPanel);
+        if (offerArmed) Assert.True(Contexts.game.specialOfferPanelEntity.hasTimer);
 
         // A resume within five minutes is the same session.
         GameHost.Pause(true);

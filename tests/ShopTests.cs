@@ -4,8 +4,8 @@ using UnityEngine.Purchasing;
 using Xunit;
 
 /// <summary>
-/// Jobs 22-27: the shop and its purchases (the store answers unpaid, the receipt check refuses; what a product
-/// grants is tested at its own Activate), the discount, no ads, the special offers, the time-warp offer, restore.
+/// Jobs 22-26: the shop and its purchases (the store answers unpaid, the receipt check refuses; what a product
+/// grants is tested at its own Activate), the discount, no ads, the special offers, the time-warp offer.
 /// </summary>
 public class ShopTests : GameTest
 {
@@ -153,20 +153,6 @@ public class ShopTests : GameTest
     }
 
     [Theory]
-    [InlineData(2, true)]
-    [InlineData(0, false)]
-    public void TheOfferPopupWaitsForASecondSessionAndADayWithoutOne(int sessions, bool shownToday)
-    {
-        StartPastTutorial(s =>
-        {
-            s.SessionCount = sessions;
-            if (shownToday) s.SpecialOfferLastShown = DateTime.UtcNow;
-        });
-
-        Assert.False(Contexts.game.isSpecialOfferPanel);
-    }
-
-    [Theory]
     [InlineData(null, 0, SpecialOffer.StarterPack, 48)]
     [InlineData(SpecialOffer.StarterPack, 5, SpecialOffer.StarterPack, 5)]
     [InlineData(SpecialOffer.StarterPack, -48, SpecialOffer.ExpertPack, 48)]
@@ -258,17 +244,5 @@ public class ShopTests : GameTest
         Assert.InRange((start - DateTime.UtcNow).TotalMinutes, fromMinutes - 1.5, toMinutes + 0.5);
         Assert.Equal(active, Contexts.game.isTimeWarpOffer);
         if (active) Assert.Equal(start.AddHours(1), Contexts.game.timeWarpOfferEntity.timer.value);
-    }
-
-    [Fact]
-    public void RestorePurchasesAsksTheStoreOnAppleOnlyAndEndsLoading()
-    {
-        StartPastTutorial();
-
-        Tap("SettingsButton");
-        Tap("SettingsPanel/RestorePurchaseButton");
-
-        Assert.Contains("Restore purchases failed. Not supported on this platform. Current = Android", Log);
-        Assert.False(Contexts.app.isAsyncLoading);
     }
 }

@@ -3,7 +3,7 @@ using Xunit;
 public class StartTests : GameTest
 {
     [Fact]
-    public void OutsideTheEuTheGameStartsWithTheFirstMachine()
+    public void OutsideTheEuANewGameStartsWithTheFirstMachineTheTutorialPointingAtIt()
     {
         StartGame("US");
 
@@ -12,6 +12,12 @@ public class StartTests : GameTest
         Assert.Null(GameHost.Find("GdprPopup"));
         Assert.NotNull(GameHost.Find("SpawnMachine/spawnButton"));
         Assert.Contains("moneyText", Show("MoneyView"));
+        // Job 28, the tutorial's first stage: the finger on the first machine, the menu hidden.
+        Assert.NotNull(GameHost.Find("SpawnMachine[1]/TutorialFinger"));
+        Assert.Null(GameHost.Find("SpawnMachine[2]/TutorialFinger"));
+        Assert.Null(GameHost.Find("UpgradePanelButton"));
+        Assert.Null(GameHost.Find("MultipleUpgradeButton"));
+        Assert.Equal(1, SavedGame.TutorialStage);
     }
 
     [Fact]
