@@ -164,8 +164,8 @@ public class ServicesJobsTests : GameTest
         Assert.False(SavedGame.IdleCashWasCollected);
         Assert.True(DateTime.UtcNow - SavedGame.StartedToIdleDate < TimeSpan.FromSeconds(2));
 
-        // Idle cash is paid for more than ten seconds away.
-        Run(10.5f);
+        // Idle cash is paid for more than ten seconds away: the player comes back eleven seconds later.
+        SavegameService.Instance.savegame.StartedToIdleDate = DateTime.UtcNow.AddSeconds(-11);
         GameHost.Pause(false);
         Run(0.5f);
 
