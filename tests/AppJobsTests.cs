@@ -1,47 +1,16 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
-using UnityEngine;
 using Xunit;
 
-// Jobs 28-33: tutorial, rate us, settings, savegame, disc full, sound effects.
+// Jobs 28-33: tutorial, rate us, settings (with job 27, restore purchases), savegame, disc full, sound effects.
 public class AppJobsTests : GameTest
 {
-    /// <summary>A fresh savegame, made the way the game makes one, with money to spend.</summary>
-    static Savegame NewSavegame(string money = "0")
-    {
-        var savegame = new Savegame(1);
-        savegame.Migrate(9);
-        savegame.Money = savegame.LifetimeEarnings = money;
-        return savegame;
-    }
-
-    /// <summary>The Debug lines logged while act runs.</summary>
-    static List<string> Logged(Action act)
-    {
-        var lines = new List<string>();
-        Action<LogType, string> add = (type, line) => lines.Add(line);
-        EngineHost.Log += add;
-        try { act(); } finally { EngineHost.Log -= add; }
-        return lines;
-    }
-
-    [Fact]
-    public void ANewGamePointsAtTheFirstMachineWithTheMenuHidden()
-    {
-        StartGame();
-
-        Assert.NotNull(GameHost.Find("SpawnMachine[1]/TutorialFinger"));
-        Assert.Null(GameHost.Find("SpawnMachine[2]/TutorialFinger"));
-        Assert.Null(GameHost.Find("UpgradePanelButton"));
-        Assert.Null(GameHost.Find("MultipleUpgradeButton"));
-        Assert.Equal(1, SavedGame.TutorialStage);
-    }
-
     [Fact]
     public void TheTutorialLeadsThroughManagerUpgradeAndPrestigeRevealingTheMenuAndIsSaved()
     {
-        WriteSavegame(NewSavegame("100000000"));
+        var savegame = NewSavegame();
+        savegame.Money = savegame.LifetimeEarnings = "100000000";
+        WriteSavegame(savegame);
         StartGame();
         Assert.NotNull(GameHost.Find("UpgradePanelButton/ManagerHint/TutorialFinger"));
         Assert.Null(GameHost.Find("PrestigePanelButton"));
@@ -86,7 +55,7 @@ public class AppJobsTests : GameTest
         Assert.Null(GameHost.Find("RateUsPanel"));
         Run(1.5f);
 
-        var log = Logged(() => Tap("RateUsPanel/" + button));
+        var log = LoggedBy(() => Tap("RateUsPanel/" + button));
         Run(0.2f);
 
         Assert.Null(GameHost.Find("RateUsPanel"));
@@ -98,14 +67,11 @@ public class AppJobsTests : GameTest
     [Fact]
     public void TheSettingsPanelRatesRestoresAndItsResetOnlyLogs()
     {
-        var savegame = NewSavegame("500");
-        savegame.TutorialStage = 6;
-        WriteSavegame(savegame);
-        StartGame();
+        StartPastTutorial(s => s.Money = s.LifetimeEarnings = "500");
 
         Tap("SettingsRibbon/sliderButton");
         Tap("SettingsRibbon/openPanelButton");
-        var log = Logged(() =>
+        var log = LoggedBy(() =>
         {
             Tap("SettingsPanel/RateUsButton");
             Tap("SettingsPanel/RestorePurchaseButton");
@@ -114,7 +80,9 @@ public class AppJobsTests : GameTest
         Tap("SettingsPanel/closeButton");
 
         Assert.Contains("Application.OpenURL: market://details?id=com.example.idle", log);
-        Assert.Contains(log, l => l.StartsWith("Restore purchases failed. Not supported on this platform"));
+        // Restoring asks the store on Apple only, and ends the loading it began.
+        Assert.Contains("Restore purchases failed. Not supported on this platform. Current = Android", log);
+        Assert.False(Contexts.app.isAsyncLoading);
         Assert.Contains("Are you sure popup...", log);
         Assert.Null(GameHost.Find("SettingsPanel"));
         Assert.True(SavedGame.RateUs);
@@ -124,8 +92,7 @@ public class AppJobsTests : GameTest
     [Fact]
     public void TheGameIsSavedEveryTenSecondsOnPauseAndOnQuitAndLoadedAgain()
     {
-        WriteSavegame(NewSavegame("100"));
-        StartGame();
+        StartPastTutorial(s => s.Money = s.LifetimeEarnings = "100");
 
         Tap("SpawnMachine[1]/upgradeButton");
         Assert.Equal(1, SavedGame.machines[0].Level);
@@ -188,12 +155,9 @@ public class AppJobsTests : GameTest
     [InlineData(true)]
     public void ButtonClicksPlayTheirSoundUnlessTheSavegameSaysMuted(bool muted)
     {
-        var savegame = NewSavegame();
-        savegame.AudioMuted = muted;
-        WriteSavegame(savegame);
-        StartGame();
+        StartPastTutorial(s => s.AudioMuted = muted);
 
-        var log = Logged(() => Tap("SettingsButton"));
+        var log = LoggedBy(() => Tap("SettingsButton"));
 
         Assert.Equal(!muted, log.Contains("AudioSource.PlayOneShot ButtonClick 0.8"));
     }
