@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Linq;
 using Entitas;
 
 /// <summary>
@@ -26,8 +25,8 @@ public sealed class RemoveAdUpgradeButtonSystem : ReactiveSystem<GameEntity>
 
     protected override void Execute(List<GameEntity> entities)
     {
-        // Copied first, because clearing the flag changes the group.
-        foreach (var e in _contexts.game.GetGroup(GameMatcher.AdUpgrade).AsEnumerable().ToArray())
+        // GetEntities is a copy, so clearing the flag (which changes the group) cannot disturb the loop.
+        foreach (var e in _contexts.game.GetGroup(GameMatcher.AdUpgrade).GetEntities())
         {
             e.isAdUpgrade = false;
         }
