@@ -2,7 +2,6 @@
 // loaded as the player does, frames on the real clock, and the typed commands (tap, wait, show, pause, resume,
 // debug, quit). Nothing here reaches into the game's state: it only does what a player or SRDebugger's panel does.
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
@@ -97,31 +96,7 @@ public static class GameHost
     /// </summary>
     public static GameObject Find(string path)
     {
-        if (path.IndexOf('[') < 0) return EngineHost.Find(path);
-        return Search(EngineHost.Roots.Select(g => g.transform), path.Trim('/').Split('/'));
-    }
-
-    static GameObject Search(IEnumerable<Transform> level, string[] steps)
-    {
-        var active = level.Where(t => t.gameObject.activeInHierarchy).ToList();
-        return Match(active, steps, 0) ?? active.Select(t => Search(t.Cast<Transform>(), steps)).FirstOrDefault(g => g != null);
-    }
-
-    static GameObject Match(List<Transform> level, string[] steps, int step)
-    {
-        var name = steps[step];
-        var nth = 0;
-        var open = name.IndexOf('[');
-        if (open > 0 && name.EndsWith("]") && int.TryParse(name.Substring(open + 1, name.Length - open - 2), out nth)) name = name.Substring(0, open);
-        var same = level.Where(t => t.name == name).ToList();
-        if (nth > 0) same = same.Skip(nth - 1).Take(1).ToList();
-        foreach (var t in same)
-        {
-            if (step == steps.Length - 1) return t.gameObject;
-            var hit = Match(t.Cast<Transform>().Where(c => c.gameObject.activeInHierarchy).ToList(), steps, step + 1);
-            if (hit != null) return hit;
-        }
-        return null;
+        return EngineHost.Find(path);
     }
 
     public static void Pause(bool pause)

@@ -8,7 +8,8 @@
 //   SendApplicationPause(bool), SendApplicationQuit()   the messages to every live behaviour
 //   Roots                           the live root objects of all scenes (DontDestroyOnLoad included)
 //   Find(path)                      first active object whose name path ends with path ("Canvas/Panel/Button");
-//                                   a leading '/' anchors it at a root
+//                                   a leading '/' anchors it at a root; a step "Name[n]" is the n-th active
+//                                   object of that name among its siblings
 //   Tap(go)                         pointer down, up and click, each to the nearest handler from go upwards (as
 //                                   Unity's event system bubbles); false if go is inactive, a CanvasGroup above it
 //                                   blocks raycasts, or it has graphics and none is an enabled raycast target
@@ -79,13 +80,23 @@ namespace UnityEngine {
             if (!go.activeInHierarchy) return null;
             var t = go.transform;
             int i = parts.Length - 1;
-            for (; i >= 0 && t != null && t.gameObject.name == parts[i]; i--) t = t.parentValue;
+            for (; i >= 0 && t != null && Named(t, parts[i]); i--) t = t.parentValue;
             if (i < 0 && (!anchored || t == null)) return go;
             foreach (var child in go.transform.children.ToArray()) {
                 var hit = Find(child.gameObject, parts, anchored);
                 if (hit != null) return hit;
             }
             return null;
+        }
+
+        static bool Named(Transform t, string step) {
+            var open = step.IndexOf('[');
+            int n;
+            if (open <= 0 || !step.EndsWith("]") || !int.TryParse(step.Substring(open + 1, step.Length - open - 2), out n))
+                return t.gameObject.name == step;
+            var name = step.Substring(0, open);
+            var siblings = t.parentValue != null ? t.parentValue.children.Select(c => c.gameObject) : Roots;
+            return siblings.Where(g => g.activeInHierarchy && g.name == name).Skip(n - 1).FirstOrDefault() == t.gameObject;
         }
 
         public static bool Tap(GameObject go) {
