@@ -62,6 +62,7 @@ public sealed class SetMachineAutomationSystem :
             if (!entity.isAdUpgradePurchase)
             {
                 _contexts.gameState.ReplaceMoney(_contexts.gameState.money.value - cost);
+                SavegameService.Instance.savegame.Money = _contexts.gameState.money.value.ToString();
             }
             var owned = _contexts.game.ownedMoneyAutomationUpgrades.Value;
             owned.Add(machineId);

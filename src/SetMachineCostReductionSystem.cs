@@ -67,6 +67,7 @@ public sealed class SetMachineCostReductionSystem : ReactiveSystem<InputEntity>,
             if (!entity.isAdUpgradePurchase)
             {
                 _contexts.gameState.ReplaceMoney(_contexts.gameState.money.value - (ClampedDouble) cost);
+                SavegameService.Instance.savegame.Money = _contexts.gameState.money.value.ToString();
             }
 
             var reductionIds = _contexts.game.ownedMoneyCostReductionUpgrades.Value;

@@ -93,6 +93,7 @@ public sealed class SetMachineMultiplierLevelSystem : ReactiveSystem<InputEntity
             if (!entity.isAdUpgradePurchase)
             {
                 _contexts.gameState.ReplaceMoney(_contexts.gameState.money.value - (ClampedDouble) cost);
+                SavegameService.Instance.savegame.Money = _contexts.gameState.money.value.ToString();
             }
 
             var ids = _contexts.game.ownedMoneyMultiplierUpgrades.Value;

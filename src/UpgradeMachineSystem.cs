@@ -42,6 +42,7 @@ public sealed class UpgradeMachineSystem : ReactiveSystem<InputEntity>
             {
                 // Replace Money with new value 
                 _contexts.gameState.ReplaceMoney( _contexts.gameState.money.value - machineEntity.cost.value );
+                SavegameService.Instance.savegame.Money = _contexts.gameState.money.value.ToString();
                 machineEntity.ReplaceLevel( machineEntity.level.value + machineEntity.levelsForUpgrade.Value );    
             }
             else

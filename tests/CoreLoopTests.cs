@@ -47,11 +47,15 @@ public class CoreLoopTests : CoreTest
         Tap("MultipleUpgradeButton");
         Assert.Contains("x10", Show("MultipleUpgradeButton"));
         Tap("SpawnMachine/upgradeButton");
+        var money = Money;
         GameHost.Quit();
 
         Assert.Equal(12, Machine(1).level.value);
         Assert.Equal(12, SavedGame.machines[0].Level);
         Assert.Equal(MultipleUpgradeType.Ten, SavedGame.MultipleUpgradeType);
+        StartGame();
+        Assert.Equal(money, Money);
+        Assert.Equal(12, Machine(1).level.value);
     }
 
     [Fact]
