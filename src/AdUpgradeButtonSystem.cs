@@ -4,8 +4,8 @@ using Entitas;
 using Random = UnityEngine.Random;
 
 /// <summary>
-/// Offers one upgrade for a rewarded video at a time: a machine level-up or a cash multiplier card
-/// that the player cannot afford yet but whose cost the money has nearly reached. A new offer
+/// Offers one upgrade for a rewarded video at a time: the first machine level-up, else the first cash
+/// multiplier card, that the player cannot afford yet but whose cost the money has nearly reached. A new offer
 /// waits for a random cooldown and for a pause in the player's upgrade tapping.
 /// </summary>
 public sealed class AdUpgradeButtonSystem : IExecuteSystem
@@ -14,10 +14,6 @@ public sealed class AdUpgradeButtonSystem : IExecuteSystem
     readonly IGroup<GameEntity> _adUpgrades;
     readonly IGroup<GameEntity> _machines;
     readonly IGroup<GameEntity> _multiplierUpgrades;
-    /// <summary>
-    /// Machines and multiplier cards take turns when both have a candidate.
-    /// </summary>
-    bool _offerMachineNext = true;
 
     public AdUpgradeButtonSystem(Contexts contexts)
     {
@@ -38,18 +34,12 @@ public sealed class AdUpgradeButtonSystem : IExecuteSystem
 
         var money = _contexts.gameState.money.value;
         var config = _contexts.config.game;
-        // The most expensive candidate is offered, as the ad then gives the most.
-        var machine = _machines.AsEnumerable()
-            .Where(e => e.level.value > 0 && !e.isMaxed && IsNearlyAffordable(e, money, config.MachineUpgradeThreshold))
-            .OrderByDescending(e => e.cost.value).FirstOrDefault();
-        var multiplierUpgrade = _multiplierUpgrades.AsEnumerable()
-            .Where(e => IsMachineUnlocked(e.multiplierUpgradeId.value.MachineId) && IsNearlyAffordable(e, money, config.MultiplierUpgradeThreshold))
-            .OrderByDescending(e => e.cost.value).FirstOrDefault();
-
-        var offer = _offerMachineNext ? machine ?? multiplierUpgrade : multiplierUpgrade ?? machine;
+        var offer = _machines.AsEnumerable().FirstOrDefault(e =>
+                e.level.value > 0 && !e.isMaxed && IsNearlyAffordable(e, money, config.MachineUpgradeThreshold))
+            ?? _multiplierUpgrades.AsEnumerable().FirstOrDefault(e =>
+                IsMachineUnlocked(e.multiplierUpgradeId.value.MachineId) && IsNearlyAffordable(e, money, config.MultiplierUpgradeThreshold));
         if (offer == null) return;
 
-        _offerMachineNext = offer != machine;
         offer.isAdUpgrade = true;
         _contexts.game.isAdUpgradeCooldown = true;
         _contexts.game.adUpgradeCooldownEntity.ReplaceTimer(DateTime.UtcNow.AddSeconds(
