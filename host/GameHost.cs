@@ -1,4 +1,4 @@
-// The start, shared by Program and the tests: a fresh engine and game, the two scenes registered, scene 0
+// The start, shared by Program and the tests: a fresh engine, the two scenes registered, scene 0
 // loaded as the player does, frames on the real clock, and the typed commands (tap, wait, show, pause, resume,
 // debug, quit). Nothing here reaches into the game's state: it only does what a player or SRDebugger's panel does.
 using System;
@@ -30,7 +30,6 @@ public static class GameHost
     public static void Start(string dataDir)
     {
         EngineHost.Reset();
-        ResetSingletons();
         Directory.CreateDirectory(dataDir);
         EngineHost.PersistentDataPath = Path.GetFullPath(dataDir);
         EngineHost.RegisterScene(0, AppScene.Build);
@@ -196,19 +195,5 @@ public static class GameHost
             return property.Name + " = " + property.GetValue(SROptions.Current);
         property.SetValue(SROptions.Current, value);
         return property.Name + " = " + value;
-    }
-
-    /// <summary>
-    /// The game keeps singletons across a start; a fresh start (a test's) gets fresh ones. Those without a
-    /// setter are cleared through their private static field, for this reset only.
-    /// </summary>
-    static void ResetSingletons()
-    {
-        Contexts.sharedInstance = new Contexts();
-        foreach (var type in new[] { typeof(SavegameService), typeof(UpgradesService), typeof(PrestigeUpgradesService), typeof(MachineService) })
-            type.GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-        IAPService.Instance = null;
-        AdService.Instance = null;
-        TrackingService.Instance = null;
     }
 }

@@ -48,6 +48,7 @@ public class AppJobsTests : GameTest
         savegame.TutorialStage = 6;
         WriteSavegame(savegame);
         Environment.SetEnvironmentVariable("COUNTRY", "US");
+        ResetSingletons();
         GameHost.Start(DataDir);
         // The game's delay is five minutes of real time; this test's config waits one second.
         SceneKit.Set(Contexts.config.game, "_rateUsDelayAfterStartInSeconds", 1);

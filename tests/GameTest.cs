@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
 using Newtonsoft.Json;
 using UnityEngine;
 using Xunit;
@@ -27,8 +28,23 @@ public abstract class GameTest : IDisposable
     protected void StartGame(string country = "US", float seconds = 1f)
     {
         Environment.SetEnvironmentVariable("COUNTRY", country);
+        ResetSingletons();
         GameHost.Start(DataDir);
         Run(seconds);
+    }
+
+    /// <summary>
+    /// The game keeps singletons across a start in one process; each start of a test gets fresh ones. Those
+    /// without a setter are cleared through their private static field.
+    /// </summary>
+    protected static void ResetSingletons()
+    {
+        Contexts.sharedInstance = new Contexts();
+        foreach (var type in new[] { typeof(SavegameService), typeof(UpgradesService), typeof(PrestigeUpgradesService), typeof(MachineService) })
+            type.GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+        IAPService.Instance = null;
+        AdService.Instance = null;
+        TrackingService.Instance = null;
     }
 
     /// <summary>A new game's savegame as the game makes one: version 1, migrated to the current 9.</summary>
