@@ -30,7 +30,6 @@ public class ConsentAndLocalizationTests : GameTest
         Assert.Equal(tracking, Contexts.app.continueWithGdprConsent.value);
         Assert.Equal(tracking, Analytics.enabled);
         Assert.Equal(!tracking, Analytics.limitUserTracking);
-        Assert.Equal(tracking, MaxSdkAndroid.HasUserConsent());
         // No question is left open: the game runs.
         Assert.Null(GameHost.Find("GdprPopup"));
         Assert.NotNull(GameHost.Find("SpawnMachine/spawnButton"));

@@ -11,12 +11,8 @@ namespace DG.Tweening {
     public delegate void TweenCallback();
     public delegate void TweenCallback<in T>(T value);
 
-    public enum Ease {
-        Linear = 1, InSine, OutSine, InOutSine, InQuad, OutQuad, InOutQuad, InCubic, OutCubic, InOutCubic,
-        InQuart, OutQuart, InOutQuart, InQuint, OutQuint, InOutQuint, InExpo, OutExpo, InOutExpo,
-        InCirc, OutCirc, InOutCirc, InElastic, OutElastic, InOutElastic, InBack, OutBack, InOutBack,
-        InBounce, OutBounce, InOutBounce
-    }
+    // The eases the game names, and OutQuad, a tween's default ease; it comes first, so default(Ease) is OutQuad.
+    public enum Ease { OutQuad, Linear, InQuad, InOutQuad, OutCubic, InQuart, OutQuint, InExpo, InOutBack }
 
     // Fast turns each axis the short way to the end angles; FastBeyond360 tweens the angles as given.
     public enum RotateMode { Fast, FastBeyond360 }

@@ -24,8 +24,8 @@ namespace Entitas {
 
         public Collector(IGroup<TEntity>[] groups, GroupEvent[] groupEvents) {
             if (groups.Length != groupEvents.Length) {
-                throw new EntitasException("Unbalanced count with groups (" + groups.Length + ") and group events (" + groupEvents.Length + ").",
-                    "Group and group events count must be equal.");
+                throw new EntitasException("a collector needs one group event per group, got "
+                    + groups.Length + " groups and " + groupEvents.Length + " events", null);
             }
             _groups = groups;
             _groupEvents = groupEvents;
@@ -99,8 +99,7 @@ namespace Entitas {
         // Exactly one entity, or an exception.
         public static TEntity SingleEntity<TEntity>(this ICollection<TEntity> collection) where TEntity : class, IEntity {
             if (collection.Count != 1) {
-                throw new EntitasException("Expected exactly one entity in collection but found " + collection.Count + "!",
-                    "Use collection.SingleEntity() only when you are sure that there is exactly one entity.");
+                throw new EntitasException("expected one entity, found " + collection.Count, null);
             }
             return collection.First();
         }

@@ -112,8 +112,7 @@ namespace Entitas {
 
         public void AddEntityIndex(IEntityIndex entityIndex) {
             if (_entityIndices.ContainsKey(entityIndex.name)) {
-                throw new EntitasException("Cannot add EntityIndex '" + entityIndex.name + "' to " + this + "!",
-                    "An EntityIndex with this name has already been added.");
+                throw new EntitasException("context " + this + " already has an entity index named " + entityIndex.name, null);
             }
             _entityIndices.Add(entityIndex.name, entityIndex);
         }
@@ -121,8 +120,7 @@ namespace Entitas {
         public IEntityIndex GetEntityIndex(string name) {
             IEntityIndex entityIndex;
             if (!_entityIndices.TryGetValue(name, out entityIndex)) {
-                throw new EntitasException("Cannot get EntityIndex '" + name + "' from " + this + "!",
-                    "No EntityIndex with this name has been added.");
+                throw new EntitasException("context " + this + " has no entity index named " + name, null);
             }
             return entityIndex;
         }

@@ -38,13 +38,13 @@ namespace Entitas {
 
         public void Retain(object owner) {
             if (!_owners.Add(owner)) {
-                throw new EntitasException("Entity is already retained by " + owner + "!", _entity.ToString());
+                throw new EntitasException("entity " + _entity.creationIndex + " is already retained by " + owner, null);
             }
         }
 
         public void Release(object owner) {
             if (!_owners.Remove(owner)) {
-                throw new EntitasException("Entity is not retained by " + owner + "!", _entity.ToString());
+                throw new EntitasException("entity " + _entity.creationIndex + " is not retained by " + owner, null);
             }
         }
     }
@@ -86,26 +86,24 @@ namespace Entitas {
         }
 
         public void AddComponent(int index, IComponent component) {
-            EnsureEnabled("Cannot add component '" + NameOf(index) + "'");
+            EnsureEnabled("add component " + ComponentText(index));
             if (HasComponent(index)) {
-                throw new EntitasException("Cannot add component '" + NameOf(index) + "' to " + this + "!",
-                    "You should check if an entity already has the component before adding it or use entity.ReplaceComponent().");
+                throw new EntitasException("entity " + _creationIndex + " already has component " + ComponentText(index), null);
             }
             _components[index] = component;
             if (OnComponentAdded != null) OnComponentAdded(this, index, component);
         }
 
         public void RemoveComponent(int index) {
-            EnsureEnabled("Cannot remove component '" + NameOf(index) + "'");
+            EnsureEnabled("remove component " + ComponentText(index));
             if (!HasComponent(index)) {
-                throw new EntitasException("Cannot remove component '" + NameOf(index) + "' from " + this + "!",
-                    "You should check if an entity has the component before removing it.");
+                throw new EntitasException("entity " + _creationIndex + " has no component " + ComponentText(index) + " to remove", null);
             }
             Replace(index, null);
         }
 
         public void ReplaceComponent(int index, IComponent component) {
-            EnsureEnabled("Cannot replace component '" + NameOf(index) + "'");
+            EnsureEnabled("replace component " + ComponentText(index));
             if (HasComponent(index)) {
                 Replace(index, component);
             } else if (component != null) {
@@ -131,8 +129,7 @@ namespace Entitas {
 
         public IComponent GetComponent(int index) {
             if (!HasComponent(index)) {
-                throw new EntitasException("Cannot get component '" + NameOf(index) + "' from " + this + "!",
-                    "You should check if an entity has the component before getting it.");
+                throw new EntitasException("entity " + _creationIndex + " has no component " + ComponentText(index), null);
             }
             return _components[index];
         }
@@ -169,7 +166,7 @@ namespace Entitas {
 
         // Removes every component (each leaves its groups as usual), then tells the context.
         public void Destroy() {
-            EnsureEnabled("Cannot destroy");
+            EnsureEnabled("destroy it again");
             _isEnabled = false;
             for (var i = 0; i < _components.Length; i++) {
                 if (_components[i] != null) Replace(i, null);
@@ -183,23 +180,14 @@ namespace Entitas {
 
         void EnsureEnabled(string action) {
             if (!_isEnabled) {
-                throw new EntitasException(action + " on " + this + "!", "The entity was already destroyed.");
+                throw new EntitasException("entity " + _creationIndex + " is destroyed, cannot " + action, null);
             }
         }
 
-        string NameOf(int index) {
+        // The index, with the component's name when the context knows it: "3 (Money)".
+        string ComponentText(int index) {
             var names = _contextInfo != null ? _contextInfo.componentNames : null;
-            return names != null && index < names.Length ? names[index] : index.ToString();
-        }
-
-        public override string ToString() {
-            var names = new List<string>();
-            if (_components != null) {
-                for (var i = 0; i < _components.Length; i++) {
-                    if (_components[i] != null) names.Add(NameOf(i));
-                }
-            }
-            return "Entity_" + _creationIndex + "(" + string.Join(", ", names) + ")";
+            return names != null && index < names.Length ? index + " (" + names[index] + ")" : index.ToString();
         }
     }
 }

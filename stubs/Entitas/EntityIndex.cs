@@ -37,8 +37,7 @@ namespace Entitas {
         void AddEntity(IGroup<TEntity> group, TEntity entity, int index, IComponent component) {
             var key = _getKey(entity, component);
             if (_index.ContainsKey(key)) {
-                throw new EntitasException("Entity for key '" + key + "' already exists!",
-                    "Only one entity for a primary key is allowed (index '" + _name + "').");
+                throw new EntitasException("entity index " + _name + " already has an entity with key " + key, null);
             }
             _index.Add(key, entity);
         }

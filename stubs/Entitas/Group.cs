@@ -85,8 +85,7 @@ namespace Entitas {
         public TEntity GetSingleEntity() {
             if (_entities.Count == 0) return null;
             if (_entities.Count > 1) {
-                throw new EntitasException("Cannot get the single entity from " + this + "!\nGroup contains " + _entities.Count + " entities:",
-                    string.Join("\n", GetEntities()));
+                throw new EntitasException("group " + _matcher + " has " + _entities.Count + " entities, expected at most one", null);
             }
             foreach (var entity in _entities) return entity;
             return null;
@@ -94,7 +93,5 @@ namespace Entitas {
 
         public IEnumerator<TEntity> GetEnumerator() { return _entities.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return _entities.GetEnumerator(); }
-
-        public override string ToString() { return "Group(" + _matcher + ")"; }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for Entitas' matchers: AllOf/AnyOf/NoneOf over component indices. Equal matchers (same
+// Stand-in for Entitas' matchers: AllOf/AnyOf over component indices. Equal matchers (same
 // kind and indices) compare and hash equal, so a context hands out one shared group per matcher.
 using System;
 using System.Collections.Generic;
@@ -11,12 +11,7 @@ namespace Entitas {
         bool Matches(TEntity entity);
     }
 
-    public interface INoneOfMatcher<TEntity> : IMatcher<TEntity> where TEntity : class, IEntity { }
-
-    public interface IAnyOfMatcher<TEntity> : INoneOfMatcher<TEntity> where TEntity : class, IEntity {
-        INoneOfMatcher<TEntity> NoneOf(params int[] indices);
-        INoneOfMatcher<TEntity> NoneOf(params IMatcher<TEntity>[] matchers);
-    }
+    public interface IAnyOfMatcher<TEntity> : IMatcher<TEntity> where TEntity : class, IEntity { }
 
     public interface IAllOfMatcher<TEntity> : IAnyOfMatcher<TEntity> where TEntity : class, IEntity {
         IAnyOfMatcher<TEntity> AnyOf(params int[] indices);
@@ -26,14 +21,13 @@ namespace Entitas {
     public class Matcher<TEntity> : IAllOfMatcher<TEntity> where TEntity : class, IEntity {
         int[] _allOf;
         int[] _anyOf;
-        int[] _noneOf;
         int[] _indices;
 
         public string[] componentNames { get; set; }
 
         public int[] indices {
             get {
-                return _indices ?? (_indices = (_allOf ?? new int[0]).Concat(_anyOf ?? new int[0]).Concat(_noneOf ?? new int[0])
+                return _indices ?? (_indices = (_allOf ?? new int[0]).Concat(_anyOf ?? new int[0])
                     .Distinct().OrderBy(i => i).ToArray());
             }
         }
@@ -71,22 +65,10 @@ namespace Entitas {
             return ((IAllOfMatcher<TEntity>)this).AnyOf(Merge(matchers));
         }
 
-        public INoneOfMatcher<TEntity> NoneOf(params int[] indices) {
-            _noneOf = Distinct(indices);
-            _indices = null;
-            return this;
-        }
-
-        public INoneOfMatcher<TEntity> NoneOf(params IMatcher<TEntity>[] matchers) {
-            componentNames = componentNames ?? NamesOf(matchers);
-            return NoneOf(Merge(matchers));
-        }
-
         public bool Matches(TEntity entity) {
             var e = (Entity)(IEntity)entity;
             return (_allOf == null || e.HasComponents(_allOf))
-                && (_anyOf == null || e.HasAnyComponent(_anyOf))
-                && (_noneOf == null || !e.HasAnyComponent(_noneOf));
+                && (_anyOf == null || e.HasAnyComponent(_anyOf));
         }
 
         static int[] Distinct(int[] indices) {
@@ -107,7 +89,7 @@ namespace Entitas {
 
         public override bool Equals(object obj) {
             var other = obj as Matcher<TEntity>;
-            return other != null && Same(_allOf, other._allOf) && Same(_anyOf, other._anyOf) && Same(_noneOf, other._noneOf);
+            return other != null && Same(_allOf, other._allOf) && Same(_anyOf, other._anyOf);
         }
 
         static bool Same(int[] a, int[] b) {
@@ -118,7 +100,6 @@ namespace Entitas {
             var hash = new HashCode();
             Add(ref hash, 1, _allOf);
             Add(ref hash, 2, _anyOf);
-            Add(ref hash, 3, _noneOf);
             return hash.ToHashCode();
         }
 
@@ -132,7 +113,6 @@ namespace Entitas {
             var parts = new List<string>();
             if (_allOf != null) parts.Add("AllOf(" + Names(_allOf) + ")");
             if (_anyOf != null) parts.Add("AnyOf(" + Names(_anyOf) + ")");
-            if (_noneOf != null) parts.Add("NoneOf(" + Names(_noneOf) + ")");
             return string.Join(".", parts);
         }
 

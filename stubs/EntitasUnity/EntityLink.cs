@@ -7,13 +7,13 @@ namespace Entitas.Unity {
         public IEntity entity { get; private set; }
 
         public void Link(IEntity entity) {
-            if (this.entity != null) throw new System.Exception("EntityLink is already linked to " + this.entity + "!");
+            if (this.entity != null) throw new System.Exception("'" + name + "' is already linked to entity " + this.entity.creationIndex);
             this.entity = entity;
             entity.Retain(this);
         }
 
         public void Unlink() {
-            if (entity == null) throw new System.Exception("EntityLink is already unlinked!");
+            if (entity == null) throw new System.Exception("'" + name + "' is not linked to an entity");
             entity.Release(this);
             entity = null;
         }

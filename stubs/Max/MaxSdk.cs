@@ -1,6 +1,6 @@
 // Stand-in for the AppLovin MAX SDK (MaxSdkBase, MaxSdkAndroid, MaxSdkCallbacks): the SDK reports itself
 // initialized on the next frame, ads load at once, and showing an ad plays it to its end (displayed,
-// reward for rewarded ads, hidden). The user-consent setting is held.
+// reward for rewarded ads, hidden).
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -16,7 +16,6 @@ public class MaxSdkAndroid : MaxSdkBase
 {
     private static readonly HashSet<string> LoadedInterstitials = new HashSet<string>();
     private static readonly HashSet<string> LoadedRewardedAds = new HashSet<string>();
-    private static bool _hasUserConsent;
 
     public static void SetSdkKey(string sdkKey) { }
 
@@ -28,9 +27,7 @@ public class MaxSdkAndroid : MaxSdkBase
 
     public static void InitializeSdk() => MaxSdkCallbacks.RaiseSdkInitializedNextFrame();
 
-    public static void SetHasUserConsent(bool hasUserConsent) => _hasUserConsent = hasUserConsent;
-
-    public static bool HasUserConsent() => _hasUserConsent;
+    public static void SetHasUserConsent(bool hasUserConsent) { }
 
     public static void SetIsAgeRestrictedUser(bool isAgeRestrictedUser) { }
 

@@ -210,7 +210,7 @@ namespace UnityEngine {
 
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine) {
             if (!owner.gameObject.activeInHierarchy) {
-                Debug.LogError("Coroutine couldn't be started because the game object '" + owner.name + "' is inactive!");
+                Debug.LogError("StartCoroutine: '" + owner.name + "' is inactive, so the coroutine does not run");
                 return null;
             }
             var c = new Coroutine { owner = owner };
@@ -277,7 +277,7 @@ namespace UnityEngine {
         }
 
         internal static Object Clone(Object original, Transform parent, bool worldPositionStays) {
-            if (!original) throw new ArgumentException("The Object you want to instantiate is null.");
+            if (!original) throw new ArgumentException("Instantiate: the original is null");
             var go = original as GameObject ?? (original as Component)?.gameObject;
             if (go == null) {
                 var copy = (Object)Activator.CreateInstance(original.GetType(), true);
@@ -311,7 +311,7 @@ namespace UnityEngine {
             map[st] = dt;
             dt.localPosition = st.localPosition; dt.localRotation = st.localRotation; dt.localScale = st.localScale;
             if (st is RectTransform sr && dt is RectTransform dr) {
-                dr.sizeDelta = sr.sizeDelta; dr.anchorMin = sr.anchorMin; dr.anchorMax = sr.anchorMax; dr.pivot = sr.pivot;
+                dr.sizeDelta = sr.sizeDelta; dr.pivot = sr.pivot;
             }
             foreach (var c in src.components) {
                 if (c is Transform || !c) continue;

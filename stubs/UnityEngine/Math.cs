@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine's value types and math: Vector2, Vector3, Quaternion, Color, Color32, Rect, Mathf, Random.
+// Stand-in for UnityEngine's value types and math: Vector2, Vector3, Quaternion, Color, Rect, Mathf, Random.
 using System;
 
 namespace UnityEngine {
@@ -19,8 +19,7 @@ namespace UnityEngine {
         public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0); }
         public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
         public override bool Equals(object o) { return o is Vector2 v && x == v.x && y == v.y; }
-        public override int GetHashCode() { return x.GetHashCode() ^ y.GetHashCode() << 2; }
-        public override string ToString() { return "(" + x.ToString("F2") + ", " + y.ToString("F2") + ")"; }
+        public override int GetHashCode() { return HashCode.Combine(x, y); }
     }
 
     [Serializable]
@@ -60,8 +59,7 @@ namespace UnityEngine {
         public static bool operator ==(Vector3 a, Vector3 b) { return (a - b).magnitude < 1e-5f; }
         public static bool operator !=(Vector3 a, Vector3 b) { return !(a == b); }
         public override bool Equals(object o) { return o is Vector3 v && x == v.x && y == v.y && z == v.z; }
-        public override int GetHashCode() { return x.GetHashCode() ^ y.GetHashCode() << 2 ^ z.GetHashCode() >> 2; }
-        public override string ToString() { return "(" + x.ToString("F2") + ", " + y.ToString("F2") + ", " + z.ToString("F2") + ")"; }
+        public override int GetHashCode() { return HashCode.Combine(x, y, z); }
     }
 
     [Serializable]
@@ -122,8 +120,7 @@ namespace UnityEngine {
         public static bool operator ==(Color a, Color b) { return a.r == b.r && a.g == b.g && a.b == b.b && a.a == b.a; }
         public static bool operator !=(Color a, Color b) { return !(a == b); }
         public override bool Equals(object o) { return o is Color c && this == c; }
-        public override int GetHashCode() { return r.GetHashCode() ^ g.GetHashCode() << 2 ^ b.GetHashCode() >> 2 ^ a.GetHashCode() >> 1; }
-        public override string ToString() { return "RGBA(" + r.ToString("F3") + ", " + g.ToString("F3") + ", " + b.ToString("F3") + ", " + a.ToString("F3") + ")"; }
+        public override int GetHashCode() { return HashCode.Combine(r, g, b, a); }
     }
 
     [Serializable]

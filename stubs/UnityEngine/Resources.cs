@@ -20,7 +20,7 @@ namespace UnityEngine {
 
     public class Texture : Object { }
 
-    public enum TextureFormat { RGB24 = 3 }
+    public enum TextureFormat { RGB24 }
 
     public class Texture2D : Texture {
         public Texture2D(int width, int height, TextureFormat format, bool mipChain) { }

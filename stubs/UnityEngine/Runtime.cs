@@ -9,24 +9,20 @@ namespace UnityEngine {
     public static class Time {
         public static float time { get; internal set; }
         public static float deltaTime { get; internal set; }
-        public static float unscaledTime { get; internal set; }
         public static float unscaledDeltaTime { get; internal set; }
         public static float smoothDeltaTime { get { return deltaTime; } }
-        public static float realtimeSinceStartup { get; internal set; }
         public static int frameCount { get; internal set; }
         public static float timeScale { get; set; } = 1f;
 
         internal static void Advance(float dt) {
             frameCount++;
             unscaledDeltaTime = dt;
-            unscaledTime += dt;
-            realtimeSinceStartup += dt;
             deltaTime = dt * timeScale;
             time += deltaTime;
         }
 
         internal static void Reset() {
-            time = deltaTime = unscaledTime = unscaledDeltaTime = realtimeSinceStartup = 0f;
+            time = deltaTime = unscaledDeltaTime = 0f;
             frameCount = 0;
             timeScale = 1f;
         }
@@ -39,7 +35,7 @@ namespace UnityEngine {
         public static Rect safeArea { get { return new Rect(0, 0, width, height); } }
     }
 
-    public enum RuntimePlatform { OSXPlayer = 1, IPhonePlayer = 8, Android = 11 }
+    public enum RuntimePlatform { OSXPlayer, IPhonePlayer, Android }
 
     public static class Application {
         internal static string persistentPath;

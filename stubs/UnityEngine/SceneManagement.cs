@@ -10,7 +10,6 @@ namespace UnityEngine {
         internal Action run;
         public bool isDone { get; internal set; }
         public float progress { get; internal set; }
-        public bool allowSceneActivation { get; set; } = true;
         internal void Complete() { isDone = true; progress = 1f; }
     }
 }
@@ -41,11 +40,10 @@ namespace UnityEngine.SceneManagement {
             return op;
         }
 
-        // Progress 0.3, 0.6, 0.9 over frames; then the scene is built once activation is allowed.
+        // Progress 0.3, 0.6, 0.9 over frames; then the scene is built.
         internal static void Step() {
             foreach (var op in operations.ToArray()) {
                 if (op.frames > 0) { op.frames--; op.progress = 0.9f - 0.3f * op.frames; continue; }
-                if (!op.allowSceneActivation) continue;
                 operations.Remove(op);
                 op.run();
                 op.Complete();
