@@ -49,7 +49,7 @@ public class AppJobsTests : GameTest
         WriteSavegame(savegame);
         Environment.SetEnvironmentVariable("COUNTRY", "US");
         GameHost.Start(DataDir);
-        // The game's delay is five minutes of real time; this test's config waits one second.
+        // The delay is five minutes of real time from the start, which no savegame, tap or debug option shortens: this config waits 1 s.
         SceneKit.Set(Contexts.config.game, "_rateUsDelayAfterStartInSeconds", 1);
         Run(1f);
         Assert.Null(GameHost.Find("RateUsPanel"));

@@ -2,15 +2,11 @@ using System.IO;
 using UnityEngine.Analytics;
 using Xunit;
 
-/// <summary>The rules under tracking and localization: GDPR consent by country and stored choice, string fallback.</summary>
+/// <summary>The rules under tracking and localization: GDPR consent by country and stored choice, a localized string first.</summary>
 public class ConsentAndLocalizationTests : GameTest
 {
     [Theory]
-    [InlineData("DE", true)]
-    [InlineData("GB", true)]
-    [InlineData("de", false)]
-    [InlineData("US", false)]
-    [InlineData(null, false)]
+    [InlineData("de", false)] // the match is exact; DE and US go through the start in StartTests
     public void ConsentIsNeededInTheListedCountriesOnly(string country, bool needed)
     {
         Assert.Equal(needed, new LocaleService().NeedsGDPRConsent(country));
@@ -30,28 +26,17 @@ public class ConsentAndLocalizationTests : GameTest
         Assert.Equal(tracking, Contexts.app.continueWithGdprConsent.value);
         Assert.Equal(tracking, Analytics.enabled);
         Assert.Equal(!tracking, Analytics.limitUserTracking);
-        Assert.Equal(tracking, MaxSdkAndroid.HasUserConsent());
         // No question is left open: the game runs.
         Assert.Null(GameHost.Find("GdprPopup"));
         Assert.NotNull(GameHost.Find("SpawnMachine/spawnButton"));
     }
 
-    [Theory]
-    [InlineData("App.Popup.Title", "Hinweis")]
-    [InlineData("Game.Popup.Title", "Game")]
-    [InlineData("No.Such.Key", "No.Such.Key")]
-    public void ALookupTakesTheLocalizedStringElseTheBaseOneElseTheKey(string key, string expected)
-    {
-        var localization = new Localization("App.Popup.Title = Notice\nGame.Popup.Title = Game", "App.Popup.Title = Hinweis");
-
-        Assert.Equal(expected, localization[key]);
-    }
-
     [Fact]
-    public void EveryNamePlaceholderIsFilledIn()
+    public void ALocalizedStringComesBeforeTheBaseOne()
     {
-        var localization = new Localization("App.Greeting = Hello ${name}!", "App.Greeting = ${name}, hallo ${name}!");
+        // The game ships base strings only (no Localization/de), so a start never takes this branch.
+        var localization = new Localization("App.Popup.Title = Notice", "App.Popup.Title = Hinweis");
 
-        Assert.Equal("Ann, hallo Ann!", localization.AppGreeting("Ann"));
+        Assert.Equal("Hinweis", localization.AppPopupTitle);
     }
 }

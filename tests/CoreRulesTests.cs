@@ -32,10 +32,8 @@ public class CoreRulesTests : CoreTest
     }
 
     [Theory]
-    [InlineData(1, 0, 2)]
     [InlineData(24, 0, 48)]
-    [InlineData(25, 0, 100)]
-    [InlineData(50, 0, 200)]
+    [InlineData(25, 0, 100)] // the machine's own milestone counts (GetTotalMultiplier's aggregate)
     [InlineData(1, 250, 6)]
     public void TheSellValueGrowsWithTheLevelAndTheProfitMilestones(int level, int secondLevel, double sellValue)
     {

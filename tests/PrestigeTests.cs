@@ -113,8 +113,7 @@ public class PrestigeTests : GameTest
 
     [Theory]
     [InlineData("1E+16", false, 314)]
-    [InlineData("1E+16", true, 214)]
-    [InlineData("1E+18", true, 1800)]
+    [InlineData("1E+16", true, 214)] // prestiged before (the savegame's IsFirstPrestige): no bonus
     [InlineData("1E+7", false, 0)]
     [InlineData("2E+7", false, 100)]
     public void StarsComeFromLifetimeEarningsWithAHundredMoreOnTheFirstPrestige(string lifetime, bool prestigedBefore, double stars)

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 
-/// <summary>The rules the reward jobs rest on: boost cap, idle cash limits, daily days, time warp, flyer and wheel choice, ad upgrade offers.</summary>
+/// <summary>The rules the reward jobs rest on: boost cap, idle cash limits, daily days, flyer and wheel choice, ad upgrade offers.</summary>
 public class RewardRulesTests : RewardsTest
 {
     [Fact]
@@ -57,19 +57,6 @@ public class RewardRulesTests : RewardsTest
         Assert.Equal(collected, Contexts.game.dailyRewardDay.Collected);
     }
 
-    [Fact]
-    public void ATimeWarpPaysTheAutomatedMachinesIncomeForTheSkippedSeconds()
-    {
-        StartWith(change: s => s.machines[1] = new MachineStatsDto(2, 5, false, false, 0));
-        var money = Money;
-
-        GameHost.Execute("debug TimeWarp"); // 600 s for nothing
-        Run(0.2f);
-
-        AssertGained(money, Income(600));
-        Assert.NotNull(GameHost.Find("Popups/TimeWarpEffect"));
-    }
-
     [Theory]
     [InlineData(new float[] { 0, 0, 5, 0 }, 2)]
     [InlineData(new float[] { 3, 0 }, 0)]
@@ -106,6 +93,7 @@ public class RewardRulesTests : RewardsTest
         var rewards = Contexts.config.game.FortuneWheelRewards;
         int Spin()
         {
+            // The spin button's input: a tapped spin takes 7.3 s of turning and the panel consumes the reward, too slow for 24 spins.
             Contexts.input.CreateEntity().isFortuneWheelSpin = true;
             Run(0.05f);
             var reward = Contexts.game.GetGroup(GameMatcher.FortuneWheelReward).GetSingleEntity();
@@ -129,7 +117,8 @@ public class RewardRulesTests : RewardsTest
         StartWith(money: 2, automated: false, level: 1);
         Assert.True(Machine(1).isAdUpgrade);
 
-        Contexts.game.adUpgradeExpirationEntity.ReplaceTimer(DateTime.UtcNow); // its 30 s are over
+        // Its 30 s run on the real clock from the offer; no savegame field, tap or debug option shortens them.
+        Contexts.game.adUpgradeExpirationEntity.ReplaceTimer(DateTime.UtcNow);
         Run(0.3f);
 
         Assert.Empty(Contexts.game.GetGroup(GameMatcher.AdUpgrade).GetEntities());

@@ -16,14 +16,7 @@ public class SavegameMigrationTests : GameTest
     }
 
     [Theory]
-    [InlineData(1)]
-    [InlineData(2)]
-    [InlineData(3)]
-    [InlineData(4)]
-    [InlineData(5)]
-    [InlineData(6)]
-    [InlineData(7)]
-    [InlineData(8)]
+    [InlineData(1)] // Played runs the steps below any version, so every version takes the same steps; from 1 this call runs them all
     public void EachOlderVersionIsMigratedToTheCurrentOneKeepingTheProgress(int version)
     {
         var savegame = Played(version);

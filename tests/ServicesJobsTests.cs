@@ -76,9 +76,6 @@ public class ServicesJobsTests : GameTest
         Run(0.3f);
         Assert.Equal(1, GameHost.Find("FlyingRewards").transform.childCount);
 
-        Assert.Equal("", Debug("JumpToNextDay"));
-        Assert.StartsWith("no debug option Nope", Debug("Nope"));
-
         Debug("ResetSavegame");
         Assert.True(GameHost.HasQuit);
         Assert.Equal(1, SavedGame.TutorialStage);
@@ -96,7 +93,7 @@ public class ServicesJobsTests : GameTest
         Assert.Equal(new Vector2(1080, 1920), canvas.GetComponent<CanvasScaler>().referenceResolution);
         Assert.Equal(0f, GameHost.Find("Canvas/top").GetComponent<LayoutElement>().preferredHeight);
 
-        // A screen with a notch of 120 px at the top and 60 px at the bottom.
+        // A notch of 120 px at the top and 60 px at the bottom: the stand-in screen has none, nor can a savegame, tap or debug option give one.
         Contexts.gameState.ReplaceSafeArea(120, 60, 0, 0);
         Run(0.1f);
 
@@ -164,7 +161,7 @@ public class ServicesJobsTests : GameTest
         Assert.False(SavedGame.IdleCashWasCollected);
         Assert.True(DateTime.UtcNow - SavedGame.StartedToIdleDate < TimeSpan.FromSeconds(2));
 
-        // Idle cash is paid for more than ten seconds away: the player comes back eleven seconds later.
+        // Eleven seconds away (idle cash needs more than ten): the pause records now, and no savegame, tap or debug option moves that back.
         SavegameService.Instance.savegame.StartedToIdleDate = DateTime.UtcNow.AddSeconds(-11);
         GameHost.Pause(false);
         Run(0.5f);

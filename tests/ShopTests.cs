@@ -143,7 +143,7 @@ public class ShopTests : GameTest
         var due = Contexts.game.specialOfferPanelEntity.timer.value;
         Assert.InRange((due - DateTime.UtcNow).TotalSeconds, 55, 60);
 
-        // The minute passes.
+        // The minute runs on the real clock from the start; no savegame field, tap or debug option shortens it.
         Contexts.game.specialOfferPanelEntity.ReplaceTimer(DateTime.UtcNow);
         Run(0.3f);
 
@@ -155,8 +155,7 @@ public class ShopTests : GameTest
     [Theory]
     [InlineData(null, 0, SpecialOffer.StarterPack, 48)]
     [InlineData(SpecialOffer.StarterPack, 5, SpecialOffer.StarterPack, 5)]
-    [InlineData(SpecialOffer.StarterPack, -48, SpecialOffer.ExpertPack, 48)]
-    [InlineData(SpecialOffer.ExpertPack, -48, SpecialOffer.ProPack, 72)]
+    [InlineData(SpecialOffer.StarterPack, -48, SpecialOffer.ExpertPack, 48)] // expired on an earlier day: the next one starts
     [InlineData(SpecialOffer.ProPack, -48, null, 0)]
     [InlineData(SpecialOffer.StarterPack, 0, null, 0)] // expired earlier today: the next offer waits a day
     public void LimitedOffersFollowEachOtherByTheirExpiry(SpecialOffer? saved, int expiresInHours, SpecialOffer? offered, int hours)

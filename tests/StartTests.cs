@@ -11,7 +11,7 @@ public class StartTests : GameTest
         Assert.Contains(Contexts.game.GetEntities(), e => e.hasMachineId && e.machineId.value == 1);
         Assert.Null(GameHost.Find("GdprPopup"));
         Assert.NotNull(GameHost.Find("SpawnMachine/spawnButton"));
-        Assert.Contains("moneyText", Show("MoneyView"));
+        Assert.Contains("\"<sprite=1 tint=1> 0\"", Show("MoneyView/moneyText"));
         // Job 28, the tutorial's first stage: the finger on the first machine, the menu hidden.
         Assert.NotNull(GameHost.Find("SpawnMachine[1]/TutorialFinger"));
         Assert.Null(GameHost.Find("SpawnMachine[2]/TutorialFinger"));
