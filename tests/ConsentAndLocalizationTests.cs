@@ -6,7 +6,7 @@ using Xunit;
 public class ConsentAndLocalizationTests : GameTest
 {
     [Theory]
-    [InlineData("de", false)] // the match is exact; DE and US go through the start in StartTests
+    [InlineData("GB", true)]
     public void ConsentIsNeededInTheListedCountriesOnly(string country, bool needed)
     {
         Assert.Equal(needed, new LocaleService().NeedsGDPRConsent(country));
