@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using Xunit;
 
@@ -47,9 +46,7 @@ public class AppJobsTests : GameTest
         var savegame = NewSavegame();
         savegame.TutorialStage = 6;
         WriteSavegame(savegame);
-        Environment.SetEnvironmentVariable("COUNTRY", "US");
-        ResetSingletons();
-        GameHost.Start(DataDir);
+        StartGame(seconds: 0);
         // The delay is five minutes of real time from the start, which no savegame, tap or debug option shortens: this config waits 1 s.
         SceneKit.Set(Contexts.config.game, "_rateUsDelayAfterStartInSeconds", 1);
         Run(1f);

@@ -37,7 +37,7 @@ public abstract class GameTest : IDisposable
     /// The game keeps singletons across a start in one process; each start of a test gets fresh ones. Those
     /// without a setter are cleared through their private static field.
     /// </summary>
-    protected static void ResetSingletons()
+    static void ResetSingletons()
     {
         Contexts.sharedInstance = new Contexts();
         foreach (var type in new[] { typeof(SavegameService), typeof(UpgradesService), typeof(PrestigeUpgradesService), typeof(MachineService) })
