@@ -73,20 +73,11 @@ public sealed class AllMachineMilestoneUnlocksSystem : ReactiveSystem<GameEntity
     protected override void Execute(List<GameEntity> entities)
     {
         int lowestMachineLevel = _machines.GetEntities().Select((m) => m.level.value).Min();
-        // Nothing changes at level 0 or when no milestone is passed, so milestones that are
-        // already unlocked stay unlocked then.
-        if (lowestMachineLevel == 0)
-        {
-            return;
-        }
-
-        var highestPassedMilestone = _milestones
+        // At level 0 or when no milestone is passed, the index is -1, so every milestone is
+        // cleared.
+        var highestPassedMilestone = lowestMachineLevel == 0 ? 0 : _milestones
             .LastOrDefault(x => x.Level <= lowestMachineLevel).Level;
-        if (highestPassedMilestone == 0)
-        {
-            return;
-        }
-        int highestPassedMilestoneId = _milestoneToIdDict[highestPassedMilestone];
+        int highestPassedMilestoneId = highestPassedMilestone > 0 ? _milestoneToIdDict[highestPassedMilestone] : -1;
         // Sets every milestone at or below the highest passed index to unlocked, and clears every
         // milestone above it.
         for (int i = 0; i < _milestones.Length; i++)
