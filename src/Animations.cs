@@ -59,6 +59,15 @@ public sealed class AllMoneyUpgradesCostSystem : MultiReactiveSystem<Entity, Con
 
         foreach (var upgrade in upgrades)
         {
+            if (upgrade.MachineId != 11)
+            {
+                var machine = _contexts.game.GetEntityWithMachineId(upgrade.MachineId);
+                if (machine == null || machine.level.value == 0)
+                {
+                    continue;
+                }
+            }
+
             var nextTotalCost = totalCost + upgrade.Cost;
             // Stops at the first upgrade that no longer fits instead of skipping it, so the total
             // is a cheapest-first prefix. Example: money 100, costs 30, 50, 40 sorted to 30, 40,
@@ -568,6 +577,7 @@ public class UpgradeItemView : UnityView, IItemListener, ICostListener,
         if (_tutorialHand != null)
         {
             _tutorialHand.isDestroyed = true;
+            _tutorialHand = null;
         }
     }
 
@@ -577,6 +587,7 @@ public class UpgradeItemView : UnityView, IItemListener, ICostListener,
         if (_tutorialHand != null)
         {
             _tutorialHand.isDestroyed = true;
+            _tutorialHand = null;
         }
 
         base.OnDestroyed(entity);
