@@ -61,15 +61,16 @@ public sealed class FlyingRewardSystem : ReactiveSystem<GameEntity>, IInitialize
         // Stages below 2 never start a timer or spawn anything.
         if (_contexts.game.tutorialStage.Value < 2) return;
 
-        StartTimer();
-
         // On the first reaction at stage 2 with no timer yet, the timer is armed and the spawn is
         // skipped, so the first flyer waits one full cooldown.
         if (_contexts.game.tutorialStage.Value == 2 && !_contexts.game.flyingRewardTimerEntity.hasTimer && _firstSpawn)
         {
             _firstSpawn = false;
+            StartTimer();
             return;
         }
+
+        StartTimer();
 
         // Needs at least one automated machine, since the money rewards are computed from
         // automated machine income.
