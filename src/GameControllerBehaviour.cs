@@ -209,9 +209,9 @@ public class GameControllerBehaviour : MonoBehaviour, IAnyAppInitializedListener
 
             if (machineEntity.hasTimer)
             {
-                // Math.Abs makes the stored value positive whether the timer ends in the future or
-                // has already passed, e.g. 30 s left or 30 s overdue both store 30.
-                savegameMachine.SecondsLeftOnTimer = (long)Math.Abs((machineEntity.timer.value - DateTime.UtcNow).TotalSeconds);
+                // The stored value is positive when the timer ends in the future and negative when
+                // it has already passed, e.g. 30 s left stores 30 and 30 s overdue stores -30.
+                savegameMachine.SecondsLeftOnTimer = (long)(machineEntity.timer.value - DateTime.UtcNow).TotalSeconds;
             }
         }
         
