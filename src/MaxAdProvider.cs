@@ -21,6 +21,7 @@ public class MaxAdProvider : IAdProvider
     private Action _onInterstitialComplete;
     private Action<bool> _onRewardedVideo;
     private Action _onRewardedVideoFailed;
+    private bool _rewardEarned;
 
     public MaxAdProvider()
     {
@@ -85,6 +86,7 @@ public class MaxAdProvider : IAdProvider
         {
             _onRewardedVideo = onRewardedVideo;
             _onRewardedVideoFailed = onRewardedVideoFailed;
+            _rewardEarned = false;
             _contexts.gameState.isShowingAd = true;
             MaxSdkAndroid.ShowRewardedAd(_contexts.config.service.RewardedAdUnitId());
         }
@@ -193,8 +195,8 @@ public class MaxAdProvider : IAdProvider
     }
 
     /// <summary>
-    /// Reward is granted on hide whenever a callback is pending, always with true; the
-    /// received-reward event only logs.
+    /// Result is delivered on hide whenever a callback is pending, true only if the
+    /// received-reward event fired for this show.
     /// </summary>
     private void OnRewardedAdHiddenEvent(string adUnitId)
     {
@@ -204,24 +206,26 @@ public class MaxAdProvider : IAdProvider
         {
             _trackingService.TrackRewardedVideoSeen(_trigger);
             Action<bool> onRewardedVideo = _onRewardedVideo;
-            _contexts.app.mainThreadDispatcher.value.Queue(() => onRewardedVideo(true));
+            bool rewardEarned = _rewardEarned;
+            _contexts.app.mainThreadDispatcher.value.Queue(() => onRewardedVideo(rewardEarned));
             _onRewardedVideo = null;
             _onRewardedVideoFailed = null;
         }
         // A shown rewarded ad is used up, so availability drops until the next load succeeds.
-        _contexts.app.ReplaceRewardedVideoIsAvailable(false);
+        _contexts.app.mainThreadDispatcher.value.Queue(() => _contexts.app.ReplaceRewardedVideoIsAvailable(false));
         LoadRewardedAd();
     }
 
     private void OnRewardedAdLoadedEvent (string adUnitId)
     {
         _logger.Debug($"{nameof(OnRewardedAdLoadedEvent)}");
-        _contexts.app.ReplaceRewardedVideoIsAvailable(true);
+        _contexts.app.mainThreadDispatcher.value.Queue(() => _contexts.app.ReplaceRewardedVideoIsAvailable(true));
     }
 
     private void OnRewardedAdReceivedRewardEvent(string adUnitId, MaxSdkBase.Reward reward)
     {
         _logger.Debug($"{nameof(OnRewardedAdReceivedRewardEvent)}");
+        _rewardEarned = true;
     }
 
     private void OnRewardedAdLoadFailedEvent(string adUnitId, int errorCode)
@@ -238,7 +242,7 @@ public class MaxAdProvider : IAdProvider
             _onRewardedVideo = null;
             _onRewardedVideoFailed = null;
         }
-        _contexts.app.ReplaceRewardedVideoIsAvailable(false);
+        _contexts.app.mainThreadDispatcher.value.Queue(() => _contexts.app.ReplaceRewardedVideoIsAvailable(false));
         DOVirtual.DelayedCall(5.0f, LoadRewardedAd).Play();
     }
 
@@ -254,7 +258,7 @@ public class MaxAdProvider : IAdProvider
             _onRewardedVideoFailed = null;
         }
         
-        _contexts.app.ReplaceRewardedVideoIsAvailable(false);
+        _contexts.app.mainThreadDispatcher.value.Queue(() => _contexts.app.ReplaceRewardedVideoIsAvailable(false));
         DOVirtual.DelayedCall(1.0f, LoadRewardedAd).Play();
     }
 
