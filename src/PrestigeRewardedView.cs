@@ -49,6 +49,10 @@ public class PrestigeRewardedView : UnityView, IAnyCurrentPrestigeMoneyListener,
 
     private void ContinueWithoutBonus()
     {
+        if (_destroyed)
+        {
+            return;
+        }
         Contexts.sharedInstance.input.CreateEntity().AddShowPrestigeAnimation(true, false);
         DestroyInstance();
     }
@@ -104,19 +108,19 @@ public class PrestigeRewardedView : UnityView, IAnyCurrentPrestigeMoneyListener,
         }
         else
         {
-            // A failed or skipped ad closes the view without sending any prestige request.
-            DestroyInstance();
+            // A failed or skipped ad continues the prestige without the bonus.
+            ContinueWithoutBonus();
         }
     }
 
     private void OnRewardedVideoNotAvailable()
     {
-        DestroyInstance();
+        ContinueWithoutBonus();
     }
 
     private void OnRewardedVideoFailed()
     {
-        DestroyInstance();
+        ContinueWithoutBonus();
     }
 
     /// <summary>
