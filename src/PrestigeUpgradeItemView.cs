@@ -49,6 +49,7 @@ public class PrestigeUpgradeItemView : UnityView, IItemListener, IPrestigeCostLi
         _linkedEntity.AddPrestigeCostListener(this);
         _linkedEntity.AddPrestigeUpgradeTypeListener(this);
         _linkedEntity.AddPrestigeUpgradableListener(this);
+        _linkedEntity.AddUpgradeLevelListener(this);
         // Hidden by default; only the upgrade-type branches below turn it back on.
         _multiplier.gameObject.SetActive(false);
 
