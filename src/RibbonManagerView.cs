@@ -83,14 +83,14 @@ public class RibbonManagerView :
         // offset.
         if (_previousScrollPosition == null)
         {
-            _previousScrollPosition = _targetScrollRect.content.anchoredPosition;
+            _previousScrollPosition = position;
             return;
         }
 
         // Scroll delta times _moveHeight; with the default -500, scrolling 0.01 up moves the strip
         // down by 5.
-        _rectTransform.anchoredPosition += new Vector2(0, (_targetScrollRect.content.anchoredPosition.y - _previousScrollPosition.Value.y) * _moveHeight);
-        _previousScrollPosition =  _targetScrollRect.content.anchoredPosition;
+        _rectTransform.anchoredPosition += new Vector2(0, (position.y - _previousScrollPosition.Value.y) * _moveHeight);
+        _previousScrollPosition =  position;
         
         // Wakes Update so the offset eases back toward zero.
         enabled = true;
