@@ -226,8 +226,13 @@ public class SavegameService
         _savegameString = JsonConvert.SerializeObject(_savegame);
         try
         {
-            using (StreamWriter sw = new StreamWriter(_savegamePath))
+            string tempPath = _savegamePath + ".tmp";
+            using (StreamWriter sw = new StreamWriter(tempPath))
                 sw.Write(_savegameString);
+            if (File.Exists(_savegamePath))
+                File.Replace(tempPath, _savegamePath, null);
+            else
+                File.Move(tempPath, _savegamePath);
             Contexts.sharedInstance.app.isDiscFull = false;
         }
         catch (IOException e)

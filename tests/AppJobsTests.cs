@@ -130,10 +130,11 @@ public class AppJobsTests : GameTest
     {
         StartGame();
         var path = Path.Combine(DataDir, "Savegame.json");
-        File.Delete(path);
-        // A full disk: writes to /dev/full fail with ENOSPC. Any other error: a folder where the file goes.
-        if (diskFull) File.CreateSymbolicLink(path, "/dev/full");
-        else Directory.CreateDirectory(path);
+        var savedMoney = SavedGame.Money;
+        // A full disk: the save's temporary file is written to /dev/full, which fails with ENOSPC. Any other
+        // error: a folder where the file goes.
+        if (diskFull) File.CreateSymbolicLink(path + ".tmp", "/dev/full");
+        else { File.Delete(path); Directory.CreateDirectory(path); }
 
         GameHost.Pause(true);
         GameHost.Pause(false);
@@ -142,10 +143,12 @@ public class AppJobsTests : GameTest
         Assert.Equal(diskFull, Contexts.app.isDiscFull);
         Assert.Equal(diskFull, GameHost.Find("Popups/DiscFullPanel") != null);
         if (!diskFull) return;
+        // The failed save leaves the last one whole.
+        Assert.Equal(savedMoney, SavedGame.Money);
         Tap("DiscFullPanel/okButton");
         Run(0.3f);
         Assert.Null(GameHost.Find("DiscFullPanel"));
-        File.Delete(path);
+        File.Delete(path + ".tmp");
     }
 
     [Theory]
