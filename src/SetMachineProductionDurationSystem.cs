@@ -44,6 +44,15 @@ public sealed class SetMachineProductionDurationSystem : ReactiveSystem<GameEnti
 
     protected override void Execute(List<GameEntity> entities)
     {
+            foreach (var entity in entities)
+            {
+                if (entity.machineId.value == 2)
+                {
+                    entities = new List<GameEntity>(_contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.Machine, GameMatcher.Level)).GetEntities());
+                    break;
+                }
+            }
+
             foreach (var e in entities)
             {
                 if (!e.hasDuration)

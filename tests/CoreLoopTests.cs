@@ -59,6 +59,18 @@ public class CoreLoopTests : CoreTest
     }
 
     [Fact]
+    public void TheSecondMachinesLevel125DoublesTheFirstMachinesSpeed()
+    {
+        StartWith(1e15, 1, 124);
+        Assert.Equal(10000, Value(Machine(1).duration.value));
+
+        Tap("SpawnMachine[2]/upgradeButton");
+
+        Assert.Equal(125, Machine(2).level.value);
+        Assert.Equal(5000, Value(Machine(1).duration.value));
+    }
+
+    [Fact]
     public void UnlockingTheSecondMachineAddsTheThirdAndABeltNode()
     {
         StartWith(100, 1, 0);
