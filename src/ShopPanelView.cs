@@ -89,6 +89,7 @@ public class ShopPanelView : PanelView, IAnyShopDiscountListener, IAnyShopDiscou
                 _smallShopItem6.gameObject.SetActive(false);
                 break;
             case ShopDiscount.None:
+                _smallShopItem6.gameObject.SetActive(true);
                 break;
         }
 
