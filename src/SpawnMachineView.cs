@@ -270,7 +270,7 @@ public class SpawnMachineView :
         else
         {
             outputItemView.SetFillAmount(0);
-            productionDurationText.text = ((double)0).FormatTimeFromMilliseconds();
+            productionDurationText.text = ((long)(int)_productionDurationInMilliseconds).FormatTimeFromMilliseconds();
         }
         if (_attentionTimerIsActive)
         {

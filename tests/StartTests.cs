@@ -12,6 +12,7 @@ public class StartTests : GameTest
         Assert.Null(GameHost.Find("GdprPopup"));
         Assert.NotNull(GameHost.Find("SpawnMachine/spawnButton"));
         Assert.Contains("\"<sprite=1 tint=1> 0\"", Show("MoneyView/moneyText"));
+        Assert.Contains("\"00:00:10\"", Show("SpawnMachine[1]/productionDurationText"));
         // Job 28, the tutorial's first stage: the finger on the first machine, the menu hidden.
         Assert.NotNull(GameHost.Find("SpawnMachine[1]/TutorialFinger"));
         Assert.Null(GameHost.Find("SpawnMachine[2]/TutorialFinger"));
