@@ -37,10 +37,9 @@ public class TutorialTargetView : UnityView, ITutorialListener, ITutorialRemoved
     }
 
     public void OnTutorialRemoved(GameEntity entity) {
-        // The reference is never cleared, so a later removal marks the same entity destroyed
-        // again.
         if (_tutorialHand != null) {
             _tutorialHand.isDestroyed = true;
+            _tutorialHand = null;
         }
     }
 }
