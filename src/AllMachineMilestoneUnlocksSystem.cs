@@ -47,7 +47,7 @@ public sealed class AllMachineMilestoneUnlocksSystem : ReactiveSystem<GameEntity
         {
             var milestone = _milestones[index];
             var milestoneEntity = _contexts.game.CreateEntity();
-            milestoneEntity.AddAllMachineilestoneUnlock(milestone.Level, milestone.MultiplierType, milestone.Value);
+            milestoneEntity.AddAllMachineMilestoneUnlock(milestone.Level, milestone.MultiplierType, milestone.Value);
             milestoneEntity.AddAsset("AllProfitUnlock");
             milestoneEntity.AddParent(_contexts.game.milestoneUnlocksParentEntity.view.value);
             milestoneEntity.AddAllProfitMilestoneId( index );

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 /// <summary>
 /// Shows one all-machine milestone and switches colours when it is unlocked or locked again.
 /// </summary>
-public class AllProfitMilestoneUnlockView : UnityView, IAllMachineilestoneUnlockListener, IUnlockedListener, IUnlockedRemovedListener
+public class AllProfitMilestoneUnlockView : UnityView, IAllMachineMilestoneUnlockListener, IUnlockedListener, IUnlockedRemovedListener
 {
     private Color _activeColor;
     [SerializeField] private Color _inactiveColor;
@@ -29,12 +29,12 @@ public class AllProfitMilestoneUnlockView : UnityView, IAllMachineilestoneUnlock
 
         _linkedEntity.AddUnlockedListener(this);
         _linkedEntity.AddUnlockedRemovedListener(this);
-        _linkedEntity.AddAllMachineilestoneUnlockListener(this);
+        _linkedEntity.AddAllMachineMilestoneUnlockListener(this);
 
-        if (_linkedEntity.hasAllMachineilestoneUnlock)
+        if (_linkedEntity.hasAllMachineMilestoneUnlock)
         {
-            var unlock = _linkedEntity.allMachineilestoneUnlock;
-            OnAllMachineilestoneUnlock(null, unlock.Level, unlock.MultiplierType, unlock.Value);
+            var unlock = _linkedEntity.allMachineMilestoneUnlock;
+            OnAllMachineMilestoneUnlock(null, unlock.Level, unlock.MultiplierType, unlock.Value);
         }
 
         if (_linkedEntity.hasAllProfitMilestoneId)
@@ -57,7 +57,7 @@ public class AllProfitMilestoneUnlockView : UnityView, IAllMachineilestoneUnlock
         }
     }
 
-    public void OnAllMachineilestoneUnlock(GameEntity entity, int level, MachineMultiplierType multiplierType, double value)
+    public void OnAllMachineMilestoneUnlock(GameEntity entity, int level, MachineMultiplierType multiplierType, double value)
     {
         _multiplierText.text = value + "x " + (multiplierType == MachineMultiplierType.Profit ? "Profits" : "Speed");
         _levelText.text = string.Format(_levelTextFormat, level);

@@ -22,8 +22,8 @@ public static class GameComponentsLookup {
     /// The misspelled name is used as it stands. It has to match the component type name and the
     /// entry in componentNames exactly.
     /// </summary>
-    public const int AllMachineilestoneUnlock = 9;
-    public const int AllMachineilestoneUnlockListener = 10;
+    public const int AllMachineMilestoneUnlock = 9;
+    public const int AllMachineMilestoneUnlockListener = 10;
     public const int AllMoneyUpgradesCost = 11;
     public const int AllPrestigeUpgradesCost = 12;
     public const int AllProfitMilestoneId = 13;
@@ -283,8 +283,8 @@ public static class GameComponentsLookup {
         "AdUpgradeListener",
         "AdUpgradePurchase",
         "AdUpgradeRemovedListener",
-        "AllMachineilestoneUnlock",
-        "AllMachineilestoneUnlockListener",
+        "AllMachineMilestoneUnlock",
+        "AllMachineMilestoneUnlockListener",
         "AllMoneyUpgradesCost",
         "AllPrestigeUpgradesCost",
         "AllProfitMilestoneId",
@@ -508,8 +508,8 @@ public static class GameComponentsLookup {
         typeof(AdUpgradeListenerComponent),
         typeof(AdUpgradePurchaseComponent),
         typeof(AdUpgradeRemovedListenerComponent),
-        typeof(AllMachineilestoneUnlockComponent),
-        typeof(AllMachineilestoneUnlockListenerComponent),
+        typeof(AllMachineMilestoneUnlockComponent),
+        typeof(AllMachineMilestoneUnlockListenerComponent),
         typeof(AllMoneyUpgradesCostComponent),
         typeof(AllPrestigeUpgradesCostComponent),
         typeof(AllProfitMilestoneIdComponent),

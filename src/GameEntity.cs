@@ -311,16 +311,16 @@ public sealed partial class GameEntity : Entity, IAdUpgradePurchaseEntity, IAuto
     /// Component name used as it stands. Its three fields are always written together, so a Replace
     /// has to supply all of them, including any that stay the same.
     /// </summary>
-    public AllMachineilestoneUnlockComponent allMachineilestoneUnlock { get { return (AllMachineilestoneUnlockComponent)GetComponent(GameComponentsLookup.AllMachineilestoneUnlock); } }
-    public bool hasAllMachineilestoneUnlock { get { return HasComponent(GameComponentsLookup.AllMachineilestoneUnlock); } }
+    public AllMachineMilestoneUnlockComponent allMachineMilestoneUnlock { get { return (AllMachineMilestoneUnlockComponent)GetComponent(GameComponentsLookup.AllMachineMilestoneUnlock); } }
+    public bool hasAllMachineMilestoneUnlock { get { return HasComponent(GameComponentsLookup.AllMachineMilestoneUnlock); } }
 
     /// <summary>
     /// Sets Level, MultiplierType and Value on a pooled instance, then adds it. Use Replace if the
     /// component may already exist.
     /// </summary>
-    public void AddAllMachineilestoneUnlock(int newLevel, MachineMultiplierType newMultiplierType, double newValue) {
-        var index = GameComponentsLookup.AllMachineilestoneUnlock;
-        var component = (AllMachineilestoneUnlockComponent)CreateComponent(index, typeof(AllMachineilestoneUnlockComponent));
+    public void AddAllMachineMilestoneUnlock(int newLevel, MachineMultiplierType newMultiplierType, double newValue) {
+        var index = GameComponentsLookup.AllMachineMilestoneUnlock;
+        var component = (AllMachineMilestoneUnlockComponent)CreateComponent(index, typeof(AllMachineMilestoneUnlockComponent));
         component.Level = newLevel;
         component.MultiplierType = newMultiplierType;
         component.Value = newValue;
@@ -331,67 +331,67 @@ public sealed partial class GameEntity : Entity, IAdUpgradePurchaseEntity, IAuto
     /// Replacing fires one replaced event for all three fields together. Listeners therefore never
     /// see a mix of old and new values.
     /// </summary>
-    public void ReplaceAllMachineilestoneUnlock(int newLevel, MachineMultiplierType newMultiplierType, double newValue) {
-        var index = GameComponentsLookup.AllMachineilestoneUnlock;
-        var component = (AllMachineilestoneUnlockComponent)CreateComponent(index, typeof(AllMachineilestoneUnlockComponent));
+    public void ReplaceAllMachineMilestoneUnlock(int newLevel, MachineMultiplierType newMultiplierType, double newValue) {
+        var index = GameComponentsLookup.AllMachineMilestoneUnlock;
+        var component = (AllMachineMilestoneUnlockComponent)CreateComponent(index, typeof(AllMachineMilestoneUnlockComponent));
         component.Level = newLevel;
         component.MultiplierType = newMultiplierType;
         component.Value = newValue;
         ReplaceComponent(index, component);
     }
 
-    public void RemoveAllMachineilestoneUnlock() {
-        RemoveComponent(GameComponentsLookup.AllMachineilestoneUnlock);
+    public void RemoveAllMachineMilestoneUnlock() {
+        RemoveComponent(GameComponentsLookup.AllMachineMilestoneUnlock);
     }
 
     /// <summary>
-    /// Subscribers for changes to allMachineilestoneUnlock on this entity, kept as a list that gets
+    /// Subscribers for changes to allMachineMilestoneUnlock on this entity, kept as a list that gets
     /// replaced on every change.
     /// </summary>
-    public AllMachineilestoneUnlockListenerComponent allMachineilestoneUnlockListener { get { return (AllMachineilestoneUnlockListenerComponent)GetComponent(GameComponentsLookup.AllMachineilestoneUnlockListener); } }
-    public bool hasAllMachineilestoneUnlockListener { get { return HasComponent(GameComponentsLookup.AllMachineilestoneUnlockListener); } }
+    public AllMachineMilestoneUnlockListenerComponent allMachineMilestoneUnlockListener { get { return (AllMachineMilestoneUnlockListenerComponent)GetComponent(GameComponentsLookup.AllMachineMilestoneUnlockListener); } }
+    public bool hasAllMachineMilestoneUnlockListener { get { return HasComponent(GameComponentsLookup.AllMachineMilestoneUnlockListener); } }
 
-    public void AddAllMachineilestoneUnlockListener(List<IAllMachineilestoneUnlockListener> newValue) {
-        var index = GameComponentsLookup.AllMachineilestoneUnlockListener;
-        var component = (AllMachineilestoneUnlockListenerComponent)CreateComponent(index, typeof(AllMachineilestoneUnlockListenerComponent));
+    public void AddAllMachineMilestoneUnlockListener(List<IAllMachineMilestoneUnlockListener> newValue) {
+        var index = GameComponentsLookup.AllMachineMilestoneUnlockListener;
+        var component = (AllMachineMilestoneUnlockListenerComponent)CreateComponent(index, typeof(AllMachineMilestoneUnlockListenerComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
-    public void ReplaceAllMachineilestoneUnlockListener(List<IAllMachineilestoneUnlockListener> newValue) {
-        var index = GameComponentsLookup.AllMachineilestoneUnlockListener;
-        var component = (AllMachineilestoneUnlockListenerComponent)CreateComponent(index, typeof(AllMachineilestoneUnlockListenerComponent));
+    public void ReplaceAllMachineMilestoneUnlockListener(List<IAllMachineMilestoneUnlockListener> newValue) {
+        var index = GameComponentsLookup.AllMachineMilestoneUnlockListener;
+        var component = (AllMachineMilestoneUnlockListenerComponent)CreateComponent(index, typeof(AllMachineMilestoneUnlockListenerComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
-    public void RemoveAllMachineilestoneUnlockListener() {
-        RemoveComponent(GameComponentsLookup.AllMachineilestoneUnlockListener);
+    public void RemoveAllMachineMilestoneUnlockListener() {
+        RemoveComponent(GameComponentsLookup.AllMachineMilestoneUnlockListener);
     }
 
     /// <summary>
     /// Reuses the existing list when present and creates one when absent, then replaces the
     /// component so the change is published.
     /// </summary>
-    public void AddAllMachineilestoneUnlockListener(IAllMachineilestoneUnlockListener value) {
-        var listeners = hasAllMachineilestoneUnlockListener
-            ? allMachineilestoneUnlockListener.value
-            : new List<IAllMachineilestoneUnlockListener>();
+    public void AddAllMachineMilestoneUnlockListener(IAllMachineMilestoneUnlockListener value) {
+        var listeners = hasAllMachineMilestoneUnlockListener
+            ? allMachineMilestoneUnlockListener.value
+            : new List<IAllMachineMilestoneUnlockListener>();
         listeners.Add(value);
-        ReplaceAllMachineilestoneUnlockListener(listeners);
+        ReplaceAllMachineMilestoneUnlockListener(listeners);
     }
 
     /// <summary>
     /// The component must exist. By default the last removal deletes the component instead of
     /// leaving an empty list.
     /// </summary>
-    public void RemoveAllMachineilestoneUnlockListener(IAllMachineilestoneUnlockListener value, bool removeComponentWhenEmpty = true) {
-        var listeners = allMachineilestoneUnlockListener.value;
+    public void RemoveAllMachineMilestoneUnlockListener(IAllMachineMilestoneUnlockListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = allMachineMilestoneUnlockListener.value;
         listeners.Remove(value);
         if (removeComponentWhenEmpty && listeners.Count == 0) {
-            RemoveAllMachineilestoneUnlockListener();
+            RemoveAllMachineMilestoneUnlockListener();
         } else {
-            ReplaceAllMachineilestoneUnlockListener(listeners);
+            ReplaceAllMachineMilestoneUnlockListener(listeners);
         }
     }
 

@@ -15,7 +15,7 @@ public sealed class GameEventSystems : Feature {
         Add(new AnyAdUpgradeRemovedEventSystem(contexts));
         // Milestone unlocks go only to listeners on the unlocking entity. Level, MultiplierType
         // and Value are passed straight through.
-        Add(new AllMachineilestoneUnlockEventSystem(contexts));
+        Add(new AllMachineMilestoneUnlockEventSystem(contexts));
         Add(new AnyAllMoneyUpgradesCostEventSystem(contexts));
         Add(new AnyAllMoneyUpgradesCostRemovedEventSystem(contexts));
         Add(new AnyAllPrestigeUpgradesCostEventSystem(contexts));

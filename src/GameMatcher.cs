@@ -195,36 +195,36 @@ public sealed class GameMatcher {
         }
     }
 
-    static Entitas.IMatcher<GameEntity> _matcherAllMachineilestoneUnlock;
+    static Entitas.IMatcher<GameEntity> _matcherAllMachineMilestoneUnlock;
 
     /// <summary>
     /// The leading "All" is part of the component name. It does not make this a matcher over
     /// several components: like every other property here, it is AllOf with the one index
-    /// GameComponentsLookup.AllMachineilestoneUnlock.
+    /// GameComponentsLookup.AllMachineMilestoneUnlock.
     /// </summary>
-    public static Entitas.IMatcher<GameEntity> AllMachineilestoneUnlock {
+    public static Entitas.IMatcher<GameEntity> AllMachineMilestoneUnlock {
         get {
-            if (_matcherAllMachineilestoneUnlock == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AllMachineilestoneUnlock);
+            if (_matcherAllMachineMilestoneUnlock == null) {
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AllMachineMilestoneUnlock);
                 matcher.componentNames = GameComponentsLookup.componentNames;
-                _matcherAllMachineilestoneUnlock = matcher;
+                _matcherAllMachineMilestoneUnlock = matcher;
             }
 
-            return _matcherAllMachineilestoneUnlock;
+            return _matcherAllMachineMilestoneUnlock;
         }
     }
 
-    static Entitas.IMatcher<GameEntity> _matcherAllMachineilestoneUnlockListener;
+    static Entitas.IMatcher<GameEntity> _matcherAllMachineMilestoneUnlockListener;
 
-    public static Entitas.IMatcher<GameEntity> AllMachineilestoneUnlockListener {
+    public static Entitas.IMatcher<GameEntity> AllMachineMilestoneUnlockListener {
         get {
-            if (_matcherAllMachineilestoneUnlockListener == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AllMachineilestoneUnlockListener);
+            if (_matcherAllMachineMilestoneUnlockListener == null) {
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AllMachineMilestoneUnlockListener);
                 matcher.componentNames = GameComponentsLookup.componentNames;
-                _matcherAllMachineilestoneUnlockListener = matcher;
+                _matcherAllMachineMilestoneUnlockListener = matcher;
             }
 
-            return _matcherAllMachineilestoneUnlockListener;
+            return _matcherAllMachineMilestoneUnlockListener;
         }
     }
 

@@ -6,7 +6,7 @@ using Entitas.CodeGeneration.Attributes;
 /// event refreshes its view.
 /// </summary>
 [Event(EventTarget.Self)]
-public sealed class AllMachineilestoneUnlockComponent : IComponent
+public sealed class AllMachineMilestoneUnlockComponent : IComponent
 {
     public int Level;
     public MachineMultiplierType MultiplierType;

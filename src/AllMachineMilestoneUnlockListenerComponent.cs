@@ -12,8 +12,8 @@ using Entitas.CodeGeneration.Attributes;
 //------------------------------------------------------------------------------
 
 [DontGenerate(false)]
-public sealed class AllMachineilestoneUnlockListenerComponent : IComponent
+public sealed class AllMachineMilestoneUnlockListenerComponent : IComponent
 {
 
-    public List<IAllMachineilestoneUnlockListener> value;
+    public List<IAllMachineMilestoneUnlockListener> value;
 }

@@ -4,32 +4,32 @@ using Entitas;
 /// <summary>
 /// Sends the added milestone unlock data to the listeners attached to the same entity.
 /// </summary>
-public sealed class AllMachineilestoneUnlockEventSystem : ReactiveSystem<GameEntity> {
+public sealed class AllMachineMilestoneUnlockEventSystem : ReactiveSystem<GameEntity> {
 
-	readonly List<IAllMachineilestoneUnlockListener> _listenerBuffer;
+	readonly List<IAllMachineMilestoneUnlockListener> _listenerBuffer;
 
-    public AllMachineilestoneUnlockEventSystem(Contexts contexts) : base(contexts.game) {
-        _listenerBuffer = new List<IAllMachineilestoneUnlockListener>();
+    public AllMachineMilestoneUnlockEventSystem(Contexts contexts) : base(contexts.game) {
+        _listenerBuffer = new List<IAllMachineMilestoneUnlockListener>();
     }
 
     protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) {
-        return context.CreateCollector(GameMatcher.AllMachineilestoneUnlock.Added());
+        return context.CreateCollector(GameMatcher.AllMachineMilestoneUnlock.Added());
     }
 
     protected override bool Filter(GameEntity entity) {
         // The component or the listener may have been removed after collection. Both must still be
         // present to dispatch.
-        return entity.hasAllMachineilestoneUnlock && entity.hasAllMachineilestoneUnlockListener;
+        return entity.hasAllMachineMilestoneUnlock && entity.hasAllMachineMilestoneUnlockListener;
     }
 
     protected override void Execute(List<GameEntity> entities) {
         foreach (var e in entities) {
 			// Read once per entity, outside the listener loop, and shared by all its listeners.
-			var component = e.allMachineilestoneUnlock;
+			var component = e.allMachineMilestoneUnlock;
 			_listenerBuffer.Clear();
-			_listenerBuffer.AddRange(e.allMachineilestoneUnlockListener.value);
+			_listenerBuffer.AddRange(e.allMachineMilestoneUnlockListener.value);
 			foreach (var listener in _listenerBuffer) {
-                listener.OnAllMachineilestoneUnlock(e, component.Level, component.MultiplierType, component.Value);
+                listener.OnAllMachineMilestoneUnlock(e, component.Level, component.MultiplierType, component.Value);
             }
         }
     }
