@@ -38,8 +38,8 @@ public class AdPanelView : PanelView, IPremiumCostListener, IPremiumUpgradableLi
         _adButton.RemoveAllOnClickListeners();
         _adButton.Setup(_contexts.config.view.colorConfig, _contexts.config.view.SpriteConfig);
         
-        _adButton.AddOnCLickListener(StartRewardedVideo);
-        _buyWithPremiumMoneyButton.AddOnCLickListener(BuyWithPremiumMoney);
+        _adButton.AddOnClickListener(StartRewardedVideo);
+        _buyWithPremiumMoneyButton.AddOnClickListener(BuyWithPremiumMoney);
         
         // Each listener is added before its component, so the initial cost and upgradable values
         // reach the button.

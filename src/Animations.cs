@@ -453,7 +453,7 @@ public class UpgradeItemView : UnityView, IItemListener, ICostListener,
 
         // Listeners are cleared first so a reused view does not queue a purchase twice per click.
         _buyButton.RemoveAllOnClickListeners();
-        _buyButton.AddOnCLickListener(Buy);
+        _buyButton.AddOnClickListener(Buy);
     }
 
     public void OnItem(GameEntity entity, ItemType itemType)
@@ -639,7 +639,7 @@ public class UpgradePanelButton : BevelButton, IAnyUpgradesPanelOpenListener, IA
         var viewConfig = contexts.config.view;
         Setup(viewConfig.colorConfig, viewConfig.SpriteConfig);
         SetInteractable(true);
-        AddOnCLickListener(() =>
+        AddOnClickListener(() =>
         {
             // Opening from this button always selects the cash tab.
             contexts.game.ReplaceUpgradesTab(UpgradeTab.Cash);

@@ -75,7 +75,7 @@ protected void SetupSprites(ISpriteConfig spriteConfig) {
     _insideButtonContentTransform.localPosition = _isInteractable ? Vector3.zero : Vector3.up * _onClickOffSet * 0.6f;
   }
 
-  public void AddOnCLickListener(Action onClickAction) {
+  public void AddOnClickListener(Action onClickAction) {
     // Listeners accumulate. Adding the same action twice makes it run twice per click.
     _onClickAction += onClickAction;
   }

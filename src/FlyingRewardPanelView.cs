@@ -46,7 +46,7 @@ public abstract class FlyingRewardPanelView : UnityView, IAnyRewardedVideoIsAvai
         _appListener.AddAnyRewardedVideoIsAvailableListener(this);
 
         _collectDoubleButton.RemoveAllOnClickListeners();
-        _collectDoubleButton.AddOnCLickListener(OnCollectClicked);
+        _collectDoubleButton.AddOnClickListener(OnCollectClicked);
             
         // The reward is fixed at link time; later income changes do not update it.
         _reward = CalculateReward();

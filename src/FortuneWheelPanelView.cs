@@ -59,7 +59,7 @@ public class FortuneWheelPanelView : PanelView, IAnyRewardedVideoIsAvailableList
         }
 
         _spinButton.Setup(_contexts.config.view.colorConfig, _contexts.config.view.SpriteConfig);
-        _spinButton.AddOnCLickListener(StartRewardedVideo);
+        _spinButton.AddOnClickListener(StartRewardedVideo);
     }
 
     public override void OnEnable()

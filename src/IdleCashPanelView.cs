@@ -74,7 +74,7 @@ public class IdleCashPanelView : UnityView, IIdleCashListener, IAnyRewardedVideo
         _closeButton.onClick.AddListener(CollectAndClosePanel);
 
         _premiumButton.RemoveAllOnClickListeners();
-        _premiumButton.AddOnCLickListener(OnPremiumButtonClicked);
+        _premiumButton.AddOnClickListener(OnPremiumButtonClicked);
         _premiumButton.Setup(contexts.config.view.colorConfig, contexts.config.view.SpriteConfig);
         _premiumButton.SetCost(_contexts.config.game.AdBoostPremiumCost);
         // Called by hand so the premium button state is correct before any money change event.
@@ -82,7 +82,7 @@ public class IdleCashPanelView : UnityView, IIdleCashListener, IAnyRewardedVideo
 
         _adButton.Setup(contexts.config.view.colorConfig, contexts.config.view.SpriteConfig);
         _adButton.RemoveAllOnClickListeners();
-        _adButton.AddOnCLickListener(OnAdButtonClicked);
+        _adButton.AddOnClickListener(OnAdButtonClicked);
         _adButton.SetInteractable(contexts.app.rewardedVideoIsAvailable.Value);
 
         _rewardedMultiplierText.text = "Collect x" + _contexts.config.game.IdleCashRewardedAdMultiplier;

@@ -17,7 +17,7 @@ public class MultipleUpgradeButton : SimpleButton, IMultipleUpgradeListener, IAn
         // later changes.
         _multipleUpgradeEntity = _contexts.game.SetMultipleUpgrade(SavegameService.Instance.savegame.MultipleUpgradeType);
         _multipleUpgradeEntity.AddMultipleUpgradeListener(this);
-        AddOnCLickListener(CycleToNewUpgradeType);
+        AddOnClickListener(CycleToNewUpgradeType);
 
         var tutorialEntity = _contexts.game.CreateEntity();
         tutorialEntity.AddAnyTutorialStageListener(this);

@@ -33,7 +33,7 @@ public class NoAdsShopItemView : MonoBehaviour, IAnyNoAdsListener
         // Clearing first keeps repeated setups from stacking several BuyProduct calls on a single
         // click.
         _buyButton.RemoveAllOnClickListeners();
-        _buyButton.AddOnCLickListener
+        _buyButton.AddOnClickListener
         (() => { IAPService.Instance.BuyProduct(noAdsIapProduct.id); }
         );
 

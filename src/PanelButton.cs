@@ -18,7 +18,7 @@ public class PanelButton : BevelButton {
         // The button only opens its panel; closing is handled elsewhere.
         SetInteractable(true);
         
-        AddOnCLickListener(() => {
+        AddOnClickListener(() => {
             _panelTransform.gameObject.SetActive(true);
         });
     }

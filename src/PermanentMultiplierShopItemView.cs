@@ -26,7 +26,7 @@ public class PermanentMultiplierShopItemView : MonoBehaviour, IPremiumCostListen
         _premiumButtonEntity = Contexts.sharedInstance.game.CreateEntity();
         // Setup adds a click listener without clearing old ones, so Disable must run before
         // calling Setup again.
-        _buyWithPremiumMoneyButton.AddOnCLickListener(OnBuyPermaBoostAction(id, cost));
+        _buyWithPremiumMoneyButton.AddOnClickListener(OnBuyPermaBoostAction(id, cost));
         _buyWithPremiumMoneyButton.Setup(Contexts.sharedInstance.config.view.colorConfig, Contexts.sharedInstance.config.view.SpriteConfig);
         // Marks the entity as a premium upgrade, letting the affordability logic update the
         // Upgradable flag.

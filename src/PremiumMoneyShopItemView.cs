@@ -67,7 +67,7 @@ public class PremiumMoneyShopItemView : MonoBehaviour {
         // Clears earlier listeners so a re-setup with a different product, such as the discount
         // swap, doesn't buy both.
         _buyButton.RemoveAllOnClickListeners();
-        _buyButton.AddOnCLickListener(() => { IAPService.Instance.BuyProduct(premiumMoneyIapProduct.id); });
+        _buyButton.AddOnClickListener(() => { IAPService.Instance.BuyProduct(premiumMoneyIapProduct.id); });
         _buyButton.SetButtonText(price);
     }
 

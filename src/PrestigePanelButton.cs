@@ -33,7 +33,7 @@ public class PrestigePanelButton : BevelButton , IAnyPrestigePanelOpenListener, 
         SetInteractable(true);
 
         // Only sets the flag; the panel is shown through the any-event listener below.
-        AddOnCLickListener
+        AddOnClickListener
         (
             () => { _contexts.game.isPrestigePanelOpen = true; }
         );

@@ -59,7 +59,7 @@ public class PrestigePanelView : PanelView, IAnyCurrentPrestigeMoneyListener, IA
         _prestigeWithoutResetButton.Setup(_contexts.config.view.colorConfig,
             _contexts.config.view.SpriteConfig);
         _prestigeWithoutResetButton.SetCost(_contexts.config.game.PrestigePremiumCost);
-        _prestigeWithoutResetButton.AddOnCLickListener(() =>
+        _prestigeWithoutResetButton.AddOnClickListener(() =>
         {
             // Requests a prestige without reset and without bonus.
             _contexts.input.CreateEntity().AddShowPrestigeAnimation(false, false);

@@ -36,7 +36,7 @@ public class PrestigeRewardedView : UnityView, IAnyCurrentPrestigeMoneyListener,
 
         _rewardedButton.Setup(contexts.config.view.colorConfig, contexts.config.view.SpriteConfig);
 
-        _rewardedButton.AddOnCLickListener
+        _rewardedButton.AddOnClickListener
         (
             StartRewardedVideo
         );

@@ -56,7 +56,7 @@ public class PrestigeUpgradeItemView : UnityView, IItemListener, IPrestigeCostLi
         _buyButton.Setup(
             _contexts.config.view.colorConfig,
             _contexts.config.view.SpriteConfig);
-        _buyButton.AddOnCLickListener(() => Buy());
+        _buyButton.AddOnClickListener(() => Buy());
 
         // Listeners only fire on later changes, so the current type and cost are pushed once here
         // to fill the row immediately.

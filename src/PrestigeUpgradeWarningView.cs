@@ -70,28 +70,28 @@ public class PrestigeUpgradeWarningView : UnityView, IAnyPrestigeMoneyListener, 
         switch (upgradeType)
         {
             case PrestigeUpgradeType.Multiplier:
-                _buyButton.AddOnCLickListener(() =>
+                _buyButton.AddOnClickListener(() =>
                 {
                     _contexts.input.CreateEntity().AddPrestigeProfitMultiplierUpgradeId(_linkedEntity
                         .prestigeUpgradeId.Value);
                 });
                 break;
             case PrestigeUpgradeType.InvestorEffect:
-                _buyButton.AddOnCLickListener(() =>
+                _buyButton.AddOnClickListener(() =>
                 {
                     _contexts.input.CreateEntity()
                         .AddPrestigeEffectUpgradeId(_linkedEntity.prestigeUpgradeId.Value);
                 });
                 break;
             case PrestigeUpgradeType.AdditionalLevels:
-                _buyButton.AddOnCLickListener(() =>
+                _buyButton.AddOnClickListener(() =>
                 {
                     _contexts.input.CreateEntity()
                         .AddPrestigeAdditionalLevelsUpgradeId(_linkedEntity.prestigeUpgradeId.Value);
                 });
                 break;
         }
-        _buyButton.AddOnCLickListener(() =>
+        _buyButton.AddOnClickListener(() =>
         {
             _linkedEntity.isDestroyed = true;
         });

@@ -10,7 +10,7 @@ public class SettingsButton : SimpleButton
     
     public void Start()
     {
-        AddOnCLickListener(OpenSettingsPanel);
+        AddOnClickListener(OpenSettingsPanel);
     }
 
     void OpenSettingsPanel()

@@ -20,7 +20,7 @@ public class ShopPanelButton : BevelButton, IAnyOpenShopTypeListener
         SetInteractable(true);
         // Relies on the open-shop entity existing once isOpenShop is set, because the type is
         // replaced on it.
-        AddOnCLickListener(() =>
+        AddOnClickListener(() =>
         {
             Contexts.sharedInstance.game.isOpenShop = true;
             Contexts.sharedInstance.game.openShopEntity.ReplaceOpenShopType(ShopType.Boosts);

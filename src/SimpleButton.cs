@@ -23,7 +23,7 @@ public class SimpleButton : MonoBehaviour, IPointerClickHandler, IPointerDownHan
     /// Listeners are added to the delegate, so adding the same one twice makes it run twice per
     /// click.
     /// </summary>
-    public void AddOnCLickListener(Action onClickAction)
+    public void AddOnClickListener(Action onClickAction)
     {
         _onClickAction += onClickAction;
     }

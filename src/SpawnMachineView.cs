@@ -107,12 +107,12 @@ public class SpawnMachineView :
         OnTimerRemoved(_linkedEntity);
 
 
-        upgradeButton.AddOnCLickListener(() =>
+        upgradeButton.AddOnClickListener(() =>
         {
             BuyUpgrade(false);
         });
         upgradeButton.Setup(_contexts.config.view.colorConfig, _contexts.config.view.SpriteConfig);
-        spawnButton.AddOnCLickListener(CreateSpawnInputEntity);
+        spawnButton.AddOnClickListener(CreateSpawnInputEntity);
         spawnButton.Setup(_contexts.config.view.SpriteConfig);
         spawnButton.SetInteractable(true);
         lockOverlay.color = _contexts.config.view.colorConfig.inactiveMachineColor;

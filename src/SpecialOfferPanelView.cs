@@ -79,7 +79,7 @@ public abstract class SpecialOfferPanelView : UnityView
         Contexts.sharedInstance.app.isAsyncLoading = true;
         // Clears earlier buy listeners so one tap starts only one purchase.
         _buyButton.RemoveAllOnClickListeners();
-        _buyButton.AddOnCLickListener(() =>
+        _buyButton.AddOnClickListener(() =>
         {
             IAPService.Instance.BuyProduct(specialOfferIap.id);
         });

@@ -65,7 +65,7 @@ public class SpecialOfferShopItemView : MonoBehaviour, IAnyActiveSpecialOffersLi
         _contexts.game.CreateEntity().AddAnyActiveSpecialOffersListener(this);
 
         _buyButton.RemoveAllOnClickListeners();
-        _buyButton.AddOnCLickListener(() => { IAPService.Instance.BuyProduct(specialOfferIapProduct.id); });
+        _buyButton.AddOnClickListener(() => { IAPService.Instance.BuyProduct(specialOfferIapProduct.id); });
 
         // Hides offers already bought, but the active-offers check a few steps later decides the
         // final visibility.

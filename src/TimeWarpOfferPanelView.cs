@@ -64,7 +64,7 @@ public class TimeWarpOfferPanelView : UnityView, IPremiumUpgradableListener
     private void SetUpTimeWarp()
     {
          var timeWarp = _timeWarps.Random();
-        _premiumBuyButton.AddOnCLickListener(() =>
+        _premiumBuyButton.AddOnClickListener(() =>
         {
             // Days are turned into seconds. Example: 7 days is 7 * 3600 * 24 = 604800.
             _contexts.input.CreateEntity().AddTimeWarpBuyInput(timeWarp.Days * 3600 * 24, timeWarp.DiscountedPrice);

@@ -24,7 +24,7 @@ public class TimeWarpShopItemView : MonoBehaviour, IPremiumCostListener, IPremiu
 
         _premiumButtonEntity = Contexts.sharedInstance.game.CreateEntity();
         // Listeners accumulate across Setup calls until Disable clears them.
-        _buyWithPremiumMoneyButton.AddOnCLickListener(OnBuyWarpAction(days, cost));
+        _buyWithPremiumMoneyButton.AddOnClickListener(OnBuyWarpAction(days, cost));
         _buyWithPremiumMoneyButton.Setup(Contexts.sharedInstance.config.view.colorConfig, Contexts.sharedInstance.config.view.SpriteConfig);
         _premiumButtonEntity.isPremiumUpgrade = true;
 

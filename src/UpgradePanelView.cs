@@ -70,8 +70,8 @@ public class UpgradePanelView : PanelView, IAnyUpgradesTabListener, IAnyUpgradeT
         _buyAllCashUpgradesButton.Setup(_contexts.config.view.colorConfig, _contexts.config.view.SpriteConfig);
         _buyAllPrestigeUpgradesButton.Setup(_contexts.config.view.colorConfig, _contexts.config.view.SpriteConfig);
 
-        _buyAllCashUpgradesButton.AddOnCLickListener(BuyAllCashUpgrades);
-        _buyAllPrestigeUpgradesButton.AddOnCLickListener(BuyAllPrestigeUpgrades);
+        _buyAllCashUpgradesButton.AddOnClickListener(BuyAllCashUpgrades);
+        _buyAllPrestigeUpgradesButton.AddOnClickListener(BuyAllPrestigeUpgrades);
         
         // Listeners are components, so each context needs its own listener entity. This one holds
         // every game-context listener and the one below holds the gameState ones.
