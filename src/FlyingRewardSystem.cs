@@ -93,7 +93,7 @@ public sealed class FlyingRewardSystem : ReactiveSystem<GameEntity>, IInitialize
 
     private void CreateFlyingReward()
     {
-        // isFlyringReward is a unique flag; a second flyer is never created while one still
+        // isFlyingReward is a unique flag; a second flyer is never created while one still
         // exists.
         if (_contexts.game.isFlyingReward) return;
 
