@@ -17,8 +17,8 @@ public abstract class AbstractSafeArea : MonoBehaviour, IAnySafeAreaListener
         // Applies an already-set safe area at once, since the event fires only on later changes.
         if (_contexts.gameState.hasSafeArea)
         {
-            SafeAreaComponent sa = _contexts.gameState.safeArea;
-            OnAnySafeArea(_contexts.gameState.safeAreaEntity, sa.top, sa.bottom, sa.left, sa.right);
+            SafeAreaComponent safeArea = _contexts.gameState.safeArea;
+            OnAnySafeArea(_contexts.gameState.safeAreaEntity, safeArea.top, safeArea.bottom, safeArea.left, safeArea.right);
         }
     }
     

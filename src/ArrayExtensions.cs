@@ -10,14 +10,14 @@ public static class ArrayExtensions
     public static int GetRandomWeightedIndex(this float[] weights)
     {
         var sum = weights.Sum();
-        var selectedIndex = Random.Range(0.0f, sum);
+        var roll = Random.Range(0.0f, sum);
         var currentSum = 0.0f;
 
         for (var i = 0; i < weights.Length; i++)
         {
             currentSum += weights[i];
 
-            if (currentSum >= selectedIndex)
+            if (currentSum >= roll)
             {
                 return i;
             }

@@ -50,16 +50,16 @@ protected void SetupSprites(ISpriteConfig spriteConfig) {
     _buttonImage.sprite = _isInteractable ? _enabledSprite : _disabledSprite;
   }
 
-  protected void SetDisabledOffset(bool b) {
-    _isDisabledOffsetEnabled = b;
+  protected void SetDisabledOffset(bool isEnabled) {
+    _isDisabledOffsetEnabled = isEnabled;
   }
 
   public void AddOnDisabledClickListener(Action onDisabledClick) {
     _onDisabledClickAction += onDisabledClick;
   }
 
-  public virtual void SetInteractable(bool isInteractible) {
-    _isInteractable = isInteractible;
+  public virtual void SetInteractable(bool isInteractable) {
+    _isInteractable = isInteractable;
     _buttonImage.sprite = _isInteractable ? _enabledSprite : _disabledSprite;
     _buttonImage.color = _isInteractable ? _enabledColor : _disabledColor;
 

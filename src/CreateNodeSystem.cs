@@ -33,11 +33,11 @@ public sealed class CreateNodeSystem : ReactiveSystem<GameEntity>
     {
         foreach (var entity in entities)
         {
-            CreateNodes(entity);
+            CreateNode(entity);
         }
     }
 
-    private void CreateNodes(GameEntity machineEntity)
+    private void CreateNode(GameEntity machineEntity)
     {
         var nodeEntity = _contexts.game.CreateEntity();
 

@@ -64,8 +64,8 @@ public class CurrencyRewardView : MonoBehaviour, IAnySpawnCurrencyRewardListener
 
         // JackPot coins spread at most 0.2 units around the start and fly at twice the speed of
         // the others.
-        float extense = (currencyType == CurrencyType.JackPot) ? 0.2f : 1;
-        float durationMulti = (currencyType == CurrencyType.JackPot) ? 0.4f : 0.8f;
+        float spread = (currencyType == CurrencyType.JackPot) ? 0.2f : 1;
+        float minDuration = (currencyType == CurrencyType.JackPot) ? 0.4f : 0.8f;
         
         for (int i = 0; i < count; i++)
         {
@@ -85,13 +85,13 @@ public class CurrencyRewardView : MonoBehaviour, IAnySpawnCurrencyRewardListener
             Vector3[] path =
             {
                 new Vector3(startPos.x, startPos.y, targetTransform.position.z),
-                new Vector3(startPos.x + Random.Range(-extense, extense), startPos.y + Random.Range(-extense, extense), targetTransform.position.z),
+                new Vector3(startPos.x + Random.Range(-spread, spread), startPos.y + Random.Range(-spread, spread), targetTransform.position.z),
                 targetTransform.position
             };
 
             // Each coin starts within the first 0.5 s and flies for 0.8 to 1.6 s (0.4 to 0.8 s for
             // JackPot), so the last one lands by about 2.1 s.
-            sequence.Insert(Random.Range(0f, (0.5f)), particle.transform.DOPath(path, Random.Range(durationMulti, (2*durationMulti)),
+            sequence.Insert(Random.Range(0f, (0.5f)), particle.transform.DOPath(path, Random.Range(minDuration, (2*minDuration)),
                     PathType.CatmullRom).SetEase(Ease.InQuad)
                 .OnComplete(() => { particle.FadeOutAndDestroy(); }));
         }

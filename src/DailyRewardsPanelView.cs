@@ -32,8 +32,8 @@ public class DailyRewardsPanelView : PanelView, IAnyDailyRewardDayListener
 	{
 		base.Start();
 		_dailyRewards = new List<IDailyRewardState>();
-		var entity = Contexts.sharedInstance;
-		var game = entity.game;
+		var contexts = Contexts.sharedInstance;
+		var game = contexts.game;
 		// The tiles must exist before any listener fires, because OnAnyDailyRewardDay indexes
 		// _dailyRewards.
 		CreateDailyRewards(game.dailyRewardDay);
@@ -42,16 +42,16 @@ public class DailyRewardsPanelView : PanelView, IAnyDailyRewardDayListener
 		{
 			// The balance change and the save happen in DailyRewardSystem. This handler only
 			// spawns the reward marker at the tile position.
-			entity.input.CreateEntity().isDailyRewardCollected = true;
-			var day = entity.game.dailyRewardDay.Day;
+			contexts.input.CreateEntity().isDailyRewardCollected = true;
+			var day = contexts.game.dailyRewardDay.Day;
 			// The day is used both as the config index and the tile index. This depends on tiles
 			// being added in config order, one per entry.
-			var reward = entity.config.game.DailyRewards[day];
+			var reward = contexts.config.game.DailyRewards[day];
 			
 			switch (reward.Type)
 			{
 				case DailyRewardType.Diamond:
-					var diamondRewardEntity = entity.game.CreateEntity();
+					var diamondRewardEntity = contexts.game.CreateEntity();
 					diamondRewardEntity.AddPosition(_dailyRewards[day].Transform.position);
 					diamondRewardEntity.AddCurrencyReward(CurrencyType.PremiumMoney, reward.Value);
 					break;
@@ -61,7 +61,7 @@ public class DailyRewardsPanelView : PanelView, IAnyDailyRewardDayListener
 				case DailyRewardType.PermaMulti:
 					break;
 				case DailyRewardType.Investor:
-					var investorRewardEntity = entity.game.CreateEntity();
+					var investorRewardEntity = contexts.game.CreateEntity();
 					investorRewardEntity.AddPosition(_dailyRewards[day].Transform.position);
 					investorRewardEntity.AddCurrencyReward(CurrencyType.PrestigeMoney, reward.Value);
 					break;
@@ -74,12 +74,12 @@ public class DailyRewardsPanelView : PanelView, IAnyDailyRewardDayListener
 		gameEntity.AddAnyDailyRewardDayListener(this);
 	}
 
-	private void CreateDailyRewards(DailyRewardDayComponent dailyReward)
+	private void CreateDailyRewards(DailyRewardDayComponent dailyRewardDay)
 	{
 		for (var i = 0; i < Contexts.sharedInstance.config.game.DailyRewards.Length; i++)
 		{
 			var rewardConfig = Contexts.sharedInstance.config.game.DailyRewards[i];
-			var state = GetDailyRewardState(dailyReward.Day, i, dailyReward.Collected);
+			var state = GetDailyRewardState(dailyRewardDay.Day, i, dailyRewardDay.Collected);
 			switch (rewardConfig.Type)
 			{
 				case DailyRewardType.Diamond:

@@ -40,7 +40,7 @@ public class FlyingRewardChickenView : FlyingRewardView
         var moneyMachines = _contexts.game.GetGroup(GameMatcher.Machine);
 
         int timeInSeconds = _contexts.config.game.FlyingRewardInterstitialTimeInSeconds;
-        var incomePerMachine = new ClampedDouble(0);
+        var incomePerSecond = new ClampedDouble(0);
 
         foreach (var machine in moneyMachines)
         {
@@ -53,12 +53,12 @@ public class FlyingRewardChickenView : FlyingRewardView
                 {
                     // Income per second is sell value over cycle time: sell 50 every 2000 ms gives
                     // 25 per second; with 30 s that is 750.
-                    incomePerMachine += machine.sellValue.value / seconds;
+                    incomePerSecond += machine.sellValue.value / seconds;
                 }
             }
         }
 
-        var reward = incomePerMachine * timeInSeconds;
+        var reward = incomePerSecond * timeInSeconds;
         
         var currency = _contexts.game.CreateEntity();
         

@@ -181,7 +181,7 @@ public class FlyingRewardInterstitialPanelView : UnityView
         var moneyMachines = _contexts.game.GetGroup(GameMatcher.Machine);
 
         int timeInSeconds = _contexts.config.game.FlyingRewardInterstitialTimeInSeconds;
-        var incomePerMachine = new ClampedDouble(0);
+        var incomePerSecond = new ClampedDouble(0);
 
         foreach (var machine in moneyMachines)
         {
@@ -192,12 +192,12 @@ public class FlyingRewardInterstitialPanelView : UnityView
                 // contribute nothing.
                 if (seconds < timeInSeconds)
                 {
-                    incomePerMachine += machine.sellValue.value / seconds;
+                    incomePerSecond += machine.sellValue.value / seconds;
                 }
             }
         }
 
-        var reward = incomePerMachine * timeInSeconds;
+        var reward = incomePerSecond * timeInSeconds;
         
         e.AddCurrencyReward(CurrencyType.Money, 0);
 

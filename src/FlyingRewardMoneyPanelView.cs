@@ -15,7 +15,7 @@ public class FlyingRewardMoneyPanelView : FlyingRewardPanelView
     [SerializeField] private TextMeshProUGUI _rewardedMultiplierText;
     [SerializeField] private TextMeshProUGUI _rewardedAmount;
     
-    private int _adMultplier; 
+    private int _adMultiplier; 
     
     public override void Link(Contexts contexts, GameEntity entity)
     {
@@ -24,11 +24,11 @@ public class FlyingRewardMoneyPanelView : FlyingRewardPanelView
         // The int Range excludes 16, so the jackpot is 5 to 15.
         _jackpotReward = Random.Range(5, 16);
         _jackpotRewardText.text = "+ " + _jackpotReward.FormatPremiumMoney();
-        _adMultplier = _contexts.config.game.FlyingRewardMoneyAdMultiplier;
-        _rewardedMultiplierText.text = "Get x" + _adMultplier;
+        _adMultiplier = _contexts.config.game.FlyingRewardMoneyAdMultiplier;
+        _rewardedMultiplierText.text = "Get x" + _adMultiplier;
         // The preview calls CalculateReward again instead of using _reward; both give the same
         // value unless the machines changed in between.
-        _rewardedAmount.text = (CalculateReward() * _adMultplier).FormatMoney();
+        _rewardedAmount.text = (CalculateReward() * _adMultiplier).FormatMoney();
     }
 
     protected override ClampedDouble CalculateReward()
@@ -36,7 +36,7 @@ public class FlyingRewardMoneyPanelView : FlyingRewardPanelView
         var moneyMachines = _contexts.game.GetGroup(GameMatcher.Machine);
 
         int timeInSeconds = _contexts.config.game.FlyingRewardTimeInSeconds;
-        ClampedDouble incomePerMachine = new ClampedDouble(0);
+        ClampedDouble incomePerSecond = new ClampedDouble(0);
 
         foreach (var machine in moneyMachines)
         {
@@ -45,13 +45,13 @@ public class FlyingRewardMoneyPanelView : FlyingRewardPanelView
                 var seconds = machine.duration.value / 1000.0;
                 if (seconds < timeInSeconds)
                 {
-                    incomePerMachine += machine.sellValue.value / seconds;
+                    incomePerSecond += machine.sellValue.value / seconds;
                 }
             }
         }
 
         // Uses FlyingRewardTimeInSeconds, not the interstitial window the other payouts use.
-        return incomePerMachine * timeInSeconds;
+        return incomePerSecond * timeInSeconds;
     }
 
     protected override string FormattedReward => _reward.FormatMoney();
@@ -89,7 +89,7 @@ public class FlyingRewardMoneyPanelView : FlyingRewardPanelView
 
     private void MoneyReward(bool withMultiplier)
     {
-        _contexts.gameState.CreateEntity().AddMoneyAdded(_reward * (withMultiplier ? _adMultplier : 1));
+        _contexts.gameState.CreateEntity().AddMoneyAdded(_reward * (withMultiplier ? _adMultiplier : 1));
 
         var currency = _contexts.game.CreateEntity();
         // If no reward text is assigned, the fly-out starts from the world origin.

@@ -48,17 +48,17 @@ public class PrestigePanelButton : BevelButton , IAnyPrestigePanelOpenListener, 
     /// <summary>
     /// Colors the text and images to match, beyond what the base button shows.
     /// </summary>
-    public override void SetInteractable(bool isInteractible)
+    public override void SetInteractable(bool isInteractable)
     {
-        base.SetInteractable(isInteractible);
+        base.SetInteractable(isInteractable);
         foreach (var text in _texts)
         {
-            text.color = isInteractible ? _activeColor : _inactiveColor;
+            text.color = isInteractable ? _activeColor : _inactiveColor;
         }
 
         foreach (var image in _images)
         {
-            image.color = isInteractible ? _activeColor : _inactiveColor;
+            image.color = isInteractable ? _activeColor : _inactiveColor;
         }
     }
 

@@ -16,8 +16,8 @@ public class SpawnButton : BevelButton
         SetupColors(activeColor, inactiveColor);
     }
 
-    public override void SetInteractable(bool isInteractible)
+    public override void SetInteractable(bool isInteractable)
     {
-        base.SetInteractable(isInteractible);
+        base.SetInteractable(isInteractable);
     }
 }

@@ -24,10 +24,10 @@ public class UpgradeButton : BevelButton
     /// Setup must run first, or the cost text is given the default colour while the button is
     /// disabled.
     /// </summary>
-    public override void SetInteractable(bool isInteractible)
+    public override void SetInteractable(bool isInteractable)
     {
-        base.SetInteractable(isInteractible);
-        _upgradeCost.color = isInteractible ? Color.white : _cannotAffordColor;
+        base.SetInteractable(isInteractable);
+        _upgradeCost.color = isInteractable ? Color.white : _cannotAffordColor;
     }
 
     public void SetCost(ClampedDouble cost)

@@ -25,15 +25,15 @@ public class WatchAdButton : BevelButton
     /// <summary>
     /// Bypasses the NoAds override below.
     /// </summary>
-    public void SetInteractableIgnoringNoAds(bool isInteractible)
+    public void SetInteractableIgnoringNoAds(bool isInteractable)
     {
-        base.SetInteractable(isInteractible);
+        base.SetInteractable(isInteractable);
     }
     
     /// <summary>
     /// With NoAds the button is always made interactable, whatever availability is passed in.
     /// </summary>
-    public override void SetInteractable(bool isInteractible)
+    public override void SetInteractable(bool isInteractable)
     {
         if (Contexts.sharedInstance.game.isNoAds)
         {
@@ -41,7 +41,7 @@ public class WatchAdButton : BevelButton
         }
         else
         {
-            base.SetInteractable(isInteractible);
+            base.SetInteractable(isInteractable);
         }
     }
     

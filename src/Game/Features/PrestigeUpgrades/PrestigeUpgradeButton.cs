@@ -22,12 +22,12 @@ namespace Game.Features.PrestigeUpgrades
             _cannotAffordColor = Contexts.sharedInstance.config.view.colorConfig.cannotAfford;
         }
 
-        public override void SetInteractable(bool isInteractible)
+        public override void SetInteractable(bool isInteractable)
         {
-            base.SetInteractable(isInteractible);
+            base.SetInteractable(isInteractable);
 
             // White when buyable, the configured cannot-afford colour otherwise.
-            _upgradeCost.color = isInteractible ? Color.white : _cannotAffordColor;
+            _upgradeCost.color = isInteractable ? Color.white : _cannotAffordColor;
         }
 
         public void SetCost(ClampedDouble cost)
