@@ -49,11 +49,11 @@ public sealed class AllPrestigeUpgradesCostSystem : MultiReactiveSystem<Entity, 
 
         // The spendable money is 0.01 of the balance, the same threshold the item view uses before
         // it warns.
-        var prestigeMoney = _contexts.gameState.prestigeMoney.value * (ClampedDouble)0.01d;
+        var prestigeMoney = _contexts.gameState.prestigeMoney.value * 0.01d;
         var affordableCost = (ClampedDouble)0d;
         foreach (var upgrade in availableUpgrades)
         {
-            var addedCost = affordableCost + (ClampedDouble)upgrade.PrestigeMoneyCost;
+            var addedCost = affordableCost + upgrade.PrestigeMoneyCost;
             if (addedCost > prestigeMoney)
             {
                 // Stops at the first upgrade that does not fit, even if a later and equally cheap
@@ -64,7 +64,7 @@ public sealed class AllPrestigeUpgradesCostSystem : MultiReactiveSystem<Entity, 
         }
 
         // With nothing affordable the component is removed rather than set to zero.
-        if (affordableCost > (ClampedDouble)0d)
+        if (affordableCost > 0d)
         {
             _contexts.game.ReplaceAllPrestigeUpgradesCost(ClampedDouble.Floor(affordableCost));
         }

@@ -41,7 +41,7 @@ public sealed class BuyAllPrestigeUpgradesSystem : ReactiveSystem<InputEntity>
 
         availableUpgrades.Sort((a, b) => a.PrestigeMoneyCost.CompareTo(b.PrestigeMoneyCost));
 
-        var prestigeMoney = _contexts.gameState.prestigeMoney.value * (ClampedDouble)0.01d;
+        var prestigeMoney = _contexts.gameState.prestigeMoney.value * 0.01d;
         foreach (var upgrade in availableUpgrades)
         {
             // Effect upgrades are not tied to a machine, so the machine check is skipped for them.
@@ -74,8 +74,8 @@ public sealed class BuyAllPrestigeUpgradesSystem : ReactiveSystem<InputEntity>
 
             // The cost is taken off before the check, so the loop ends at the first upgrade that
             // would push the budget below zero.
-            prestigeMoney -= (ClampedDouble)upgrade.PrestigeMoneyCost;
-            if (prestigeMoney < (ClampedDouble)0d)
+            prestigeMoney -= upgrade.PrestigeMoneyCost;
+            if (prestigeMoney < 0d)
             {
                 break;
             }

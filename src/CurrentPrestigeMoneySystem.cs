@@ -34,7 +34,7 @@ public sealed class CurrentPrestigeMoneySystem : ReactiveSystem<GameStateEntity>
         // only while the savegame does not record a first prestige yet.
         if (!SavegameService.Instance.savegame.IsFirstPrestige &&
             _contexts.gameState.lifetimeEarnings.value >
-            (ClampedDouble) _contexts.config.game.CashForPrestigeTutorial)
+            _contexts.config.game.CashForPrestigeTutorial)
         {
             _contexts.game.isFirstPrestige = true;
         }

@@ -39,7 +39,7 @@ public class FortuneWheelPanelView : PanelView, IAnyRewardedVideoIsAvailableList
                 case FortuneWheelRewardType.PremiumCurrency:
                     var premiumView =
                         Instantiate(_premiumCurrencyRewardPrefab, _slots[i]);
-                    premiumView.Setup(new ClampedDouble((double) reward.Value));
+                    premiumView.Setup(new ClampedDouble(reward.Value));
                     break;
                 case FortuneWheelRewardType.AdBoost:
                     var adBoostView =

@@ -25,7 +25,7 @@ namespace Game.Features.Common
         {
             // The long is converted to double and then to ClampedDouble so it goes through the
             // same big-number formatting.
-            return $"<sprite=0 tint=1> {((ClampedDouble) (double) money).FormatBigNumber()}";
+            return $"<sprite=0 tint=1> {((ClampedDouble) money).FormatBigNumber()}";
         }
         
         public static string FormatPrestigeMoney(this ClampedDouble prestigeMoney)
