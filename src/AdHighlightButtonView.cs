@@ -10,8 +10,7 @@ public class AdHighlightButtonView : MonoBehaviour, IAnyAdBoostListener, IAnyAdB
 
     private void Start()
     {
-        var contexts = Contexts.sharedInstance;
-        var entity = contexts.game.CreateEntity();
+        var entity = Contexts.sharedInstance.game.CreateEntity();
         entity.AddAnyAdBoostListener(this);
         entity.AddAnyAdBoostRemovedListener(this);
     }

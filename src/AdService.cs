@@ -24,8 +24,7 @@ public class AdService : IAnyAppInitializedListener
         _lastInterstitial = new DateTime();
         _skippedInterstitials = 0;
         // Listener entity so the banner request runs when the app reports initialized.
-        AppEntity appEntity = contexts.app.CreateEntity();
-        appEntity.AddAnyAppInitializedListener(this);
+        contexts.app.CreateEntity().AddAnyAppInitializedListener(this);
     }
 
     public void OnAnyAppInitialized(AppEntity entity)

@@ -8,7 +8,6 @@ public static class AppRating
     public static void Open()
     {
         // The market scheme only resolves where a store app handles it.
-        string url = "market://details?id=" + Application.identifier;
-        Application.OpenURL(url);
+        Application.OpenURL("market://details?id=" + Application.identifier);
     }
 }

@@ -5,8 +5,7 @@ public class AppSceneRoot : MonoBehaviour, IAnyAppInitializedListener
     void Awake()
     {
         // Registered in Awake, so the listener exists before the app-initialized event can fire.
-        var appEntity = Contexts.sharedInstance.app.CreateEntity();
-        appEntity.AddAnyAppInitializedListener(this);
+        Contexts.sharedInstance.app.CreateEntity().AddAnyAppInitializedListener(this);
     }
 
     void Start()

@@ -18,8 +18,7 @@ public class BottomUiManager : MonoBehaviour, IAnyTutorialStageListener
     {
         // Creates an entity only to carry the listener, so this component hears every tutorial
         // stage change.
-        var tutorialEntity = Contexts.sharedInstance.game.CreateEntity();
-        tutorialEntity.AddAnyTutorialStageListener(this);
+        Contexts.sharedInstance.game.CreateEntity().AddAnyTutorialStageListener(this);
     }
 
     /// <summary>

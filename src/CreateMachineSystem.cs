@@ -66,8 +66,7 @@ public sealed class CreateMachineSystem : ReactiveSystem<InputEntity>, IInitiali
             {
                 return;
             }
-            var machineDto = new MachineStatsDto(id + 1, 0, false, false, 0);
-            CreateMachine(machineDto);
+            CreateMachine(new MachineStatsDto(id + 1, 0, false, false, 0));
         }
     }
 

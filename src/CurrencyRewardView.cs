@@ -15,12 +15,9 @@ public class CurrencyRewardView : MonoBehaviour, IAnySpawnCurrencyRewardListener
 
     void Awake()
     {
-        Contexts contexts = Contexts.sharedInstance;
-
-        GameEntity entity = contexts.game.CreateEntity();
         // The listener entity is created once per view; this view's handler runs on every reward
         // event.
-        entity.AddAnySpawnCurrencyRewardListener(this);
+        Contexts.sharedInstance.game.CreateEntity().AddAnySpawnCurrencyRewardListener(this);
     }
 
     public void OnAnySpawnCurrencyReward(GameEntity entity, CurrencyType type, ClampedDouble amount, Vector3 start, Transform end)

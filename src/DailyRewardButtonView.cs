@@ -22,8 +22,7 @@ public class DailyRewardButtonView : RibbonView, IAnyDailyRewardDayListener
 		});
 
 		// Listener entity for the Any event on DailyRewardDay. It is created once per Setup call.
-		var gameEntity = Contexts.sharedInstance.game.CreateEntity();
-		gameEntity.AddAnyDailyRewardDayListener(this);
+		Contexts.sharedInstance.game.CreateEntity().AddAnyDailyRewardDayListener(this);
 	}
 
 	public void OnAnyDailyRewardDay(GameEntity entity, int day, bool collected)

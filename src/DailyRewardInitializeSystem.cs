@@ -27,8 +27,7 @@ public class DailyRewardInitializeSystem : ReactiveSystem<AppEntity>, IInitializ
 		// still advance only one step.
 		if (date != DateTime.UtcNow.Date)
 		{
-			var day = (dailyRewardDay + 1) % 30;
-			_contexts.game.ReplaceDailyRewardDay(day, false);
+			_contexts.game.ReplaceDailyRewardDay((dailyRewardDay + 1) % 30, false);
 		}
 		else
 		{

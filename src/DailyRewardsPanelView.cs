@@ -70,8 +70,7 @@ public class DailyRewardsPanelView : PanelView, IAnyDailyRewardDayListener
 			}
 		});
 
-		var gameEntity = game.CreateEntity();
-		gameEntity.AddAnyDailyRewardDayListener(this);
+		game.CreateEntity().AddAnyDailyRewardDayListener(this);
 	}
 
 	private void CreateDailyRewards(DailyRewardDayComponent dailyRewardDay)

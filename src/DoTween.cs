@@ -27,8 +27,7 @@ public static class DoTween
     /// </summary>
     public static Tween To (Action<float> setter, float duration, int steps) {
         var t = 0f;
-        var steps2 = steps;
-        var step = 1 / (float)steps2;
+        var step = 1 / (float)steps;
         return DOTween.To(() => t, x => setter(t = step * Mathf.Round(x / step)), 1f, duration);
     }
 }

@@ -43,8 +43,7 @@ public sealed class FirebaseMessagingSystem : IInitializeSystem
     void OnMessageReceived(object sender,  MessageReceivedEventArgs args)
     {
         // Each message becomes a new entity instead of overwriting the last one.
-        var messageEntity = _contexts.app.CreateEntity();
-        messageEntity.AddFirebaseMessagingMessage(args.Message);
+        _contexts.app.CreateEntity().AddFirebaseMessagingMessage(args.Message);
         Debug.Log(string.Format("Received Firebase Message: {0}", args.Message));
     }
 }

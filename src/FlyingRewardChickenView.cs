@@ -67,8 +67,6 @@ public class FlyingRewardChickenView : FlyingRewardView
         // through MoneyAdded.
         currency.AddCurrencyReward(CurrencyType.Money, 0);
 
-        var rewardEntity = _contexts.gameState.CreateEntity();
-        
-        rewardEntity.AddMoneyAdded(reward);
+        _contexts.gameState.CreateEntity().AddMoneyAdded(reward);
     }
 }

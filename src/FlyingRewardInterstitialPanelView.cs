@@ -201,7 +201,6 @@ public class FlyingRewardInterstitialPanelView : UnityView
         
         e.AddCurrencyReward(CurrencyType.Money, 0);
 
-        var rewardEntity = _contexts.gameState.CreateEntity();
-        rewardEntity.AddMoneyAdded(reward);
+        _contexts.gameState.CreateEntity().AddMoneyAdded(reward);
     }
 }
