@@ -49,6 +49,6 @@ public sealed class AdBoostPremiumSystem : ReactiveSystem<InputEntity>
 
     private int GetAdBoostValue()
     {
-        return _contexts.game.isAdBoost ? 2 : 1;
+        return _contexts.game.isAdBoost ? _contexts.config.game.AdBoostMultiplier : 1;
     }
 }

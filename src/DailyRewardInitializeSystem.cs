@@ -27,7 +27,7 @@ public class DailyRewardInitializeSystem : ReactiveSystem<AppEntity>, IInitializ
 		// still advance only one step.
 		if (date != DateTime.UtcNow.Date)
 		{
-			_contexts.game.ReplaceDailyRewardDay((dailyRewardDay + 1) % 30, false);
+			_contexts.game.ReplaceDailyRewardDay((dailyRewardDay + 1) % _contexts.config.game.DailyRewards.Length, false);
 		}
 		else
 		{
