@@ -93,7 +93,7 @@ public class CurrencyRewardView : MonoBehaviour, IAnySpawnCurrencyRewardListener
             // JackPot), so the last one lands by about 2.1 s.
             sequence.Insert(Random.Range(0f, (0.5f)), particle.transform.DOPath(path, Random.Range(durationMulti, (2*durationMulti)),
                     PathType.CatmullRom).SetEase(Ease.InQuad)
-                .OnComplete(() => { particle.FadeOutAndDestroy(); }));
+                .OnComplete(() => { particle.FadeOut(); }));
         }
 
         // Two-second pad after the last flight so the 0.2 s fade-out finishes before the objects

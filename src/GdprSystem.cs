@@ -56,18 +56,18 @@ public sealed class GdprUserDataSystem : ReactiveSystem<AppEntity>, IInitializeS
     public void Initialize()
     {
         // A missing key reads as 0, which is cast to the consent enum value 0.
-        var optIn = PlayerPrefs.GetInt("Gdpr", 0);
+        var storedConsent = PlayerPrefs.GetInt("Gdpr", 0);
 
-        LocaleService localService = new LocaleService();
+        LocaleService localeService = new LocaleService();
 
         // Outside consent regions the stored preference is ignored and never written.
-        if (!localService.NeedsGDPRConsent(localService.CountryCode()))
+        if (!localeService.NeedsGDPRConsent(localeService.CountryCode()))
         {
             _contexts.app.SetGdpr(GdprConsent.NotRequired);
             return;
         }
 
-        _contexts.app.SetGdpr((GdprConsent)optIn);
+        _contexts.app.SetGdpr((GdprConsent)storedConsent);
     }
     
     protected override void Execute(List<AppEntity> entities)

@@ -220,10 +220,10 @@ public class IdleCashPanelView : UnityView, IIdleCashListener, IAnyRewardedVideo
 
     private void CollectAndCloseInternal()
     {
-        var positionFloatEntity = _contexts.game.CreateEntity();
-        positionFloatEntity.AddPosition(_idleCashText.transform.position);
+        var rewardEntity = _contexts.game.CreateEntity();
+        rewardEntity.AddPosition(_idleCashText.transform.position);
         // Spawns a floating reward effect at the text's position.
-        positionFloatEntity.AddCurrencyReward(CurrencyType.Money, 200);
+        rewardEntity.AddCurrencyReward(CurrencyType.Money, 200);
 
         // The credited amount is the multiplier times the value; with multiplier 2 and 500 cash,
         // 1000 is credited.

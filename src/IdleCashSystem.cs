@@ -50,9 +50,9 @@ public sealed class IdleCashSystem : MultiReactiveSystem<Entity, Contexts> {
     double elapsedTimeInSeconds = (DateTime.UtcNow - SavegameService.Instance.savegame.StartedToIdleDate).TotalSeconds;
     // How long the ad boost overlapped the idle period. A boost that ended before idling started
     // counts as 0.
-    double adBoostEndDate = (SavegameService.Instance.savegame.AdBoostEndDate - SavegameService.Instance.savegame.StartedToIdleDate).TotalSeconds;
-    if (adBoostEndDate < 0) {
-     adBoostEndDate = 0;
+    double adBoostDuration = (SavegameService.Instance.savegame.AdBoostEndDate - SavegameService.Instance.savegame.StartedToIdleDate).TotalSeconds;
+    if (adBoostDuration < 0) {
+     adBoostDuration = 0;
     }
 
     // Prevention to accidental cheat
@@ -69,7 +69,7 @@ public sealed class IdleCashSystem : MultiReactiveSystem<Entity, Contexts> {
     Debug.Log("[IDLE CASH] Generating idle cash for: " + elapsedTimeInSeconds + " seconds");
     // Absences of 10 seconds or less pay nothing.
     if (elapsedTimeInSeconds > sufficientIdlingSeconds) {
-      ClampedDouble idleCash = CalculateIdleCash(elapsedTimeInSeconds, adBoostEndDate);
+      ClampedDouble idleCash = CalculateIdleCash(elapsedTimeInSeconds, adBoostDuration);
       Debug.Log("[IDLE CASH] Calculating idle cash: " + idleCash.ToString("G2"));
       // Amounts under 5 are dropped so no panel appears for trivial sums.
       if (idleCash < 5) {
@@ -104,8 +104,8 @@ public sealed class IdleCashSystem : MultiReactiveSystem<Entity, Contexts> {
         ClampedDouble singleCycleDuration = machine.duration.value / 1000;
         // A machine whose single cycle takes longer than the whole absence earns nothing.
         if (singleCycleDuration < elapsedTimeInSeconds) {
-          ClampedDouble incomePeriod = machine.sellValue.value / singleCycleDuration;
-          idleCash += incomePeriod;
+          ClampedDouble incomePerSecond = machine.sellValue.value / singleCycleDuration;
+          idleCash += incomePerSecond;
         }
       }
     }

@@ -34,10 +34,10 @@ public sealed class ItemActionSystem : ReactiveSystem<GameEntity> {
         entity.isItemReadyForSale = true;
         continue;
       }
-      float value = (currentNodeEntity.view.value.gameObject.transform.localPosition - nextNodeEntity.view.value.gameObject.transform.localPosition).magnitude;
+      float distance = (currentNodeEntity.view.value.gameObject.transform.localPosition - nextNodeEntity.view.value.gameObject.transform.localPosition).magnitude;
       // The travel time equals the node distance divided by the belt speed. Example: 300 px at 150
       // px/s gives 2000 ms.
-      entity.AddTimer(DateTime.UtcNow.AddMilliseconds(value / _contexts.config.game.beltSpeedPixelPerSeconds * 1000));
+      entity.AddTimer(DateTime.UtcNow.AddMilliseconds(distance / _contexts.config.game.beltSpeedPixelPerSeconds * 1000));
       entity.ReplaceCurrentNode(currentNodeEntity);
       entity.ReplaceNextNode(nextNodeEntity);
     }

@@ -14,17 +14,17 @@ public class ItemInMachineView : MonoBehaviour {
     [SerializeField] private Sprite _fastProduction;
 
     private bool _isAutomated;
-    private Sprite _itemSpriteSprite;
-    private float _speed = 180f;
+    private Sprite _itemSprite;
+    private float _logoRotationSpeed = 180f;
    
     public void Setup(ItemSprite itemSprite) {
-        _itemSpriteSprite = itemSprite.Sprite;
+        _itemSprite = itemSprite.Sprite;
         
-        image.sprite = _itemSpriteSprite;
+        image.sprite = _itemSprite;
         // The base image is darkened by 20% so the white fill shows progress against it.
         image.color = Color.Lerp(itemSprite.Color, Color.black, 0.2f);
         
-        fillImage.sprite = _itemSpriteSprite;
+        fillImage.sprite = _itemSprite;
         fillImage.color = Color.white;
 
         fillImage.fillAmount = 0;
@@ -51,7 +51,7 @@ public class ItemInMachineView : MonoBehaviour {
     private void Update() {
         if (_isAutomated) {
             // Spins at 180 degrees per second, independent of frame rate.
-            automationLogo.transform.Rotate(Vector3.forward, _speed * Time.deltaTime);
+            automationLogo.transform.Rotate(Vector3.forward, _logoRotationSpeed * Time.deltaTime);
         }
     }
 }

@@ -13,23 +13,23 @@ public class LocaleService {
         get { return _localeClass ?? (_localeClass = new AndroidJavaObject("com.solvivo.gklocale.Locale")); }
     }
 
-    private static readonly string[] needsGDPRConsent = {
+    private static readonly string[] gdprCountryCodes = {
         "AT", "BE", "BG", "HR", "CY", "CZ", "DK", "EE", "FI", "FR", "DE", "GR",
         "HU", "IE", "IT", "LV", "LT", "LU", "MT", "NL", "PL", "PT", "RO", "SK",
         "SI", "ES", "SE", "GB"
     };
 
     public string CountryCode() {
-        return _unityCountryCode();
+        return AndroidCountryCode();
     }
 
     public bool NeedsGDPRConsent(string countryCode) {
         // The match is exact and case-sensitive, so "de" does not match "DE". Null or unknown
         // codes return false.
-        return (Array.IndexOf(needsGDPRConsent, countryCode) != -1);
+        return (Array.IndexOf(gdprCountryCodes, countryCode) != -1);
     }
 
-    private string _unityCountryCode() {
+    private string AndroidCountryCode() {
         return LocaleClass.CallStatic<String>("GetCountry");
     }
 }

@@ -32,10 +32,10 @@ public sealed class MachineProductionSystem : ReactiveSystem<GameEntity>
         foreach (var entity in entities)
         {
             // Items travel from this machine's node to node id-1, ending at the seller's node 0.
-            var machinePosition =
+            var nodeOffset =
                 _contexts.game.GetEntityWithNode(entity.machineId.value - 1).view.value.gameObject.transform.localPosition
                 - _contexts.game.GetEntityWithNode(entity.machineId.value).view.value.gameObject.transform.localPosition;
-            var distanceBetweenMachines = machinePosition.magnitude;
+            var distanceBetweenMachines = nodeOffset.magnitude;
 
             var item = _contexts.game.CreateEntity();
             item.AddAsset("Item");

@@ -36,7 +36,7 @@ public sealed class ManagersSystem : ReactiveSystem<GameEntity>, IInitializeSyst
 
     public void Initialize()
     {
-        CreateManager();
+        CreateManagers();
     }
 
     protected override void Execute(List<GameEntity> entities)
@@ -51,7 +51,7 @@ public sealed class ManagersSystem : ReactiveSystem<GameEntity>, IInitializeSyst
     private void RestoreManagers()
     {
         var automationManagers = _contexts.config.balancingDataForMachines.AutomationManagers.Values;
-        var unlockedAutomationManagers = _contexts.game
+        var shownAutomationManagerIds = _contexts.game
             .GetGroup(GameMatcher.AutomationUpgradeId)
             .AsEnumerable()
             .Select(x => x.automationUpgradeId.value)
@@ -59,14 +59,14 @@ public sealed class ManagersSystem : ReactiveSystem<GameEntity>, IInitializeSyst
 
         foreach (var dto in automationManagers)
         {
-            if (!unlockedAutomationManagers.Contains(dto.MachineId))
+            if (!shownAutomationManagerIds.Contains(dto.MachineId))
             {
                 CreateAutomationManager(dto);
             }
         }
         
         var costReductionManagers = _contexts.config.balancingDataForMachines.CostReductions.Values;
-        var unlockedCostReductionManager  = _contexts.game
+        var shownCostReductionManagerIds  = _contexts.game
             .GetGroup(GameMatcher.CostReductionUpgradeId)
             .AsEnumerable()
             .Select(x => x.costReductionUpgradeId.value)
@@ -74,7 +74,7 @@ public sealed class ManagersSystem : ReactiveSystem<GameEntity>, IInitializeSyst
 
         foreach (var dto in costReductionManagers)
         {
-            if (!unlockedCostReductionManager.Contains(dto.MachineId))
+            if (!shownCostReductionManagerIds.Contains(dto.MachineId))
             {
                 CreateCostReductionManager(dto);
             }
@@ -85,7 +85,7 @@ public sealed class ManagersSystem : ReactiveSystem<GameEntity>, IInitializeSyst
     /// At start, skips managers whose machine already has the upgrade; a machine id above the
     /// highest saved one has no machine entity, so its manager is always created.
     /// </summary>
-    private void CreateManager()
+    private void CreateManagers()
     {
         var automationManagers = _contexts.config.balancingDataForMachines.AutomationManagers.Values;
         // Max throws if the save has no machines, so at least one must be saved.

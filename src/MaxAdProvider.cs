@@ -116,19 +116,19 @@ public class MaxAdProvider : IAdProvider
     /// SDK events may arrive off the main thread, so anything touching entities or caller code goes
     /// through the main thread dispatcher.
     /// </summary>
-    private void OnInterstitialDisplayedEvent(string obj)
+    private void OnInterstitialDisplayedEvent(string adUnitId)
     {
         _logger.Debug($"{nameof(OnInterstitialDisplayedEvent)}()");
         _trackingService.TrackInterstitialShow(_trigger);
     }
 
-    private void OnInterstitialClickedEvent(string obj)
+    private void OnInterstitialClickedEvent(string adUnitId)
     {
         _logger.Debug($"{nameof(OnInterstitialClickedEvent)}()");
         _trackingService.TrackInterstitialClick(_trigger);
     }
 
-    private void OnInterstitialHiddenEvent(string obj)
+    private void OnInterstitialHiddenEvent(string adUnitId)
     {
         _logger.Debug($"{nameof(OnInterstitialHiddenEvent)}()");
         // Remove the showing-ad entity before completing, so the caller resumes with the dim

@@ -68,20 +68,20 @@ public static class NumberExtensions
 		// Values of 1 or less, including zero and negatives, are printed as G3 with no suffix.
 		if (value > 1)
 		{
-			var firstDigit = (int)ClampedDouble.Log10(value);
+			var exponent = (int)ClampedDouble.Log10(value);
 			// Each group of three decimal exponents shares one suffix.
-			var letterIndex = firstDigit / 3;
+			var suffixGroup = exponent / 3;
 
-			if (firstDigit < 15)
+			if (exponent < 15)
 			{
 				// Keeps three significant digits by flooring, then scales into the group. 12345
 				// gives exponent 4 and group 1: floor(123.45) = 123, times 10^-1 = 12.3, so
 				// "12.3K".
-				return (ClampedDouble.Floor(value * ClampedDouble.Pow(10, 2 - firstDigit)) * ClampedDouble.Pow(10, firstDigit - 2 - letterIndex * 3)).ToString("G3") + small[letterIndex];
+				return (ClampedDouble.Floor(value * ClampedDouble.Pow(10, 2 - exponent)) * ClampedDouble.Pow(10, exponent - 2 - suffixGroup * 3)).ToString("G3") + small[suffixGroup];
 			}
 
 			// 1e15 is group 5: 1e15 / 10^13 / 100 = 1, so "1AA".
-			return (value / ClampedDouble.Pow(10, letterIndex * 3 - 2) / 100d).ToString("G3") + letters[(letterIndex - 5) / letters.Length] + letters[(letterIndex - 5) % letters.Length];
+			return (value / ClampedDouble.Pow(10, suffixGroup * 3 - 2) / 100d).ToString("G3") + letters[(suffixGroup - 5) / letters.Length] + letters[(suffixGroup - 5) % letters.Length];
 		}
 
 		return value.ToString("G3");
@@ -100,16 +100,16 @@ public static class NumberExtensions
 			return value.ToString();
 		}
 
-		int firstDigit = (int)Math.Floor(Convert.ToSingle(Math.Log10(value)));
-		var letterIndex = firstDigit / 3;
+		int exponent = (int)Math.Floor(Convert.ToSingle(Math.Log10(value)));
+		var suffixGroup = exponent / 3;
 
-		if (firstDigit < 15)
+		if (exponent < 15)
 		{
-			return (Math.Floor(value * Math.Pow(10, 2 - firstDigit)) * Math.Pow(10, firstDigit - 2 - letterIndex * 3)).ToString("G3") + small[letterIndex];
+			return (Math.Floor(value * Math.Pow(10, 2 - exponent)) * Math.Pow(10, exponent - 2 - suffixGroup * 3)).ToString("G3") + small[suffixGroup];
 		}
 
 		// Only reached for exponents of 15 or more, which an int cannot hold.
-		return ((int)((ClampedDouble)value / ClampedDouble.Pow(10, letterIndex * 3 - 2)) / 100d).ToString("G3") + letters[(letterIndex - 5) / letters.Length] + letters[(letterIndex - 5) % letters.Length];
+		return ((int)((ClampedDouble)value / ClampedDouble.Pow(10, suffixGroup * 3 - 2)) / 100d).ToString("G3") + letters[(suffixGroup - 5) / letters.Length] + letters[(suffixGroup - 5) % letters.Length];
 	}
 
 	public static ClampedDouble GetValueFromString(this string parsedValue)

@@ -53,13 +53,13 @@ public sealed class PermanentMultiplierSystem : ReactiveSystem<InputEntity>, IIn
     /// </summary>
     private int TotalPermanentMultiplier()
     {
-        int[] multipliers = SavegameService.Instance.savegame.PermanentMultipliers;
+        int[] purchaseCounts = SavegameService.Instance.savegame.PermanentMultipliers;
 
         int total = 0;
 
-        for (int i = 0; i < multipliers.Length; i++)
+        for (int i = 0; i < purchaseCounts.Length; i++)
         {
-            int multiplierAmount = multipliers[i];
+            int multiplierAmount = purchaseCounts[i];
             total += multiplierAmount * Multipliers[i];
         }
         

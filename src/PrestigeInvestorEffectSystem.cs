@@ -44,9 +44,9 @@ public sealed class PrestigeInvestorEffectSystem : MultiReactiveSystem<Entity, C
     {
         // Reads all current effect inputs from the context rather than the collected list, so a
         // reset trigger also processes any pending inputs.
-        foreach (var gameEntity in _contexts.input.GetEntities(InputMatcher.PrestigeEffectUpgradeId))
+        foreach (var upgradeInput in _contexts.input.GetEntities(InputMatcher.PrestigeEffectUpgradeId))
         {
-            var upgradeId = gameEntity.prestigeEffectUpgradeId.Value;
+            var upgradeId = upgradeInput.prestigeEffectUpgradeId.Value;
             // No owned check is made here, so a repeated id is charged and added to the save
             // again.
             var prestigeMoneyCost = _contexts.config.balancingDataForMachines.PrestigeEffectUpgrades[upgradeId].PrestigeMoneyCost;
@@ -63,7 +63,7 @@ public sealed class PrestigeInvestorEffectSystem : MultiReactiveSystem<Entity, C
             {
                 upgradeEntity.isDestroyed = true;
             }
-            gameEntity.isDestroyed = true;
+            upgradeInput.isDestroyed = true;
         }
 
         // Recomputed from the saved list, so it reflects every purchase in this batch.

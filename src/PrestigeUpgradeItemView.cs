@@ -124,8 +124,8 @@ public class PrestigeUpgradeItemView : UnityView, IItemListener, IPrestigeCostLi
                         // Ratio of cost to current prestige money; for example, a cost of 5 with
                         // 200 money gives 0.025, which is above 0.01 and opens the warning instead
                         // of buying.
-                        var cost = _linkedEntity.prestigeCost.value / _contexts.gameState.prestigeMoney.value;
-                        if (cost > (ClampedDouble)0.01d)
+                        var costShare = _linkedEntity.prestigeCost.value / _contexts.gameState.prestigeMoney.value;
+                        if (costShare > (ClampedDouble)0.01d)
                         {
                             CreateWarningPanel(upgradeType, _linkedEntity.prestigeProfitMultiplierUpgradeId.Value);
                             return;
@@ -159,8 +159,8 @@ public class PrestigeUpgradeItemView : UnityView, IItemListener, IPrestigeCostLi
 
                     _buyAction = () =>
                     {
-                        var cost = _linkedEntity.prestigeCost.value / _contexts.gameState.prestigeMoney.value;
-                        if (cost > (ClampedDouble)0.01d)
+                        var costShare = _linkedEntity.prestigeCost.value / _contexts.gameState.prestigeMoney.value;
+                        if (costShare > (ClampedDouble)0.01d)
                         {
                             CreateWarningPanel(upgradeType, _linkedEntity.prestigeEffectUpgradeId.Value);
                             return;
@@ -190,8 +190,8 @@ public class PrestigeUpgradeItemView : UnityView, IItemListener, IPrestigeCostLi
 
                     _buyAction = () =>
                     {
-                        var cost = _linkedEntity.prestigeCost.value / _contexts.gameState.prestigeMoney.value;
-                        if (cost > (ClampedDouble)0.01d)
+                        var costShare = _linkedEntity.prestigeCost.value / _contexts.gameState.prestigeMoney.value;
+                        if (costShare > (ClampedDouble)0.01d)
                         {
                             CreateWarningPanel(upgradeType, _linkedEntity.prestigeAdditionalLevelsUpgradeId.Value);
                             return;

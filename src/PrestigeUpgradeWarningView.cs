@@ -35,10 +35,10 @@ public class PrestigeUpgradeWarningView : UnityView, IAnyPrestigeMoneyListener, 
         OnPrestigeCost(_linkedEntity, _linkedEntity.prestigeCost.value);
 
         // Both values are truncated to int; a banked total below 1 makes the divisor zero.
-        var percentageCost = (int) _linkedEntity.prestigeCost.value / (double) (int) _contexts.gameState.prestigeMoney.value;
+        var costShare = (int) _linkedEntity.prestigeCost.value / (double) (int) _contexts.gameState.prestigeMoney.value;
 
         // E.g. cost 25 of 100 banked shows "25%".
-        _warningText.text = $"You are about to spend {(percentageCost * 100):0}% of your investors";
+        _warningText.text = $"You are about to spend {(costShare * 100):0}% of your investors";
 
         _closeButton.onClick.AddListener(() => { _linkedEntity.isDestroyed = true; });
     }

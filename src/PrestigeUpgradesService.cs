@@ -55,7 +55,7 @@ public class PrestigeUpgradesService
         upgradeEntity.ReplaceParent(_contexts.game.prestigeUpgradesParentEntity.view.value);
     }
 
-    public void CreateAllProfitUpgrade(PrestigeMultiplierUpgradeDto prestigeMultiplierUpgrade)
+    public void CreateProfitMultiplierUpgrade(PrestigeMultiplierUpgradeDto prestigeMultiplierUpgrade)
     {
         var upgradeEntity = _contexts.game.CreateEntity();
         upgradeEntity.AddUpgradeLevel(prestigeMultiplierUpgrade.Level);

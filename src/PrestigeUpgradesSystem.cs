@@ -19,7 +19,7 @@ public sealed class PrestigeUpgradesSystem : ReactiveSystem<GameStateEntity>, II
     public void Initialize()
     {
         // Empty lists mean no offers exist yet at startup.
-        CreateAllProfitUpgrades(new List<int>());
+        CreateProfitMultiplierUpgrades(new List<int>());
         CreateEffectUpgrades(new List<int>());
         CreateAdditionalLevelsUpgrades(new List<int>());
     }
@@ -37,7 +37,7 @@ public sealed class PrestigeUpgradesSystem : ReactiveSystem<GameStateEntity>, II
     protected override void Execute(List<GameStateEntity> entities)
     {
         // Ids already shown as offers, so they are not created twice.
-        var existingAllProfitUpgrades = _contexts.game.GetGroup(GameMatcher.PrestigeProfitMultiplierUpgradeId)
+        var existingProfitMultiplierUpgrades = _contexts.game.GetGroup(GameMatcher.PrestigeProfitMultiplierUpgradeId)
             .AsEnumerable().OrderBy(x => x.prestigeCost.value).Select(x => x.prestigeProfitMultiplierUpgradeId.Value)
             .ToList();
         var existingEffectUpgrades = _contexts.game.GetGroup(GameMatcher.PrestigeEffectUpgradeId).AsEnumerable()
@@ -45,15 +45,15 @@ public sealed class PrestigeUpgradesSystem : ReactiveSystem<GameStateEntity>, II
         var existingAdditionalLevelsUpgrades = _contexts.game.GetGroup(GameMatcher.PrestigeAdditionalLevelsUpgradeId)
             .AsEnumerable().OrderBy(x => x.prestigeCost.value).Select(x => x.prestigeAdditionalLevelsUpgradeId.Value)
             .ToList();
-        CreateAllProfitUpgrades(existingAllProfitUpgrades);
+        CreateProfitMultiplierUpgrades(existingProfitMultiplierUpgrades);
         CreateEffectUpgrades(existingEffectUpgrades);
         CreateAdditionalLevelsUpgrades(existingAdditionalLevelsUpgrades);
     }
 
-    void CreateAllProfitUpgrades(ICollection<int> existingAllProfitUpgrades)
+    void CreateProfitMultiplierUpgrades(ICollection<int> existingProfitMultiplierUpgrades)
     {
         // Counting starts at the offers already shown, so only the gap up to eight is filled.
-        var count = existingAllProfitUpgrades.Count;
+        var count = existingProfitMultiplierUpgrades.Count;
         foreach (var upgrade in _contexts.config.balancingDataForMachines.PrestigeMultiplierUpgrades)
         {
             if (SavegameService.Instance.savegame.PrestigeProfitMultiplierUpgradeIds.Contains(upgrade.Key))
@@ -61,9 +61,9 @@ public sealed class PrestigeUpgradesSystem : ReactiveSystem<GameStateEntity>, II
                 continue;
             }
 
-            if (!existingAllProfitUpgrades.Contains(upgrade.Key))
+            if (!existingProfitMultiplierUpgrades.Contains(upgrade.Key))
             {
-                PrestigeUpgradesService.Instance.CreateAllProfitUpgrade(upgrade.Value);
+                PrestigeUpgradesService.Instance.CreateProfitMultiplierUpgrade(upgrade.Value);
                 count++;
             }
 
@@ -80,16 +80,16 @@ public sealed class PrestigeUpgradesSystem : ReactiveSystem<GameStateEntity>, II
     void CreateEffectUpgrades(ICollection<int> existingEffectUpgrades)
     {
         // Effect upgrades have no cap; every unowned one not shown becomes an offer.
-        foreach (var upgrades in _contexts.config.balancingDataForMachines.PrestigeEffectUpgrades)
+        foreach (var upgrade in _contexts.config.balancingDataForMachines.PrestigeEffectUpgrades)
         {
-            if (SavegameService.Instance.savegame.PrestigeInvestorEffectUpgradeIds.Contains(upgrades.Key))
+            if (SavegameService.Instance.savegame.PrestigeInvestorEffectUpgradeIds.Contains(upgrade.Key))
             {
                 continue;
             }
 
-            if (!existingEffectUpgrades.Contains(upgrades.Key))
+            if (!existingEffectUpgrades.Contains(upgrade.Key))
             {
-                PrestigeUpgradesService.Instance.CreateEffectUpgrade(upgrades.Value);
+                PrestigeUpgradesService.Instance.CreateEffectUpgrade(upgrade.Value);
             }
         }
     }

@@ -116,7 +116,7 @@ public sealed class ResetPrestigeUpgradesSystem : ReactiveSystem<GameEntity>
                     break;
                 }
 
-                PrestigeUpgradesService.Instance.CreateAllProfitUpgrade(upgrade.Value);
+                PrestigeUpgradesService.Instance.CreateProfitMultiplierUpgrade(upgrade.Value);
                 usableUpgrades.Add(upgrade.Value);
             }
         }

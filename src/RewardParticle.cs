@@ -20,7 +20,7 @@ public class RewardParticle : MonoBehaviour
     /// Plays the coin sound and grows to double size while fading out over 0.2 s; destruction is
     /// left to the caller.
     /// </summary>
-    public void FadeOutAndDestroy()
+    public void FadeOut()
     {
         Contexts.sharedInstance.game.CreateEntity().AddSoundEffect("Coin");
         
