@@ -109,7 +109,7 @@ public static class NumberExtensions
 		}
 
 		// Only reached for exponents of 15 or more, which an int cannot hold.
-		return ((int)((ClampedDouble)value / ClampedDouble.Pow(10, suffixGroup * 3 - 2)) / 100d).ToString("G3") + letters[(suffixGroup - 5) / letters.Length] + letters[(suffixGroup - 5) % letters.Length];
+		return ((int)(value / ClampedDouble.Pow(10, suffixGroup * 3 - 2)) / 100d).ToString("G3") + letters[(suffixGroup - 5) / letters.Length] + letters[(suffixGroup - 5) % letters.Length];
 	}
 
 	public static ClampedDouble GetValueFromString(this string parsedValue)

@@ -91,7 +91,7 @@ public class PremiumMoneyShopItemView : MonoBehaviour {
             GameEntity currencyReward = contexts.game.CreateEntity();
             // The reward comes from the amount captured at setup, so a discounted product grants
             // its own Amount.
-            currencyReward.AddCurrencyReward(CurrencyType.PremiumMoney, (double) _premiumMoneyAmount);
+            currencyReward.AddCurrencyReward(CurrencyType.PremiumMoney, _premiumMoneyAmount);
             currencyReward.AddPosition(transform.position);
         } else {
             Debug.Log("Purchase of" + _premiumMoneyIapProduct.id + "failed");

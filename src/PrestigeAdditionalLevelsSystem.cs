@@ -82,7 +82,7 @@ public sealed class PrestigeAdditionalLevelsSystem : ReactiveSystem<InputEntity>
             }
 
             SavegameService.Instance.savegame.PrestigeAdditionalLevelsUpgradeIds.Add(upgradeId);
-            _contexts.gameState.ReplacePrestigeMoney(_contexts.gameState.prestigeMoney.value - (ClampedDouble)prestigeMoneyCost);
+            _contexts.gameState.ReplacePrestigeMoney(_contexts.gameState.prestigeMoney.value - prestigeMoneyCost);
 
             var ownedUpgrades = _contexts.game.ownedPrestigeAddedLevelsUpgrades.Value;
             ownedUpgrades.Add(upgradeId);

@@ -52,7 +52,7 @@ public sealed class PrestigeInvestorEffectSystem : MultiReactiveSystem<Entity, C
             var prestigeMoneyCost = _contexts.config.balancingDataForMachines.PrestigeEffectUpgrades[upgradeId].PrestigeMoneyCost;
 
             SavegameService.Instance.savegame.PrestigeInvestorEffectUpgradeIds.Add(upgradeId);
-            _contexts.gameState.ReplacePrestigeMoney(_contexts.gameState.prestigeMoney.value - (ClampedDouble)prestigeMoneyCost);
+            _contexts.gameState.ReplacePrestigeMoney(_contexts.gameState.prestigeMoney.value - prestigeMoneyCost);
 
             var ownedUpgrades = _contexts.game.ownedPrestigeEffectUpgrades.Value;
             ownedUpgrades.Add(upgradeId);

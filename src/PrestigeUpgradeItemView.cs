@@ -125,7 +125,7 @@ public class PrestigeUpgradeItemView : UnityView, IItemListener, IPrestigeCostLi
                         // 200 money gives 0.025, which is above 0.01 and opens the warning instead
                         // of buying.
                         var costShare = _linkedEntity.prestigeCost.value / _contexts.gameState.prestigeMoney.value;
-                        if (costShare > (ClampedDouble)0.01d)
+                        if (costShare > 0.01d)
                         {
                             CreateWarningPanel(upgradeType, _linkedEntity.prestigeProfitMultiplierUpgradeId.Value);
                             return;
@@ -160,7 +160,7 @@ public class PrestigeUpgradeItemView : UnityView, IItemListener, IPrestigeCostLi
                     _buyAction = () =>
                     {
                         var costShare = _linkedEntity.prestigeCost.value / _contexts.gameState.prestigeMoney.value;
-                        if (costShare > (ClampedDouble)0.01d)
+                        if (costShare > 0.01d)
                         {
                             CreateWarningPanel(upgradeType, _linkedEntity.prestigeEffectUpgradeId.Value);
                             return;
@@ -191,7 +191,7 @@ public class PrestigeUpgradeItemView : UnityView, IItemListener, IPrestigeCostLi
                     _buyAction = () =>
                     {
                         var costShare = _linkedEntity.prestigeCost.value / _contexts.gameState.prestigeMoney.value;
-                        if (costShare > (ClampedDouble)0.01d)
+                        if (costShare > 0.01d)
                         {
                             CreateWarningPanel(upgradeType, _linkedEntity.prestigeAdditionalLevelsUpgradeId.Value);
                             return;

@@ -35,7 +35,7 @@ public class PrestigeUpgradesService
     {
         var upgradeEntity = _contexts.game.CreateEntity();
         upgradeEntity.AddUpgradeLevel(prestigeAddedLevelsUpgrade.Level);
-        upgradeEntity.AddPrestigeCost((ClampedDouble)prestigeAddedLevelsUpgrade.PrestigeMoneyCost);
+        upgradeEntity.AddPrestigeCost(prestigeAddedLevelsUpgrade.PrestigeMoneyCost);
         // Subtracting one converts the one-based MachineId into a list index.
         upgradeEntity.AddItem(_itemTypes[prestigeAddedLevelsUpgrade.MachineId - 1]);
         upgradeEntity.AddAsset("PrestigeUpgradeItem");
@@ -48,7 +48,7 @@ public class PrestigeUpgradesService
     {
         var upgradeEntity = _contexts.game.CreateEntity();
         upgradeEntity.AddUpgradeLevel(prestigeEffectUpgrade.Level);
-        upgradeEntity.AddPrestigeCost((ClampedDouble)prestigeEffectUpgrade.PrestigeMoneyCost);
+        upgradeEntity.AddPrestigeCost(prestigeEffectUpgrade.PrestigeMoneyCost);
         upgradeEntity.AddAsset("PrestigeUpgradeItem");
         upgradeEntity.AddPrestigeEffectUpgradeId(prestigeEffectUpgrade.Id);
         upgradeEntity.AddPrestigeUpgradeType(PrestigeUpgradeType.InvestorEffect);
@@ -59,7 +59,7 @@ public class PrestigeUpgradesService
     {
         var upgradeEntity = _contexts.game.CreateEntity();
         upgradeEntity.AddUpgradeLevel(prestigeMultiplierUpgrade.Level);
-        upgradeEntity.AddPrestigeCost((ClampedDouble)prestigeMultiplierUpgrade.PrestigeMoneyCost);
+        upgradeEntity.AddPrestigeCost(prestigeMultiplierUpgrade.PrestigeMoneyCost);
         upgradeEntity.AddItem(_itemTypes[prestigeMultiplierUpgrade.MachineId - 1]);
         upgradeEntity.AddAsset("PrestigeUpgradeItem");
         upgradeEntity.AddPrestigeProfitMultiplierUpgradeId(prestigeMultiplierUpgrade.Id);
