@@ -8,13 +8,12 @@ public class GameController
 
     public GameController(Contexts contexts)
     {
-        var context = contexts;
         // Only a single touch is reported to the game.
         Input.multiTouchEnabled = false;
 
-        _gameSystems = new GameSystems(context);
-        _inputCleanupSystems = new InputCleanupSystems(context);
-        _gameStateCleanupSystems = new GameStateCleanupSystems(context);
+        _gameSystems = new GameSystems(contexts);
+        _inputCleanupSystems = new InputCleanupSystems(contexts);
+        _gameStateCleanupSystems = new GameStateCleanupSystems(contexts);
     }
 
     public void Initialize()

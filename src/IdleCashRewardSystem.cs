@@ -24,9 +24,8 @@ public sealed class IdleCashRewardSystem : ReactiveSystem<InputEntity>
         // SingleEntity expects exactly one collected input per run, matching the unique component.
         var inputEntity = entities.SingleEntity();
 
-        var gameState = _contexts.gameState;
         // Money is added through a MoneyAdded entity rather than written directly.
-        gameState.CreateEntity().AddMoneyAdded(inputEntity.idleCashCollected.Value);
+        _contexts.gameState.CreateEntity().AddMoneyAdded(inputEntity.idleCashCollected.Value);
 
         inputEntity.isDestroyed = true;
         // Marks collection in the savegame and saves immediately so it persists.

@@ -26,9 +26,7 @@ public sealed class ConnectTenjinSystem : ReactiveSystem<AppEntity> {
     }
 
     protected override void Execute(List<AppEntity> entities) {
-        BaseTenjin instance =
-            Tenjin.getInstance(_contexts.config.service.tenjinApiKey);
-        instance.Connect();
+        Tenjin.getInstance(_contexts.config.service.tenjinApiKey).Connect();
     }
 }
 

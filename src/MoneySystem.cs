@@ -24,8 +24,7 @@ public sealed class MoneySystem : ReactiveSystem<GameStateEntity>, IInitializeSy
         }
         _contexts.gameState.SetMoney(money);
 
-        var lifetimeEarnings = SavegameService.Instance.savegame.LifetimeEarnings.GetValueFromString(); 
-        _contexts.gameState.SetLifetimeEarnings(lifetimeEarnings);
+        _contexts.gameState.SetLifetimeEarnings(SavegameService.Instance.savegame.LifetimeEarnings.GetValueFromString());
     }
 
     protected override ICollector<GameStateEntity> GetTrigger(IContext<GameStateEntity> context)

@@ -59,8 +59,7 @@ public sealed class PermanentMultiplierSystem : ReactiveSystem<InputEntity>, IIn
 
         for (int i = 0; i < purchaseCounts.Length; i++)
         {
-            int multiplierAmount = purchaseCounts[i];
-            total += multiplierAmount * Multipliers[i];
+            total += purchaseCounts[i] * Multipliers[i];
         }
         
         return total == 0 ? 1 : total;

@@ -13,8 +13,7 @@ public sealed class PremiumMoneySystem : ReactiveSystem<GameStateEntity>, IIniti
     public void Initialize()
     {
         // The balance is saved as a string and parsed at start-up.
-        var initialMoney = NumberExtensions.GetValueFromString(SavegameService.Instance.savegame.PremiumMoney);
-        _contexts.gameState.SetPremiumMoney(initialMoney);
+        _contexts.gameState.SetPremiumMoney(NumberExtensions.GetValueFromString(SavegameService.Instance.savegame.PremiumMoney));
     }
 
     protected override ICollector<GameStateEntity> GetTrigger(IContext<GameStateEntity> context)

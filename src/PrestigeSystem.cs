@@ -108,15 +108,13 @@ public sealed class PrestigeSystem : ReactiveSystem<InputEntity>, IInitializeSys
         // machine is destroyed.
         for (var i = 2; i < machines.Length; i++)
         {
-            var machine = machines[i];
-            machine.isDestroyed = true;
+            machines[i].isDestroyed = true;
         }
 
         // The first three nodes are kept; the rest are destroyed.
         for (var i = 3; i < nodes.Length; i++)
         {
-            var node = nodes[i];
-            node.isDestroyed = true;
+            nodes[i].isDestroyed = true;
         }
 
         foreach (var item in items)

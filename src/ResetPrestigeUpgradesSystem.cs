@@ -87,9 +87,7 @@ public sealed class ResetPrestigeUpgradesSystem : ReactiveSystem<GameEntity>
         usableUpgrades = usableUpgrades.OrderBy(x => x.PrestigeMoneyCost).ToList();
         for (var i = _maxUpgradeCount; i < usableUpgrades.Count; i++)
         {
-            var deleteUpgrade = usableUpgrades[i];
-
-            _contexts.game.GetEntityWithPrestigeAdditionalLevelsUpgradeId(deleteUpgrade.Id).isDestroyed = true;
+            _contexts.game.GetEntityWithPrestigeAdditionalLevelsUpgradeId(usableUpgrades[i].Id).isDestroyed = true;
         }
     }
 
@@ -129,9 +127,7 @@ public sealed class ResetPrestigeUpgradesSystem : ReactiveSystem<GameEntity>
         usableUpgrades = usableUpgrades.OrderBy(x => x.PrestigeMoneyCost).ToList();
         for (var i = _maxUpgradeCount; i < usableUpgrades.Count; i++)
         {
-            var deleteUpgrade = usableUpgrades[i];
-
-            _contexts.game.GetEntityWithPrestigeProfitMultiplierUpgradeId(deleteUpgrade.Id).isDestroyed = true;
+            _contexts.game.GetEntityWithPrestigeProfitMultiplierUpgradeId(usableUpgrades[i].Id).isDestroyed = true;
         }
     }
 
@@ -170,9 +166,7 @@ public sealed class ResetPrestigeUpgradesSystem : ReactiveSystem<GameEntity>
         usableUpgrades = usableUpgrades.OrderBy(x => x.PrestigeMoneyCost).ToList();
         for (var i = _maxUpgradeCount; i < usableUpgrades.Count; i++)
         {
-            var deleteUpgrade = usableUpgrades[i];
-
-            _contexts.game.GetEntityWithPrestigeEffectUpgradeId(deleteUpgrade.Id).isDestroyed = true;
+            _contexts.game.GetEntityWithPrestigeEffectUpgradeId(usableUpgrades[i].Id).isDestroyed = true;
         }
     }
 }
