@@ -56,7 +56,7 @@ public sealed class GdprUserDataSystem : ReactiveSystem<AppEntity>, IInitializeS
     public void Initialize()
     {
         // A missing key reads as 0, which is cast to the consent enum value 0.
-        var storedConsent = PlayerPrefs.GetInt("Gdpr", 0);
+        var storedConsent = PlayerPrefs.GetInt("Gdpr", (int)GdprConsent.RequiresUserInput);
 
         LocaleService localeService = new LocaleService();
 

@@ -18,7 +18,7 @@ public sealed class PrestigeAdditionalLevelsInitializationSystem : ReactiveSyste
         _contexts = contexts;
         _machineMaxLevels = new List<int>();
         // Covers ten machines, indexed by MachineId minus one; MachineId 11 is not included.
-        for (int i = 0; i < 10; i++)
+        for (int i = 0; i < _contexts.config.game.maxMachineAmount; i++)
         {
             _machineMaxLevels.Add(UpgradeBonuses.GetMaxLevel(i));
         }

@@ -16,7 +16,7 @@ public sealed class PrestigeAdditionalLevelsSystem : ReactiveSystem<InputEntity>
     {
         _contexts = contexts;
         _machineMaxLevels = new List<int>();
-        for (int i = 0; i < 10; i++)
+        for (int i = 0; i < _contexts.config.game.maxMachineAmount; i++)
         {
             _machineMaxLevels.Add(UpgradeBonuses.GetMaxLevel(i));
         }
