@@ -90,7 +90,7 @@ public class CurrencyRewardView : MonoBehaviour, IAnySpawnCurrencyRewardListener
             // JackPot), so the last one lands by about 2.1 s.
             sequence.Insert(Random.Range(0f, (0.5f)), particle.transform.DOPath(path, Random.Range(minDuration, (2*minDuration)),
                     PathType.CatmullRom).SetEase(Ease.InQuad)
-                .OnComplete(() => { particle.FadeOutAndDestroy(); }));
+                .OnComplete(() => { particle.FadeOut(); }));
         }
 
         // Two-second pad after the last flight so the 0.2 s fade-out finishes before the objects

@@ -16,7 +16,7 @@ public sealed class PrestigeAdditionalLevelsSystem : ReactiveSystem<InputEntity>
     {
         _contexts = contexts;
         _machineMaxLevels = new List<int>();
-        for (int i = 0; i < 10; i++)
+        for (int i = 0; i < _contexts.config.game.maxMachineAmount; i++)
         {
             _machineMaxLevels.Add(UpgradeBonuses.GetMaxLevel(i));
         }
@@ -82,7 +82,7 @@ public sealed class PrestigeAdditionalLevelsSystem : ReactiveSystem<InputEntity>
             }
 
             SavegameService.Instance.savegame.PrestigeAdditionalLevelsUpgradeIds.Add(upgradeId);
-            _contexts.gameState.ReplacePrestigeMoney(_contexts.gameState.prestigeMoney.value - (ClampedDouble)prestigeMoneyCost);
+            _contexts.gameState.ReplacePrestigeMoney(_contexts.gameState.prestigeMoney.value - prestigeMoneyCost);
 
             var ownedUpgrades = _contexts.game.ownedPrestigeAddedLevelsUpgrades.Value;
             ownedUpgrades.Add(upgradeId);
