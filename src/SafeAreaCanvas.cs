@@ -35,12 +35,12 @@ public class SafeAreaCanvas : AbstractSafeArea
         var scaledPixels = new Vector2(Screen.width + pixelsToAdd.x, Screen.height + pixelsToAdd.y);
         
         var scalingFactor = new Vector2(scaledPixels.x / Screen.width, scaledPixels.y / Screen.height);
-        var scalingFactor2 = new Vector2(pixelsToAdd.x / Screen.width, pixelsToAdd.y / Screen.height);
+        var cutoutShare = new Vector2(pixelsToAdd.x / Screen.width, pixelsToAdd.y / Screen.height);
         
         // The reference resolution grows by the cutout share so that content keeps its size inside
         // the safe area.
         var newReferenceResolution = Vector2.Scale(_referenceResolution, scalingFactor);
-        var sizeDelta = Vector2.Scale(newReferenceResolution, scalingFactor2);
+        var sizeDelta = Vector2.Scale(newReferenceResolution, cutoutShare);
         
         _canvasScaler.referenceResolution = newReferenceResolution;
 

@@ -32,10 +32,10 @@ public sealed class SaveMachineStateSystem : ReactiveSystem<GameEntity>
         foreach (var machine in _machineGroup)
         {
             // Saved level excludes any prestige reduction.
-            var maxLevel = machine.level.value;
+            var savedLevel = machine.level.value;
             if (machine.hasPrestigeLevelReduction)
             {
-                maxLevel -= machine.prestigeLevelReduction.Value;
+                savedLevel -= machine.prestigeLevelReduction.Value;
             }
             // Ids are 1-based and saved in order, so an id beyond the count means the machine is
             // new and is appended.
@@ -44,7 +44,7 @@ public sealed class SaveMachineStateSystem : ReactiveSystem<GameEntity>
                 SavegameService.Instance.savegame.machines.Add(
                     new MachineStatsDto(
                         machine.machineId.value,
-                        maxLevel,
+                        savedLevel,
                         machine.isAutomated,
                         machine.isCostReduction,
                         machine.multiplierLevel.value));
@@ -53,7 +53,7 @@ public sealed class SaveMachineStateSystem : ReactiveSystem<GameEntity>
             {
                 // Existing entries only get their level updated; automation and other flags are
                 // written elsewhere.
-                SavegameService.Instance.savegame.machines[machine.machineId.value - 1].Level = maxLevel;
+                SavegameService.Instance.savegame.machines[machine.machineId.value - 1].Level = savedLevel;
             }
         }
     }

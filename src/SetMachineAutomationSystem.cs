@@ -44,18 +44,18 @@ public sealed class SetMachineAutomationSystem :
             }
             // AutomationManagers indexer throws if the machine id has no entry.
             var cost = _contexts.config.balancingDataForMachines.AutomationManagers[machineId].Cost;
-            var unlockedMachine = _contexts.game.GetEntityWithMachineId(machineId);
+            var machine = _contexts.game.GetEntityWithMachineId(machineId);
             // A missing or locked machine shows the locked panel and nothing is bought; return
             // skips the rest of the batch.
-            if (unlockedMachine == null || unlockedMachine.level.value == 0)
+            if (machine == null || machine.level.value == 0)
             {
-                var inputEntity = _contexts.game.CreateEntity();
-                inputEntity.AddMachineLocked(machineId);
-                inputEntity.AddAsset("MachineLockedPanel");
-                inputEntity.AddParent(_contexts.game.panelParentEntity.view.value);
+                var machineLockedPanel = _contexts.game.CreateEntity();
+                machineLockedPanel.AddMachineLocked(machineId);
+                machineLockedPanel.AddAsset("MachineLockedPanel");
+                machineLockedPanel.AddParent(_contexts.game.panelParentEntity.view.value);
                 return;
             }
-            unlockedMachine.isAutomated = true;
+            machine.isAutomated = true;
             // Save index is id-1, matching the 1-based machine ids.
             SavegameService.Instance.savegame.machines[machineId - 1].IsAutomated = true;
             // Ad-paid automation costs no money.

@@ -76,9 +76,9 @@ public sealed class SetMachineCostReductionSystem : ReactiveSystem<InputEntity>,
             // reactive systems see it.
             _contexts.game.ReplaceOwnedMoneyCostReductionUpgrades(reductionIds);
 
-            var multi = _contexts.game.GetEntityWithCostReductionUpgradeId(machineId);
-            if (multi != null)
-                multi.isDestroyed = true;
+            var costReductionUpgrade = _contexts.game.GetEntityWithCostReductionUpgradeId(machineId);
+            if (costReductionUpgrade != null)
+                costReductionUpgrade.isDestroyed = true;
 
             entity.isDestroyed = true;
             

@@ -100,9 +100,9 @@ public sealed class SetMachineMultiplierLevelSystem : ReactiveSystem<InputEntity
             ids.Add(multiplierId);
             _contexts.game.ReplaceOwnedMoneyMultiplierUpgrades(ids);
 
-            var multi = _contexts.game.GetEntityWithMultiplierUpgradeId(multiplierId);
-            if (multi != null)
-                multi.isDestroyed = true;
+            var multiplierUpgrade = _contexts.game.GetEntityWithMultiplierUpgradeId(multiplierId);
+            if (multiplierUpgrade != null)
+                multiplierUpgrade.isDestroyed = true;
 
             entity.isDestroyed = true;
             

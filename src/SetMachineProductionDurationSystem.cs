@@ -68,10 +68,10 @@ public sealed class SetMachineProductionDurationSystem : ReactiveSystem<GameEnti
                 {
                     // Remaining time as a share of the old duration keeps progress: 300 ms left of
                     // 1000 with a new 500 ms duration leaves 150 ms.
-                    var previousTimer = (e.timer.value - DateTime.UtcNow).TotalMilliseconds;
+                    var remainingMilliseconds = (e.timer.value - DateTime.UtcNow).TotalMilliseconds;
 
-                    ClampedDouble d = (ClampedDouble) previousTimer / previousDuration;
-                    e.ReplaceTimer(DateTime.UtcNow.AddMilliseconds((int) ((ClampedDouble) newDuration * d)));
+                    ClampedDouble remainingFraction = (ClampedDouble) remainingMilliseconds / previousDuration;
+                    e.ReplaceTimer(DateTime.UtcNow.AddMilliseconds((int) ((ClampedDouble) newDuration * remainingFraction)));
                 }
 
                 e.ReplaceDuration((ClampedDouble)newDuration);

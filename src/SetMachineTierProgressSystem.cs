@@ -59,42 +59,42 @@ public sealed class SetMachineTierProgressSystem : ReactiveSystem<GameEntity>, I
         return 5;
     }
 
-    private int GetMarkLevel(int machineId, int level)
+    private int GetMarkLevel(int machineIndex, int level)
     {
          // Tier divided by five truncated, so the mark is 1 only at tier 5 or above.
-         return (int) (GetTierLevel(machineId, level) / (float) GetTierLevelMax(level));
+         return (int) (GetTierLevel(machineIndex, level) / (float) GetTierLevelMax(level));
     }
 
-    private int GetTierLevel(int machineId, int level) {
-        foreach(var tier in _tierLevels[machineId]) {
+    private int GetTierLevel(int machineIndex, int level) {
+        foreach(var tier in _tierLevels[machineIndex]) {
             if(level == 0) {
                 return 0;
             }
             // Thresholds are expected in ascending order; the index of the first threshold above
             // the level is the number reached.
             if(tier > level) {
-                return _tierLevels[machineId].IndexOf(tier);
+                return _tierLevels[machineIndex].IndexOf(tier);
             }
             if(tier == level) {
-                return _tierLevels[machineId].IndexOf(tier) + 1;
+                return _tierLevels[machineIndex].IndexOf(tier) + 1;
             }
         }
         return 0;
     }
 
-    private float GetProgress(int machineId, int level) {
+    private float GetProgress(int machineIndex, int level) {
         if(level == 0) {
             return 0;
         }
         
         int upgradeValue = 0;
         int lastUpgradeValue = 0;
-        foreach(var tier in _tierLevels[machineId]) {
+        foreach(var tier in _tierLevels[machineIndex]) {
             if(tier > level) {
                 upgradeValue = tier;
-                var index = _tierLevels[machineId].IndexOf(tier);
+                var index = _tierLevels[machineIndex].IndexOf(tier);
                 if(index > 0) {
-                    lastUpgradeValue = _tierLevels[machineId][index - 1];
+                    lastUpgradeValue = _tierLevels[machineIndex][index - 1];
                 }
                 else {
                     lastUpgradeValue = 0;

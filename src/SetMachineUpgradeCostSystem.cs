@@ -114,9 +114,9 @@ public sealed class SetMachineUpgradeCostSystem : ReactiveSystem<GameEntity>, II
                 e.isMaxed = true;
             }
 
-            var prestigeCostCelling = e.hasPrestigeLevelReduction ? e.prestigeLevelReduction.Value : 0;
+            var prestigeLevelReduction = e.hasPrestigeLevelReduction ? e.prestigeLevelReduction.Value : 0;
             e.ReplaceLevelsForUpgrade(levelsForUpgrade);
-            e.ReplaceCost(MachineService.Instance.GetUpgradeCostForNextLevels(levelsForUpgrade, id, currentLevel, prestigeCostCelling, e.isCostReduction));
+            e.ReplaceCost(MachineService.Instance.GetUpgradeCostForNextLevels(levelsForUpgrade, id, currentLevel, prestigeLevelReduction, e.isCostReduction));
         }
     }
 }

@@ -62,7 +62,7 @@ public class ShopPanelView : PanelView, IAnyShopDiscountListener, IAnyShopDiscou
     /// asynchronously in the callback.
     /// </summary>
     private void InitializePremiumShop(ShopDiscount shopDiscount) {
-        List<IapToViewMap> premiumShopItemsDict = new List<IapToViewMap> {
+        List<IapToViewMap> premiumShopItems = new List<IapToViewMap> {
             new IapToViewMap(new PremiumMoney1IAPProduct(), _smallShopItem1),
             new IapToViewMap(new PremiumMoney2IAPProduct(), _smallShopItem2),
             new IapToViewMap(new PremiumMoney3IAPProduct(), _smallShopItem3),
@@ -78,12 +78,12 @@ public class ShopPanelView : PanelView, IAnyShopDiscountListener, IAnyShopDiscou
                 // During the sale, each discounted product drives the same view slot as its
                 // regular counterpart, which supplies the old price.
                 premiumShopDiscountItemsDict = new Dictionary<IPremiumMoneyIAPProduct, IapToViewMap> {
-                    { new PremiumMoney150IAPProduct(), premiumShopItemsDict[0] },
-                    { new PremiumMoney250IAPProduct(), premiumShopItemsDict[1] },
-                    { new PremiumMoney350IAPProduct(), premiumShopItemsDict[2] },
-                    { new PremiumMoney450IAPProduct(), premiumShopItemsDict[3] },
-                    { new PremiumMoney550IAPProduct(), premiumShopItemsDict[4] },
-                    { new PremiumMoney650IAPProduct(), premiumShopItemsDict[5] }
+                    { new PremiumMoney150IAPProduct(), premiumShopItems[0] },
+                    { new PremiumMoney250IAPProduct(), premiumShopItems[1] },
+                    { new PremiumMoney350IAPProduct(), premiumShopItems[2] },
+                    { new PremiumMoney450IAPProduct(), premiumShopItems[3] },
+                    { new PremiumMoney550IAPProduct(), premiumShopItems[4] },
+                    { new PremiumMoney650IAPProduct(), premiumShopItems[5] }
                 };
                 // The sixth slot is hidden while the sale runs.
                 _smallShopItem6.gameObject.SetActive(false);
@@ -107,7 +107,7 @@ public class ShopPanelView : PanelView, IAnyShopDiscountListener, IAnyShopDiscou
             // Clears the loading flag that the item views set during Setup.
             Contexts.sharedInstance.app.isAsyncLoading = false;
             if (premiumShopDiscountItemsDict == null) {
-                foreach (IapToViewMap pair in premiumShopItemsDict) {
+                foreach (IapToViewMap pair in premiumShopItems) {
                     // WithID expects each product id to be registered with the store controller.
                     string localizedPriceString = controller == null ? "n/a" : controller.products.WithID(pair.IapProduct.id).metadata.localizedPriceString;
                     pair.View.Setup(pair.IapProduct, localizedPriceString);

@@ -8,7 +8,7 @@ public sealed class SpecialOfferSystems : Feature
     {
         Add(new ActiveSpecialOffersSystem(contexts));
         Add(new TimeWarpOfferSystems(contexts));
-        Add(new StarterPackSystems(contexts));
+        Add(new LimitedOfferSystems(contexts));
         Add(new StartSpecialOfferPanelActivationDelaySystem(contexts));
         Add(new SpecialOfferPanelActivationSystem(contexts));
         Add(new ShowSpecialOfferPanelInputSystem(contexts));

@@ -43,7 +43,7 @@ public sealed class StartSpecialOfferPanelActivationDelaySystem : MultiReactiveS
             return;
         }
 
-        ActiveTimer();
+        ActivateTimer();
     }
     
     /// <summary>
@@ -77,7 +77,7 @@ public sealed class StartSpecialOfferPanelActivationDelaySystem : MultiReactiveS
         return true;
     }
 
-    private void ActiveTimer()
+    private void ActivateTimer()
     {
 		_contexts.game.isSpecialOfferPanel = true;
 		// The panel opens after SpecialOfferPanelDelaySeconds.

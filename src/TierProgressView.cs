@@ -30,17 +30,17 @@ public class TierProgressView : MonoBehaviour
             int offset = _tierProgressDotViews.Count;
             for (int i = offset; i < currentMaxLevel; i++)
             {
-                var go = Instantiate(_tierProgressDotPrefab, gameObject.transform);
-                _tierProgressDotViews.Add(go);                
+                var dot = Instantiate(_tierProgressDotPrefab, gameObject.transform);
+                _tierProgressDotViews.Add(dot);                
             }
         }
         
         // Discard instances
         while (_tierProgressDotViews.Count > currentMaxLevel)
         {
-            var go = _tierProgressDotViews[_tierProgressDotViews.Count -1 ];
-            _tierProgressDotViews.Remove(go);
-            go.gameObject.DestroyGameObject();
+            var dot = _tierProgressDotViews[_tierProgressDotViews.Count -1 ];
+            _tierProgressDotViews.Remove(dot);
+            dot.gameObject.DestroyGameObject();
         }
         
         for (int i = 0; i < levelInCurrentTier; i++)

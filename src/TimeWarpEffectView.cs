@@ -17,14 +17,14 @@ public class TimeWarpEffectView : UnityView {
     [SerializeField]
     private CanvasGroup _canvasGroup;
 
-    private float _handStartHandle;
+    private float _handStartAngle;
     private float _smallHandStartAngle;
 
     public override void Link(Contexts contexts, GameEntity entity) {
         base.Link(contexts, entity);
 
         Setup();
-        Aniamte(_linkedEntity.timeInSeconds.Value);
+        Animate(_linkedEntity.timeInSeconds.Value);
     }
 
     private void Setup() {
@@ -33,29 +33,28 @@ public class TimeWarpEffectView : UnityView {
 
         // Hour hand angle: 3:30 gives 360 * (3/12 + 30/720) = 105 degrees.
         _smallHandStartAngle = 360f * Mathf.Repeat(hour / 12f + minute / 720f, 1f);
-        _handStartHandle = 360f * Mathf.Repeat(minute / 60f, 1f);
+        _handStartAngle = 360f * Mathf.Repeat(minute / 60f, 1f);
 
         // Negative Z rotation turns the hands clockwise on screen.
         _smallHandTransform.rotation = Quaternion.Euler(0, 0, -_smallHandStartAngle);
-        _handTransform.rotation = Quaternion.Euler(0, 0, -_handStartHandle);
+        _handTransform.rotation = Quaternion.Euler(0, 0, -_handStartAngle);
         _flaresTransform.rotation = Quaternion.Euler(0, 0, 0);
         _canvasGroup.alpha = 0;
     }
 
-    private void Aniamte(long seconds) {
+    private void Animate(long seconds) {
         const float duration = 1.5f;
-        // Divides by 3600, so this value counts hours despite its name; it is clamped to 0..15
-        // turns.
-        int days = (int)(seconds / 3600L);
-        days = Mathf.Clamp(days, 0, 15);
+        // Clamped to 0..15 turns.
+        int hours = (int)(seconds / 3600L);
+        hours = Mathf.Clamp(hours, 0, 15);
 
         Sequence sequence = DOTween.Sequence();
         sequence.Append(_canvasGroup.DOFade(1, 0.3f));
         sequence.Join(_flaresTransform.DORotate(Vector3.forward * 180, duration, RotateMode.FastBeyond360).SetEase(Ease.Linear));
         // FastBeyond360 lets the hand make full extra revolutions instead of taking the shortest
         // path.
-        sequence.Join(_handTransform.DORotate(-Vector3.forward * (_handStartHandle + 360 * (days - 1)), duration, RotateMode.FastBeyond360).SetEase(Ease.InOutQuad));
-        sequence.Join(_smallHandTransform.DORotate(-Vector3.forward * (_smallHandStartAngle + 360 * days / 12f - 360), duration, RotateMode.FastBeyond360).SetEase(Ease.InOutQuad)
+        sequence.Join(_handTransform.DORotate(-Vector3.forward * (_handStartAngle + 360 * (hours - 1)), duration, RotateMode.FastBeyond360).SetEase(Ease.InOutQuad));
+        sequence.Join(_smallHandTransform.DORotate(-Vector3.forward * (_smallHandStartAngle + 360 * hours / 12f - 360), duration, RotateMode.FastBeyond360).SetEase(Ease.InOutQuad)
             .OnStepComplete(() => {
                 GameEntity coinReward = _contexts.game.CreateEntity();
                 // A zero-amount money reward, used only to trigger the coin visual and sound.

@@ -22,11 +22,11 @@ public sealed class TutorialSavegameSystem : ReactiveSystem<GameEntity>
     protected override void Execute(List<GameEntity> entities)
     {
         // TutorialStage is unique, so the changed set holds a single entity.
-        var savegameEntity = entities.SingleEntity();
-        SavegameService.Instance.savegame.TutorialStage = savegameEntity.tutorialStage.Value;
+        var tutorialStageEntity = entities.SingleEntity();
+        SavegameService.Instance.savegame.TutorialStage = tutorialStageEntity.tutorialStage.Value;
 
         // A stage of 4 or higher marks the tutorial as done.
-        if (savegameEntity.tutorialStage.Value >= 4)
+        if (tutorialStageEntity.tutorialStage.Value >= 4)
         {
             SavegameService.Instance.savegame.TutorialComplete = true;
         }

@@ -239,12 +239,12 @@ public sealed class ResetUpgradesSystem : ReactiveSystem<GameEntity>
     protected override void Execute(List<GameEntity> entities)
     {
         var defaultUpgrades = _contexts.config.balancingDataForMachines.UpgradesForMachines;
-        var unlockedDefaultUpgradesIds = _contexts.game.GetGroup(GameMatcher.MultiplierUpgradeId).AsEnumerable().Select(x => x.multiplierUpgradeId.value).ToList();
+        var offeredUpgradeIds = _contexts.game.GetGroup(GameMatcher.MultiplierUpgradeId).AsEnumerable().Select(x => x.multiplierUpgradeId.value).ToList();
         var allUpgrades = new List<MachineUpgradeDto>(); ;
 
         var upgradeCount = 0;
         // The indexer throws if an unlocked id is missing from the balancing data.
-        foreach (var upgradeId in unlockedDefaultUpgradesIds)
+        foreach (var upgradeId in offeredUpgradeIds)
         {
             allUpgrades.Add(defaultUpgrades[upgradeId]);
         }
@@ -253,7 +253,7 @@ public sealed class ResetUpgradesSystem : ReactiveSystem<GameEntity>
         // ones.
         foreach (var upgrade in defaultUpgrades)
         {
-            if (!unlockedDefaultUpgradesIds.Contains(upgrade.Key))
+            if (!offeredUpgradeIds.Contains(upgrade.Key))
             {
                 upgradeCount++;
                 if (upgradeCount > _maxUpgradesCount)
@@ -261,7 +261,7 @@ public sealed class ResetUpgradesSystem : ReactiveSystem<GameEntity>
                     break;
                 }
 
-                UpgradesService.Instance.CreateMultplierUpgrade(upgrade.Value);
+                UpgradesService.Instance.CreateMultiplierUpgrade(upgrade.Value);
                 allUpgrades.Add(upgrade.Value);
             }
         }
@@ -311,24 +311,24 @@ public sealed class UpgradesSystem : ReactiveSystem<GameEntity>, IInitializeSyst
     protected override void Execute(List<GameEntity> entities)
     {
         var defaultUpgrades = _contexts.config.balancingDataForMachines.UpgradesForMachines;
-        var unlockedDefaultUpgradesIds = _contexts.game.GetGroup(GameMatcher.MultiplierUpgradeId).AsEnumerable().Select(x=>x.multiplierUpgradeId.value).ToList();
+        var offeredUpgradeIds = _contexts.game.GetGroup(GameMatcher.MultiplierUpgradeId).AsEnumerable().Select(x=>x.multiplierUpgradeId.value).ToList();
 
         // Starts from the number already present, so together with new ones the offer never
         // exceeds thirty.
-        var upgradeCount = unlockedDefaultUpgradesIds.Count;
+        var upgradeCount = offeredUpgradeIds.Count;
         foreach (var upgrade in defaultUpgrades)
         {
-            if (unlockedDefaultUpgradesIds.Contains(upgrade.Key))
+            if (offeredUpgradeIds.Contains(upgrade.Key))
             {
                 continue;
             }
 
             // An upgrade at or below a machine's current multiplier level is treated as already
             // gained and not offered.
-            var isUpgradeUnlocked = _machineGroup.AsEnumerable().Any(
+            var isUpgradeOwned = _machineGroup.AsEnumerable().Any(
                 machine => machine.machineId.value == upgrade.Key.MachineId && machine.multiplierLevel.value >= upgrade.Key.MultiplierLevel);
 
-            if (isUpgradeUnlocked)
+            if (isUpgradeOwned)
             {
                 continue;
             }
@@ -346,7 +346,7 @@ public sealed class UpgradesSystem : ReactiveSystem<GameEntity>, IInitializeSyst
                 break;
             }
 
-            UpgradesService.Instance.CreateMultplierUpgrade(upgrade.Value);
+            UpgradesService.Instance.CreateMultiplierUpgrade(upgrade.Value);
         }
     }
 
@@ -360,10 +360,10 @@ public sealed class UpgradesSystem : ReactiveSystem<GameEntity>, IInitializeSyst
         var upgradeCount = 0;
         foreach (var upgrade in defaultUpgrades)
         {
-            var isUpgradeUnlocked = _machineGroup.AsEnumerable().Any(
+            var isUpgradeOwned = _machineGroup.AsEnumerable().Any(
                 machine => machine.machineId.value == upgrade.Key.MachineId && machine.multiplierLevel.value >= upgrade.Key.MultiplierLevel);
 
-            if (isUpgradeUnlocked)
+            if (isUpgradeOwned)
             {
                 continue;
             }
@@ -379,7 +379,7 @@ public sealed class UpgradesSystem : ReactiveSystem<GameEntity>, IInitializeSyst
                 break;
             }
 
-            UpgradesService.Instance.CreateMultplierUpgrade(upgrade.Value);
+            UpgradesService.Instance.CreateMultiplierUpgrade(upgrade.Value);
         }
     }
 }
@@ -516,18 +516,18 @@ public class UpgradeItemView : UnityView, IItemListener, ICostListener,
                 break;
             case UpgradeType.Production:
                 _iconImage.sprite = _multiplierIcon;
-                var classicMultiplierValue = _contexts.config.balancingDataForMachines.UpgradesForMachines[new MultiplierId(_linkedEntity.multiplierUpgradeId.value.MachineId, _linkedEntity.multiplierUpgradeId.value.MultiplierLevel)].Multiplier;
+                var multiplierValue = _contexts.config.balancingDataForMachines.UpgradesForMachines[new MultiplierId(_linkedEntity.multiplierUpgradeId.value.MachineId, _linkedEntity.multiplierUpgradeId.value.MultiplierLevel)].Multiplier;
                 if (itemType == ItemType.All)
                 {
                     // The title rounds the multiplier to a whole number while the description
                     // shows it unrounded.
-                    _title.text = "x" + classicMultiplierValue.ToString("0") + " All Shapes Profits";
-                    _description.text = "x" + classicMultiplierValue + " profits for all shapes";
+                    _title.text = "x" + multiplierValue.ToString("0") + " All Shapes Profits";
+                    _description.text = "x" + multiplierValue + " profits for all shapes";
                 }
                 else
                 {
-                    _title.text = "x" + classicMultiplierValue.ToString("0") + " " + itemName + " Profit";
-                    _description.text = "x" + classicMultiplierValue + " profit for every sold " + itemName;
+                    _title.text = "x" + multiplierValue.ToString("0") + " " + itemName + " Profit";
+                    _description.text = "x" + multiplierValue + " profit for every sold " + itemName;
                 }
 
                 _buyAction = (isAd) =>

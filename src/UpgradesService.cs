@@ -35,7 +35,7 @@ public class UpgradesService
         _contexts = Contexts.sharedInstance;
     }
     
-    public void CreateMultplierUpgrade(MachineUpgradeDto machineUpgrade)
+    public void CreateMultiplierUpgrade(MachineUpgradeDto machineUpgrade)
     {
         var upgradeEntity = _contexts.game.CreateEntity();
         upgradeEntity.AddCost(machineUpgrade.Cost);

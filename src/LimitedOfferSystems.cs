@@ -1,12 +1,12 @@
 /// <summary>
 /// Sets up, tracks and ends the chain of limited offers.
 /// </summary>
-public sealed class StarterPackSystems : Feature
+public sealed class LimitedOfferSystems : Feature
 {
-    public StarterPackSystems(Contexts contexts)
+    public LimitedOfferSystems(Contexts contexts)
     {
         Add(new LimitedOfferActivationSystem(contexts));
         Add(new LimitedOfferAvailableSystem(contexts));
-        Add(new StarterPackDeactivationSystem(contexts));
+        Add(new LimitedOfferDeactivationSystem(contexts));
     }
 }

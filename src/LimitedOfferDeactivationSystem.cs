@@ -4,11 +4,11 @@ using Entitas;
 /// <summary>
 /// Ends the limited offer when its timer has been removed or its product has been bought.
 /// </summary>
-public sealed class StarterPackDeactivationSystem : ReactiveSystem<GameEntity>
+public sealed class LimitedOfferDeactivationSystem : ReactiveSystem<GameEntity>
 {
     private Contexts _contexts;
 
-    public StarterPackDeactivationSystem(Contexts contexts) : base (contexts.game)
+    public LimitedOfferDeactivationSystem(Contexts contexts) : base (contexts.game)
     {
         _contexts = contexts;
     }
