@@ -32,7 +32,7 @@ public class SafeAreaCamera : AbstractSafeArea
         
         // Keeps the target aspect inside the safe area: when the area is wider than 9:16 the
         // height drives it, otherwise the width does.
-        UnityEngine.Camera.main.orthographicSize = ((float)Screen.height / dimension * _orthoSize);
+        UnityEngine.Camera.main.orthographicSize = (Screen.height / dimension * _orthoSize);
 
         // Shifts the camera by the difference between the top and bottom insets, converted to
         // world units.

@@ -66,7 +66,7 @@ public sealed class SetMachineCostReductionSystem : ReactiveSystem<InputEntity>,
 
             if (!entity.isAdUpgradePurchase)
             {
-                _contexts.gameState.ReplaceMoney(_contexts.gameState.money.value - (ClampedDouble) cost);
+                _contexts.gameState.ReplaceMoney(_contexts.gameState.money.value - cost);
                 SavegameService.Instance.savegame.Money = _contexts.gameState.money.value.ToString();
             }
 

@@ -22,7 +22,7 @@ public sealed class SetMachineMilestoneSystem : ReactiveSystem<GameEntity>, IIni
         var cornerEntity = _contexts.game.CreateEntity();
         // Created once at start; Execute later finds this entity by its multiplier type, so it
         // must exist before any level change.
-        cornerEntity.AddMultiplier(MultiplierType.AllProfitMilestone, (ClampedDouble) GetMultiplier(SavegameService.Instance.savegame.machines.Select(m => m.Level)));
+        cornerEntity.AddMultiplier(MultiplierType.AllProfitMilestone, GetMultiplier(SavegameService.Instance.savegame.machines.Select(m => m.Level)));
     }
 
     protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) 
@@ -37,7 +37,7 @@ public sealed class SetMachineMilestoneSystem : ReactiveSystem<GameEntity>, IIni
 
     protected override void Execute(List<GameEntity> entities) 
     {
-        _contexts.game.GetEntityWithMultiplier(MultiplierType.AllProfitMilestone).ReplaceMultiplier(MultiplierType.AllProfitMilestone, (ClampedDouble) GetMultiplier(_machines.GetEntities().Select(m => m.level.value)));
+        _contexts.game.GetEntityWithMultiplier(MultiplierType.AllProfitMilestone).ReplaceMultiplier(MultiplierType.AllProfitMilestone, GetMultiplier(_machines.GetEntities().Select(m => m.level.value)));
     }
 
     private double GetMultiplier(IEnumerable<int> machineLevels)

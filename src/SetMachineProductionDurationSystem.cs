@@ -38,7 +38,7 @@ public sealed class SetMachineProductionDurationSystem : ReactiveSystem<GameEnti
         {
             // Assumes every machine already has a level here, since the duration is derived from
             // it.
-            entity.AddDuration((ClampedDouble)GetProductionTimeInMilliseconds(entity.machineId.value, entity.level.value));
+            entity.AddDuration(GetProductionTimeInMilliseconds(entity.machineId.value, entity.level.value));
         }
     }
 
@@ -57,7 +57,7 @@ public sealed class SetMachineProductionDurationSystem : ReactiveSystem<GameEnti
             {
                 if (!e.hasDuration)
                 {
-                    e.AddDuration((ClampedDouble)GetProductionTimeInMilliseconds(e.machineId.value, e.level.value));
+                    e.AddDuration(GetProductionTimeInMilliseconds(e.machineId.value, e.level.value));
                     continue;
                 }
 
@@ -70,11 +70,11 @@ public sealed class SetMachineProductionDurationSystem : ReactiveSystem<GameEnti
                     // 1000 with a new 500 ms duration leaves 150 ms.
                     var remainingMilliseconds = (e.timer.value - DateTime.UtcNow).TotalMilliseconds;
 
-                    ClampedDouble remainingFraction = (ClampedDouble) remainingMilliseconds / previousDuration;
-                    e.ReplaceTimer(DateTime.UtcNow.AddMilliseconds((int) ((ClampedDouble) newDuration * remainingFraction)));
+                    ClampedDouble remainingFraction = remainingMilliseconds / previousDuration;
+                    e.ReplaceTimer(DateTime.UtcNow.AddMilliseconds((int) (newDuration * remainingFraction)));
                 }
 
-                e.ReplaceDuration((ClampedDouble)newDuration);
+                e.ReplaceDuration(newDuration);
             }
     }
 
