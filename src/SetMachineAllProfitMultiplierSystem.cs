@@ -26,8 +26,7 @@ public sealed class SetMachineAllProfitMultiplierSystem :
 
     public void Initialize()
     {
-        var entity = _contexts.game.CreateEntity();
-        entity.AddMultiplier(MultiplierType.AllProfitUpgrade, GetMultiplier(SavegameService.Instance.savegame.AllProfitUpgradeLevel));
+        _contexts.game.CreateEntity().AddMultiplier(MultiplierType.AllProfitUpgrade, GetMultiplier(SavegameService.Instance.savegame.AllProfitUpgradeLevel));
     }
 
     protected override void Execute(System.Collections.Generic.List<GameEntity> entities)
@@ -45,8 +44,7 @@ public sealed class SetMachineAllProfitMultiplierSystem :
         }
         // Machine id 11 in the balancing table holds the all-profit upgrade entries.
         _contexts.config.balancingDataForMachines.UpgradesForMachines.TryGetValue(new MultiplierId(11, multiplierLevel), out var multiplierStats);
-        var multiplier = multiplierStats?.CumulativeMultiplier;
         // Levels past the table fall back to the last id-11 entry's multiplier.
-        return multiplier ?? _contexts.config.balancingDataForMachines.UpgradesForMachines.Values.Last(x => x.MachineId == 11).CumulativeMultiplier;
+        return multiplierStats?.CumulativeMultiplier ?? _contexts.config.balancingDataForMachines.UpgradesForMachines.Values.Last(x => x.MachineId == 11).CumulativeMultiplier;
     }
 }

@@ -19,10 +19,9 @@ public sealed class SetMachineMilestoneSystem : ReactiveSystem<GameEntity>, IIni
 
     public void Initialize()
     {
-        var cornerEntity = _contexts.game.CreateEntity();
         // Created once at start; Execute later finds this entity by its multiplier type, so it
         // must exist before any level change.
-        cornerEntity.AddMultiplier(MultiplierType.AllProfitMilestone, GetMultiplier(SavegameService.Instance.savegame.machines.Select(m => m.Level)));
+        _contexts.game.CreateEntity().AddMultiplier(MultiplierType.AllProfitMilestone, GetMultiplier(SavegameService.Instance.savegame.machines.Select(m => m.Level)));
     }
 
     protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) 

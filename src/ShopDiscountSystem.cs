@@ -21,8 +21,7 @@ public sealed class ShopDiscountSystem : IInitializeSystem {
 
         // The sale only appears to players who have never bought anything.
         if (DateTime.UtcNow > savegame.ShopDiscount.StartDate && savegame.HasBoughtAnything == false) {
-            GameEntity shopDiscountEntity = _contexts.game.CreateEntity();
-            shopDiscountEntity.AddShopDiscount(ShopDiscount.FiftyPercent);
+            _contexts.game.CreateEntity().AddShopDiscount(ShopDiscount.FiftyPercent);
         }
     }
 }

@@ -26,8 +26,7 @@ public class ShopPanelButton : BevelButton, IAnyOpenShopTypeListener
             Contexts.sharedInstance.game.openShopEntity.ReplaceOpenShopType(ShopType.Boosts);
         });
 
-        GameEntity entity = contexts.game.CreateEntity();
-        entity.AddAnyOpenShopTypeListener(this);
+        contexts.game.CreateEntity().AddAnyOpenShopTypeListener(this);
     }
 
     public void Setup(IColorConfig colorConfig, ISpriteConfig spriteConfig)

@@ -60,8 +60,7 @@ public abstract class SpecialOfferIAPProduct : IAPProduct, ISpecialOfferIAPProdu
         // offer first.
         if (boughtProductEntity == null)
         {
-            var entity = contexts.game.CreateEntity();
-            entity.AddBoughtProduct(offer);
+            contexts.game.CreateEntity().AddBoughtProduct(offer);
         }
 
         // Resets the interstitial counter after a purchase.

@@ -65,10 +65,7 @@ public abstract class SpecialOfferPanelView : UnityView
             _timeWarpText.text = $"{timeWarpDays} Days Time Warp";
 
             // Time warp cash is days converted to seconds; 2 days gives 172800.
-            var moneyRewardDouble =
-                TimeWarpSystem.CalculateMoneyProductionIn(timeWarpDays * 24 * 3600);
-
-            _timeWarpCashRewardText.text = moneyRewardDouble.FormatMoney();
+            _timeWarpCashRewardText.text = TimeWarpSystem.CalculateMoneyProductionIn(timeWarpDays * 24 * 3600).FormatMoney();
 
             // With no store controller the price shows as "n/a".
             _priceText.text = controller == null ? "n/a" : controller.products.WithID((specialOfferIap.id)).metadata.localizedPriceString;

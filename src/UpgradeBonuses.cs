@@ -296,8 +296,7 @@ public static class UpgradeBonuses
 	{
 		// Every shared-table entry uses UpgradeId 20, so all of them map to kind 0 below. Any
 		// other id would map to kind 1.
-		var multipliersList = _upgradeBonusList[10];
-		return multipliersList.Select(x => new Milestone
+		return _upgradeBonusList[10].Select(x => new Milestone
 		{
 			Level = x.Level,
 			Value = x.Value,

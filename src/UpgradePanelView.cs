@@ -131,14 +131,12 @@ public class UpgradePanelView : PanelView, IAnyUpgradesTabListener, IAnyUpgradeT
     {
         // The view only raises a request flag on a new input entity. The purchase itself is left
         // to systems that read the input context.
-        var inputEntity = _contexts.input.CreateEntity();
-        inputEntity.isBuyAllMoneyUpgrades = true;
+        _contexts.input.CreateEntity().isBuyAllMoneyUpgrades = true;
     }
 
     private void BuyAllPrestigeUpgrades()
     {
-        var inputEntity = _contexts.input.CreateEntity();
-        inputEntity.isBuyAllPrestigeUpgrades = true;
+        _contexts.input.CreateEntity().isBuyAllPrestigeUpgrades = true;
     }
     
     private void OnEnable()
@@ -164,9 +162,8 @@ public class UpgradePanelView : PanelView, IAnyUpgradesTabListener, IAnyUpgradeT
         
         for (int i = 0; i < upgrades.Count; i++)
         {
-            var upgrade = upgrades[i];
             // Every matched entity must already have a view with a RectTransform.
-            upgrade.view.value.gameObject.GetComponent<RectTransform>()
+            upgrades[i].view.value.gameObject.GetComponent<RectTransform>()
                 .SetSiblingIndex(i);
         }
     }
@@ -182,8 +179,7 @@ public class UpgradePanelView : PanelView, IAnyUpgradesTabListener, IAnyUpgradeT
 
         for (int i = 0; i < upgrades.Count; i++)
         {
-            var upgrade = upgrades[i];
-            upgrade.view.value.gameObject.GetComponent<RectTransform>()
+            upgrades[i].view.value.gameObject.GetComponent<RectTransform>()
                 .SetSiblingIndex(i);
         }
     }

@@ -272,8 +272,7 @@ public sealed class ResetUpgradesSystem : ReactiveSystem<GameEntity>
         // thirty offered, the cheapest ones.
         for (int i = _maxUpgradesCount; i < allUpgrades.Count; i++)
         {
-            var upgradeEntity = _contexts.game.GetEntityWithMultiplierUpgradeId(new MultiplierId(allUpgrades[i].MachineId, allUpgrades[i].MultiplierLevel));
-            upgradeEntity.isDestroyed = true;
+            _contexts.game.GetEntityWithMultiplierUpgradeId(new MultiplierId(allUpgrades[i].MachineId, allUpgrades[i].MultiplierLevel)).isDestroyed = true;
         }
 
         // Owned sets are cleared last so the cost system, also triggered by the prestige reset,

@@ -52,7 +52,6 @@ public class WatchAdButton : BevelButton
 
     private void UpdateVisual()
     {
-        var contexts = Contexts.sharedInstance;
-        _adIcon.gameObject.SetActive(!contexts.game.isNoAds);
+        _adIcon.gameObject.SetActive(!Contexts.sharedInstance.game.isNoAds);
     }
 }
