@@ -294,13 +294,13 @@ public static class UpgradeBonuses
 
 	public static Milestone[] AllMachineMilestones()
 	{
-		// Every shared-table entry uses UpgradeId 20, so all of them map to kind 0 below. Any
-		// other id would map to kind 1.
+		// Every shared-table entry uses UpgradeId 20, so all of them map to Profit below. Any
+		// other id would map to Time.
 		return _upgradeBonusList[10].Select(x => new Milestone
 		{
 			Level = x.Level,
 			Value = x.Value,
-			MultiplierType = (MachineMultiplierType)(x.UpgradeId == 20 ? 0 : 1)
+			MultiplierType = x.UpgradeId == 20 ? MachineMultiplierType.Profit : MachineMultiplierType.Time
 		}).ToArray();
 	}
 }
