@@ -66,7 +66,7 @@ public sealed class SetMachineCostReductionSystem : ReactiveSystem<InputEntity>,
 
             if (!entity.isAdUpgradePurchase)
             {
-                _contexts.gameState.ReplaceMoney(_contexts.gameState.money.value - (ClampedDouble) cost);
+                _contexts.gameState.ReplaceMoney(_contexts.gameState.money.value - cost);
                 SavegameService.Instance.savegame.Money = _contexts.gameState.money.value.ToString();
             }
 
@@ -76,9 +76,9 @@ public sealed class SetMachineCostReductionSystem : ReactiveSystem<InputEntity>,
             // reactive systems see it.
             _contexts.game.ReplaceOwnedMoneyCostReductionUpgrades(reductionIds);
 
-            var multi = _contexts.game.GetEntityWithCostReductionUpgradeId(machineId);
-            if (multi != null)
-                multi.isDestroyed = true;
+            var costReductionUpgrade = _contexts.game.GetEntityWithCostReductionUpgradeId(machineId);
+            if (costReductionUpgrade != null)
+                costReductionUpgrade.isDestroyed = true;
 
             entity.isDestroyed = true;
             

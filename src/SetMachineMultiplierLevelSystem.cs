@@ -92,7 +92,7 @@ public sealed class SetMachineMultiplierLevelSystem : ReactiveSystem<InputEntity
 
             if (!entity.isAdUpgradePurchase)
             {
-                _contexts.gameState.ReplaceMoney(_contexts.gameState.money.value - (ClampedDouble) cost);
+                _contexts.gameState.ReplaceMoney(_contexts.gameState.money.value - cost);
                 SavegameService.Instance.savegame.Money = _contexts.gameState.money.value.ToString();
             }
 
@@ -100,9 +100,9 @@ public sealed class SetMachineMultiplierLevelSystem : ReactiveSystem<InputEntity
             ids.Add(multiplierId);
             _contexts.game.ReplaceOwnedMoneyMultiplierUpgrades(ids);
 
-            var multi = _contexts.game.GetEntityWithMultiplierUpgradeId(multiplierId);
-            if (multi != null)
-                multi.isDestroyed = true;
+            var multiplierUpgrade = _contexts.game.GetEntityWithMultiplierUpgradeId(multiplierId);
+            if (multiplierUpgrade != null)
+                multiplierUpgrade.isDestroyed = true;
 
             entity.isDestroyed = true;
             

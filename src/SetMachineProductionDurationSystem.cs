@@ -38,7 +38,7 @@ public sealed class SetMachineProductionDurationSystem : ReactiveSystem<GameEnti
         {
             // Assumes every machine already has a level here, since the duration is derived from
             // it.
-            entity.AddDuration((ClampedDouble)GetProductionTimeInMilliseconds(entity.machineId.value, entity.level.value));
+            entity.AddDuration(GetProductionTimeInMilliseconds(entity.machineId.value, entity.level.value));
         }
     }
 
@@ -57,7 +57,7 @@ public sealed class SetMachineProductionDurationSystem : ReactiveSystem<GameEnti
             {
                 if (!e.hasDuration)
                 {
-                    e.AddDuration((ClampedDouble)GetProductionTimeInMilliseconds(e.machineId.value, e.level.value));
+                    e.AddDuration(GetProductionTimeInMilliseconds(e.machineId.value, e.level.value));
                     continue;
                 }
 
@@ -68,13 +68,13 @@ public sealed class SetMachineProductionDurationSystem : ReactiveSystem<GameEnti
                 {
                     // Remaining time as a share of the old duration keeps progress: 300 ms left of
                     // 1000 with a new 500 ms duration leaves 150 ms.
-                    var previousTimer = (e.timer.value - DateTime.UtcNow).TotalMilliseconds;
+                    var remainingMilliseconds = (e.timer.value - DateTime.UtcNow).TotalMilliseconds;
 
-                    ClampedDouble d = (ClampedDouble) previousTimer / previousDuration;
-                    e.ReplaceTimer(DateTime.UtcNow.AddMilliseconds((int) ((ClampedDouble) newDuration * d)));
+                    ClampedDouble remainingFraction = remainingMilliseconds / previousDuration;
+                    e.ReplaceTimer(DateTime.UtcNow.AddMilliseconds((int) (newDuration * remainingFraction)));
                 }
 
-                e.ReplaceDuration((ClampedDouble)newDuration);
+                e.ReplaceDuration(newDuration);
             }
     }
 
