@@ -39,8 +39,7 @@ public class JackpotSystem : ReactiveSystem<GameEntity>, IInitializeSystem
         }
 
         _contexts.game.ReplaceJackpot(jackpot);
-        // The cast to int drops the fraction and can overflow, so the saved value may differ from
-        // the in-memory jackpot.
-        SavegameService.Instance.savegame.Jackpot = (int) jackpot;
+        // Saved as the full double ("R" round-trips it), so the restored jackpot equals this one.
+        SavegameService.Instance.savegame.Jackpot = double.Parse(jackpot.ToString("R"));
     }
 }

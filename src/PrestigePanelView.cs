@@ -48,9 +48,10 @@ public class PrestigePanelView : PanelView, IAnyCurrentPrestigeMoneyListener, IA
         {
             _contexts.game.ReplaceUpgradesTab(UpgradeTab.Prestige);
             _contexts.game.isUpgradesPanelOpen = true;
-            // Hides this panel directly without ClosePanel, so the tutorial stage and the
-            // panel-open flag are left unchanged.
+            // Hides this panel directly without ClosePanel, so the tutorial stage is left
+            // unchanged; the open flag is cleared so the prestige panel button opens it again.
             gameObject.SetActive(false);
+            _contexts.game.isPrestigePanelOpen = false;
         });
 
 

@@ -1,11 +1,15 @@
+using UnityEngine;
+
 /// <summary>
-/// Returns the Android app key from the service config.
+/// Returns the app key for the running platform (iOS or Android) from the service config.
 /// </summary>
 public static class ServiceConfigExtensions
 {
     public static string GetIronSourceAppKey(this IServiceConfig serviceConfig)
     {
-        return serviceConfig.ironSourceAppKeyAndroid;
+        return Application.platform == RuntimePlatform.IPhonePlayer
+            ? serviceConfig.ironSourceAppKeyiOS
+            : serviceConfig.ironSourceAppKeyAndroid;
 
     }
 }

@@ -104,8 +104,6 @@ public class ShopPanelView : PanelView, IAnyShopDiscountListener, IAnyShopDiscou
         // The controller can be null when the store is unavailable, and every price then shows
         // "n/a".
         IAPService.Instance.GetStoreController((controller, _) => {
-            // Clears the loading flag that the item views set during Setup.
-            Contexts.sharedInstance.app.isAsyncLoading = false;
             if (premiumShopDiscountItemsDict == null) {
                 foreach (IapToViewMap pair in premiumShopItems) {
                     // WithID expects each product id to be registered with the store controller.
@@ -127,6 +125,8 @@ public class ShopPanelView : PanelView, IAnyShopDiscountListener, IAnyShopDiscou
 
             string noAdsLocalizedPriceString = controller == null ? "n/a" : controller.products.WithID(noAdsIap.id).metadata.localizedPriceString;
             _noAdsShopItemView.Setup(noAdsIap, noAdsLocalizedPriceString);
+            // Clears the loading flag that the item views set during Setup, after the last one.
+            Contexts.sharedInstance.app.isAsyncLoading = false;
         });
     }
 

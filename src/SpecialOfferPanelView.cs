@@ -49,10 +49,12 @@ public abstract class SpecialOfferPanelView : UnityView
     protected void InitializeIap(ISpecialOfferIAPProduct specialOfferIap)
     {
         _specialOfferIap = specialOfferIap;
+        // Set before the request, so an immediate callback from an initialized store clears it.
+        Contexts.sharedInstance.app.isAsyncLoading = true;
         
         IAPService.Instance.GetStoreController((controller, provider) =>
         {
-            // Clears the loading flag set below once the store reply arrives.
+            // Clears the loading flag set above once the store reply arrives.
             Contexts.sharedInstance.app.isAsyncLoading = false;
 
             int multiplier = PermanentMultiplierSystem.Multipliers[specialOfferIap.MultiplierIndex];
@@ -72,8 +74,6 @@ public abstract class SpecialOfferPanelView : UnityView
         });
         // Every open panel listens here, so the id check in OnPurchase is needed.
         IAPService.Instance.OnPurchase += OnPurchase;
-        // Set after the request; an immediate callback would leave the flag stuck on true.
-        Contexts.sharedInstance.app.isAsyncLoading = true;
         // Clears earlier buy listeners so one tap starts only one purchase.
         _buyButton.RemoveAllOnClickListeners();
         _buyButton.AddOnClickListener(() =>

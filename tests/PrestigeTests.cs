@@ -109,6 +109,14 @@ public class PrestigeTests : GameTest
         Assert.Equal(new[] { 1, 11 }, saved.PrestigeProfitMultiplierUpgradeIds.Except(Enumerable.Range(2, 7)));
         Assert.Equal(new[] { 1 }, saved.PrestigeInvestorEffectUpgradeIds);
         Assert.Equal(new[] { 1 }, saved.PrestigeAdditionalLevelsUpgradeIds);
+        // The prestige panel's link opens these upgrades as well, and the panel opens again afterwards.
+        Tap("UpgradePanel/closeButton");
+        Tap("PrestigePanelButton");
+        Tap("PrestigePanel/prestigeUpgradesButton");
+        Assert.NotNull(GameHost.Find("UpgradePanel/PrestigeUpgrades"));
+        Tap("UpgradePanel/closeButton");
+        Tap("PrestigePanelButton");
+        Assert.NotNull(GameHost.Find("PrestigePanel"));
     }
 
     [Theory]

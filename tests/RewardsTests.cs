@@ -83,7 +83,7 @@ public class RewardsTests : RewardsTest
     [Fact]
     public void FlyingRewardsPayFreeMoneyThenMoneyByAdWithAJackpotBonus()
     {
-        StartWith();
+        StartWith(change: s => s.Jackpot = 3E+9);
         GameHost.Execute("debug SpawnFlyingReward");
         Run(0.3f);
         var free = Income(Contexts.config.game.FlyingRewardInterstitialTimeInSeconds);
@@ -103,7 +103,8 @@ public class RewardsTests : RewardsTest
 
         // The ad pays the reward times the multiplier, and closing pays the base as well.
         AssertGained(money, reward * (Contexts.config.game.FlyingRewardMoneyAdMultiplier + 1));
-        Assert.InRange(Value(Contexts.game.jackpot.Value), 5, 15);
+        Assert.InRange(Value(Contexts.game.jackpot.Value), 3E+9 + 5, 3E+9 + 15);
+        Assert.Equal(Value(Contexts.game.jackpot.Value), SavegameService.Instance.savegame.Jackpot);
         Assert.Null(GameHost.Find("Popups/FlyingRewardMoneyPanel"));
         Assert.Null(GameHost.Find("FlyingRewards/FlyingRewardMoney"));
     }

@@ -14,6 +14,7 @@ public class ShopTests : GameTest
     {
         StartPastTutorial();
         Tap("ShopPanelButton");
+        Assert.False(Contexts.app.isAsyncLoading);
         foreach (var item in new[] { "smallShopItem1", "smallShopItem6", "specialOfferShopItem1", "noAdsShopItemView" })
             Tap("ShopPanel/" + item + "/buyButton");
 
@@ -96,6 +97,7 @@ public class ShopTests : GameTest
 
         OpenRibbon("StarterPackRibbon");
         Assert.Contains("825", Show("Popups/StarterPackOffer/diamondText"));
+        Assert.False(Contexts.app.isAsyncLoading);
         Tap("StarterPackOffer/buyButton");
         Assert.NotNull(GameHost.Find("Popups/StarterPackOffer"));
         Tap("StarterPackOffer/closeButton");
