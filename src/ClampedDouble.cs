@@ -41,6 +41,11 @@ public struct ClampedDouble : IFormattable, IComparable<ClampedDouble>
 		return (int) a.value;
 	}
 
+	public static explicit operator double(ClampedDouble a)
+	{
+		return a.value;
+	}
+
 	public static ClampedDouble operator +(ClampedDouble a, ClampedDouble b)
 	{
 		return a.value + b.value;

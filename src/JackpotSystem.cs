@@ -39,7 +39,7 @@ public class JackpotSystem : ReactiveSystem<GameEntity>, IInitializeSystem
         }
 
         _contexts.game.ReplaceJackpot(jackpot);
-        // Saved as the full double ("R" round-trips it), so the restored jackpot equals this one.
-        SavegameService.Instance.savegame.Jackpot = double.Parse(jackpot.ToString("R"));
+        // Saved as the full double, so the restored jackpot equals this one.
+        SavegameService.Instance.savegame.Jackpot = (double) jackpot;
     }
 }
